@@ -38,6 +38,8 @@ class Program
             Console.WriteLine("Version " + handler.SCVersion + ", serial " + handler.SCSerialNo);
             if (!handler.ReceivingMeasurements)
                 return 1;
+            // SJ/SJ2 read SpectroCheck3.txt, SDR/SDR2 SpectroCheck2.txt, other devices SpectroCheck.txt
+            Console.WriteLine(handler.ReferenceItems.Count + " reference patches for device " + handler.SelectedDevice);
             foreach (SpectroCheckReferenceItem item in handler.ReferenceItems)
                 Console.WriteLine("Reference " + item.ColorName + ": " + item.LabReference);
 
