@@ -1376,41 +1376,41 @@ namespace G7PlugIn
             #region Update G7-MedienKeil Texts
 
             // Tab and column indices follow the order set up in InitializeComponent.
-            this.m_mainTabCtrl.Tabs[0].Text = this.m_plugInHost.Translator.Translate("/mediawedge/mediawedge"); //"Medienkeil";
-            this.m_mainTabCtrl.Tabs[1].Text = this.m_plugInHost.Translator.Translate("/mediawedge/details");
+            this.m_mainTabCtrl.Tabs[0].Text = m_plugInHost.Translator.Translate("/mediawedge/mediawedge"); //"Medienkeil";
+            this.m_mainTabCtrl.Tabs[1].Text = m_plugInHost.Translator.Translate("/mediawedge/details");
 
-            lblTarget.Text = this.m_plugInHost.Translator.Translate("/standards/colorbar"); //"Target:";
-            btnReset.Text = this.m_plugInHost.Translator.Translate("/mediawedge/resetvalues");
-            lblJob.Text = this.m_plugInHost.Translator.Translate("/mediawedge/job") + ":";
-            lblDate.Text = this.m_plugInHost.Translator.Translate("/mediawedge/date") + ":";
-            lblRemarks.Text = this.m_plugInHost.Translator.Translate("/mediawedge/remarks") + ":";
-            m_btnPrintReport.Text = this.m_plugInHost.Translator.Translate("/mediawedge/report");
-            m_btnLoadMeasurement.Text= this.m_plugInHost.Translator.Translate("/isoreport/loadmeasurement");
-            m_btnSaveMeasurement.Text = this.m_plugInHost.Translator.Translate("/isoreport/savemeasurement");
+            lblTarget.Text = m_plugInHost.Translator.Translate("/standards/colorbar"); //"Target:";
+            btnReset.Text = m_plugInHost.Translator.Translate("/mediawedge/resetvalues");
+            lblJob.Text = m_plugInHost.Translator.Translate("/mediawedge/job") + ":";
+            lblDate.Text = m_plugInHost.Translator.Translate("/mediawedge/date") + ":";
+            lblRemarks.Text = m_plugInHost.Translator.Translate("/mediawedge/remarks") + ":";
+            m_btnPrintReport.Text = m_plugInHost.Translator.Translate("/mediawedge/report");
+            m_btnLoadMeasurement.Text= m_plugInHost.Translator.Translate("/isoreport/loadmeasurement");
+            m_btnSaveMeasurement.Text = m_plugInHost.Translator.Translate("/isoreport/savemeasurement");
 
-            this.m_olvResults.Columns[0].Text = this.m_plugInHost.Translator.Translate("/mediawedge/patchno"); // "Patch";
-            this.m_olvResults.Columns[1].Text = this.m_plugInHost.Translator.Translate("/mediawedge/aim") + " L*"; // "Aim L*";
-            this.m_olvResults.Columns[2].Text = this.m_plugInHost.Translator.Translate("/mediawedge/aim") + " a*"; // "Aim a*";
-            this.m_olvResults.Columns[3].Text = this.m_plugInHost.Translator.Translate("/mediawedge/aim") + " b*"; // "Aim b*";
-            this.m_olvResults.Columns[4].Text = this.m_plugInHost.Translator.Translate("/mediawedge/actual") + " L*"; // "Actual L*";
-            this.m_olvResults.Columns[5].Text = this.m_plugInHost.Translator.Translate("/mediawedge/actual") + " a*"; // "Actual a* ";
-            this.m_olvResults.Columns[6].Text = this.m_plugInHost.Translator.Translate("/mediawedge/actual") + " b*"; // "Actual b*";
+            this.m_olvResults.Columns[0].Text = m_plugInHost.Translator.Translate("/mediawedge/patchno"); // "Patch";
+            this.m_olvResults.Columns[1].Text = m_plugInHost.Translator.Translate("/mediawedge/aim") + " L*"; // "Aim L*";
+            this.m_olvResults.Columns[2].Text = m_plugInHost.Translator.Translate("/mediawedge/aim") + " a*"; // "Aim a*";
+            this.m_olvResults.Columns[3].Text = m_plugInHost.Translator.Translate("/mediawedge/aim") + " b*"; // "Aim b*";
+            this.m_olvResults.Columns[4].Text = m_plugInHost.Translator.Translate("/mediawedge/actual") + " L*"; // "Actual L*";
+            this.m_olvResults.Columns[5].Text = m_plugInHost.Translator.Translate("/mediawedge/actual") + " a*"; // "Actual a* ";
+            this.m_olvResults.Columns[6].Text = m_plugInHost.Translator.Translate("/mediawedge/actual") + " b*"; // "Actual b*";
 
-            this.m_lblRedOut.Text = this.m_plugInHost.Translator.Translate("/mediawedge/patchoutoftol"); // "Patches out of tolerance";
-            this.m_lblTolerance1.Text = this.m_plugInHost.Translator.Translate("/main/tolerance"); // "Tolerance:";
-            this.m_lblTolerance2.Text = this.m_plugInHost.Translator.Translate("/main/tolerance"); // "Tolerance:";
-            this.m_lblTolerance3.Text = this.m_plugInHost.Translator.Translate("/main/tolerance"); // "Tolerance:";
-            this.m_lblTolerance4.Text = this.m_plugInHost.Translator.Translate("/main/tolerance"); // "Tolerance:";
+            this.m_lblRedOut.Text = m_plugInHost.Translator.Translate("/mediawedge/patchoutoftol"); // "Patches out of tolerance";
+            this.m_lblTolerance1.Text = m_plugInHost.Translator.Translate("/main/tolerance"); // "Tolerance:";
+            this.m_lblTolerance2.Text = m_plugInHost.Translator.Translate("/main/tolerance"); // "Tolerance:";
+            this.m_lblTolerance3.Text = m_plugInHost.Translator.Translate("/main/tolerance"); // "Tolerance:";
+            this.m_lblTolerance4.Text = m_plugInHost.Translator.Translate("/main/tolerance"); // "Tolerance:";
 
-            this.m_grpResultsG7.Text = this.m_plugInHost.Translator.Translate("/mediawedge/results");
+            this.m_grpResultsG7.Text = m_plugInHost.Translator.Translate("/mediawedge/results");
 
-            this.m_saveFileDialog.Filter = this.m_plugInHost.Translator.Translate("/mediawedge/wedgefilefilter");
+            this.m_saveFileDialog.Filter = m_plugInHost.Translator.Translate("/mediawedge/wedgefilefilter");
 
             if (this.contextmnuTable != null)
             {
                 // The menu only exists after Open, so it is missing if the language changes before
                 // that.
-                this.contextmnuTable.MenuItems[0].Text = this.m_plugInHost.Translator.Translate("/spectroplate/printcurve/copyselectiontoclipboard");
+                this.contextmnuTable.MenuItems[0].Text = m_plugInHost.Translator.Translate("/spectroplate/printcurve/copyselectiontoclipboard");
             }
             #endregion
 
