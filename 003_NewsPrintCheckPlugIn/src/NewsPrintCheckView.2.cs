@@ -13,7 +13,6 @@ using NewsPrintCheckPlugIn.Properties;
 using Zalterix.SpectroDens.ColorLibrary;
 using Infragistics.Win.UltraWinChart;
 using Infragistics.UltraChart.Core.Layers;
-using Infragistics.UltraChart.Data.Style;
 using Infragistics.UltraChart.Data.Series;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Shared.Styles;

@@ -9,7 +9,6 @@ using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.Win.UltraWinChart;
 using Zalterix.ColorLibrary;
 using Zalterix.SpectroConnect.Interfaces;
-using Zalterix.TKDongle3;
 
 using Lab = Zalterix.ColorLibrary.Lab;
 

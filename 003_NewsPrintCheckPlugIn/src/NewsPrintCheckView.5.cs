@@ -8,18 +8,10 @@ using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Data;
 using Infragistics.UltraChart.Data.Series;
 using Infragistics.UltraChart.Core.Layers;
-using Infragistics.UltraChart.Core.Primitives;
-using Infragistics.UltraChart.Core.Style;
 using Infragistics.UltraChart.Resources;
-using Infragistics.UltraChart.Data.Grids;
 using Zalterix.SpectroConnect.Interfaces;
-using Zalterix.SpectroConnect.Properties;
-using DeviceService;
 using Zalterix.ColorLibrary;
-using PropertyHandler;
 using System.Drawing.Drawing2D;
-using Zalterix.SpectroConnect.Tools;
-using TKDongle3;
 
 namespace NewsPrintCheckPlugIn {
     public partial class NewsPrintCheckView : UserControl, IView, IPlugIn, IObserver, ITranslationUser

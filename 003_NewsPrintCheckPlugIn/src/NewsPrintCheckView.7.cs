@@ -2,20 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using PropertyHandler.Resource;
 using Zalterix.SpectroConnect.Interfaces;
 using Zalterix.SpectroConnect;
-using Zalterix.SpectroConnect.Common;
 using Zalterix.ColorLibrary;
-using Zalterix.SpectroConnect.Instrument;
-using Zalterix.SpectroConnect.Instrument.Properties;
-using Zalterix.SpectroConnect.DataModel.Properties;
 using SDPlugInHelpers;
 
 using System.ServiceProcess;
 using System.Drawing.Printing;
 using System.Drawing;
-using PlugInLocalizeHelper;
 using Infragistics.UltraChart.Resources.Appearance;
 
 namespace NewsPrintCheckPlugIn

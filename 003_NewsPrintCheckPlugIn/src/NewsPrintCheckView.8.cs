@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using Zalterix.SpectroConnect.Interfaces;
-using Zalterix.ColorLibrary.Spectro;
-using Zalterix.ColorLibrary.ColorMetric;
 using Infragistics.Win.UltraWinTabControl;
-using Zalterix.SpectroConnect.Interfaces.Events;
 
 namespace NewsPrintCheckPlugIn
 {

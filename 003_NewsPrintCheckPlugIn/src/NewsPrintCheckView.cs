@@ -306,7 +306,7 @@ namespace NewsPrintCheckPlugIn
             // The view is registered under the ISO report viewer service name.
             m_plugInHost.ServiceHost.RegisterService("ISOReportViewer:ISOReportView", this);
            
-            IViewHandler viewHandler = (IViewHandler)this.m_plugInHost.ServiceHost.FindServiceByName("ViewHandler");
+            IViewHandler viewHandler = (IViewHandler)m_plugInHost.ServiceHost.FindServiceByName("ViewHandler");
             viewHandler.RegisterView(typeof(NewsPrintCheckView));
         }
 
