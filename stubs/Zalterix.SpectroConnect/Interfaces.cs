@@ -103,5 +103,11 @@ namespace Zalterix.SpectroDens.IO
         long GetDeviceList();
         int OpenDevice(int index);
         int WriteItem(int item, string value);
+        // Boot loader of the opened device (0 = done, anything else a USB error): the flash library
+        // erases, writes and reads back the program memory, then restarts the firmware.
+        int FlashErase();
+        int FlashWrite(int address, byte[] data);
+        byte[] FlashRead(int address, int length);
+        int FlashRestart();
     }
 }
