@@ -543,13 +543,17 @@ namespace G7PlugIn
                                             // mode.
                                             Lab[] lab = new Lab[] { m.LabValue };
 
+                                            // The patch type is kept for the wedge position the
+                                            // value is stored at, which displayGrayGuideData reads.
+                                            GrayGuideValues.G7_Patches measPatch = GrayGuideValues.G7_Patches.ColorPatchMax;
                                             if (m.MeasurementMode == MeasurementModeType.G7)
                                             {
-                                                evaluateGrayGuidePatch(m);
+                                                measPatch = evaluateGrayGuidePatch(m);
                                             }
+                                            m_measuredPatchTypeDict[int.Parse(m_wedgeDefinition.GetCurrentKey()) - 1] = measPatch;
 
-                                            displayGrayGuideData();
                                             AddLabValues(lab);
+                                            displayGrayGuideData();
                                         }
                                     }
                                 }
@@ -1850,12 +1854,12 @@ namespace G7PlugIn
             {
                 StringBuilder clip = new StringBuilder();
 
-                // SelectedObjects is cast to ArrayList. The loop only appends a line break for
-                // each selected row.
+                // SelectedObjects is cast to ArrayList. Each selected row is copied as one line
+                // of its cell texts, separated by tabs.
                 ArrayList selectedList = (ArrayList)m_olvResults.SelectedObjects;
                 foreach (G7ResultEntry res in selectedList)
                 {
-                    clip.AppendLine();
+                    clip.AppendLine(string.Join("\t", res.FieldNo, res.TargetL, res.Targeta, res.Targetb, res.ValueL, res.Valuea, res.Valueb, res.deltaE, res.deltaC, res.deltaL));
                 }
                 Clipboard.SetText(clip.ToString().Trim());
             }

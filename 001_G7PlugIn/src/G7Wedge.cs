@@ -410,13 +410,13 @@ namespace G7PlugIn
                     switch (binaryResult.IndexOf(0))
                     {
                         case 0:
-                            name = GrayGuideValues.G7_Patches.blue;
+                            name = GrayGuideValues.G7_Patches.red;
                             break;
                         case 1:
                             name = GrayGuideValues.G7_Patches.green;
                             break;
                         case 2:
-                            name = GrayGuideValues.G7_Patches.red;
+                            name = GrayGuideValues.G7_Patches.blue;
                             break;
                     }
                 }
