@@ -418,9 +418,9 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 			if (!m_ButtonPressEnabled || !SSBM.GetButtonKey(e, out buttonKey) || !IsConnected())
 				return;
 			m_ButtonPressEnabled = false;
-			plugInHost_.Kernel.WorkData.SetAtomValue("/WORKDATA/SETTINGS/DEVICE/SERVICE/KEYPRESS", buttonKey);
 			tmrKeyPress.Stop();
 			tmrKeyPress.Start();
+			plugInHost_.Kernel.WorkData.SetAtomValue("/WORKDATA/SETTINGS/DEVICE/SERVICE/KEYPRESS", buttonKey);
 		}
 
 		private void tmrKeyPress_Tick(object sender, EventArgs e)

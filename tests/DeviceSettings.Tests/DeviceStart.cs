@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ICSharpCode.SharpZipLib.Zip;
+using Zalterix.SpectroConnect;
+using Zalterix.SpectroDens.DeviceSettingsPlugin;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Starts the device settings plug-in the way the example host does and shows its view in a form.</summary>
+internal sealed class DeviceStart : IDisposable
+{
+    public const string DEV = "/WORKDATA/SETTINGS/DEVICE/";
+
+    public DeviceStart(Action<PlugInHost> setup = null)
+    {
+        Host = new PlugInHost();
+        if (setup != null) setup(Host);
+        View = (DeviceSettingsView)Program.StartPlugIns(Host, new[] { typeof(DeviceSettingsView).Assembly }).Single();
+        Form = new Form { Width = 700, Height = 600 };
+        View.Dock = DockStyle.Fill;
+        Form.Controls.Add(View);
+        Form.Show();
+        Application.DoEvents();
+        View.Activate = true;
+    }
+
+    public PlugInHost Host { get; private set; }
+    public DeviceSettingsView View { get; private set; }
+    public Form Form { get; private set; }
+    public WorkData WorkData { get { return Host.Kernel.WorkData; } }
+    public object Atom(string key) { return WorkData.GetAtomValue(DEV + key); }
+
+    public T Find<T>(string name) where T : Control { return (T)View.Controls.Find(name, true).Single(); }
+
+    public T Field<T>(string name) { return (T)typeof(DeviceSettingsView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(View); }
+
+    /// <summary>Runs a handler or method of the view that the designer wires or the view calls.</summary>
+    public object Call(string name, params object[] args)
+    {
+        try { return typeof(DeviceSettingsView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(View, args); }
+        catch (TargetInvocationException e) { throw e.InnerException; }
+    }
+
+    public void Click(string handler) { Call(handler, View, EventArgs.Empty); }
+
+    public static void Wait(Func<bool> done, int seconds = 10)
+    {
+        DateTime end = DateTime.Now.AddSeconds(seconds);
+        while (!done() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+    }
+
+    /// <summary>A password-protected archive as the update/upgrade files are (zip -P with the password in the code).</summary>
+    public static string Archive(string name, params string[] membersAndTexts)
+    {
+        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + "-" + name);
+        using (ZipOutputStream zip = new ZipOutputStream(File.Create(file)))
+        {
+            zip.Password = "<UPDATE_ARCHIVE_PASSWORD>";
+            for (int i = 0; i < membersAndTexts.Length; i += 2)
+            {
+                zip.PutNextEntry(new ZipEntry(membersAndTexts[i]));
+                byte[] data = System.Text.Encoding.ASCII.GetBytes(membersAndTexts[i + 1]);
+                zip.Write(data, 0, data.Length);
+            }
+        }
+        return file;
+    }
+
+    /// <summary>Intel-HEX firmware whose image carries "FWVERSION=version".</summary>
+    public static string Hex(string version)
+    {
+        List<byte> image = new List<byte>(System.Text.Encoding.ASCII.GetBytes("FWVERSION=" + version + "\0"));
+        for (int i = 0; i < 256; i++) image.Add((byte)(i * 7));
+        List<string> lines = new List<string> { Record(0, 4, new byte[] { 0, 0 }) };
+        for (int a = 0; a < image.Count; a += 16) lines.Add(Record(a, 0, image.Skip(a).Take(16).ToArray()));
+        lines.Add(Record(0, 1, new byte[0]));
+        return string.Join("\r\n", lines) + "\r\n";
+    }
+
+    private static string Record(int address, int type, byte[] data)
+    {
+        List<byte> r = new List<byte> { (byte)data.Length, (byte)(address >> 8), (byte)address, (byte)type };
+        r.AddRange(data);
+        r.Add((byte)(-r.Sum(b => b) & 0xFF));
+        return ":" + string.Concat(r.Select(b => b.ToString("X2")));
+    }
+
+    public void Dispose() { Form.Close(); Form.Dispose(); }
+}
+
+/// <summary>Answers the coming modal dialogs in turn the way a user would: types a file name (if given) and clicks a button.</summary>
+internal static class DialogAnswer
+{
+    public static readonly List<string> Texts = new List<string>();
+
+    public static void Next(params string[] steps)
+    {
+        Queue<string> queue = new Queue<string>(steps);
+        Timer timer = new Timer { Interval = 100 };
+        int ticks = 0;
+        timer.Tick += delegate
+        {
+            if (queue.Count == 0 || ++ticks > 300) { timer.Stop(); return; }
+            string step = queue.Peek();
+            string buttonText = step.Split('|')[0];
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                Button button = All(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == buttonText && b.Visible);
+                if (!form.Modal || button == null) continue;
+                queue.Dequeue();
+                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                Texts.Add(text != null ? (string)text.GetValue(form) : form.Text);
+                if (step.Contains("|"))
+                    All(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.Visible).Text = step.Split('|')[1];
+                button.PerformClick();
+                return;
+            }
+        };
+        timer.Start();
+    }
+
+    private static IEnumerable<Control> All(Control parent)
+    {
+        foreach (Control child in parent.Controls)
+        {
+            yield return child;
+            foreach (Control grandChild in All(child)) yield return grandChild;
+        }
+    }
+}
