@@ -56,10 +56,11 @@ public static class Program
     public static Form CreateWindow(PlugInHost host, List<IView> views)
     {
         Form window = new Form { Text = "SpectroConnect (example host)", Width = 1100, Height = 900 };
-        TabControl tabs = new TabControl { Dock = DockStyle.Fill };
+        TabControl tabs = new TabControl { Dock = DockStyle.Fill, ImageList = new ImageList() };
         foreach (IView view in views)
         {
-            TabPage page = new TabPage(view.ViewDescription);
+            TabPage page = new TabPage(host.Translator.Translate(view.ViewDescription)) { ImageIndex = view.Icon == null ? -1 : tabs.ImageList.Images.Count };
+            if (view.Icon != null) tabs.ImageList.Images.Add(view.Icon);
             Control control = (Control)view;
             control.Dock = DockStyle.Fill;
             page.Controls.Add(control);
@@ -87,8 +88,13 @@ public static class Program
         {
             if (active is IToolbarProvider) ((IToolbarProvider)active).ToolClick(bar, new ToolClickEventArgs(new ToolBase("mnuEditCopy")));
         });
-        bar.Items.Add("English", null, delegate { host.Translator.SetLanguage("en"); });
-        bar.Items.Add("Deutsch", null, delegate { host.Translator.SetLanguage("de"); });
+        Action<string> language = delegate (string name)
+        {
+            host.Translator.SetLanguage(name);
+            for (int i = 0; i < views.Count; i++) tabs.TabPages[i].Text = host.Translator.Translate(views[i].ViewDescription);
+        };
+        bar.Items.Add("English", null, delegate { language("en"); });
+        bar.Items.Add("Deutsch", null, delegate { language("de"); });
         window.Controls.Add(tabs);
         window.Controls.Add(bar);
         return window;

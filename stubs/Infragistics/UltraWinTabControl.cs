@@ -55,6 +55,7 @@ namespace Infragistics.Win.UltraWinTabControl
             {
                 m_tabPage = value;
                 value.Tab = this;
+                m_page.Size = value.Size;
                 value.Dock = DockStyle.Fill;
                 m_page.Controls.Add(value);
             }
