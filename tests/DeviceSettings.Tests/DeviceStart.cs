@@ -96,11 +96,16 @@ internal sealed class DeviceStart : IDisposable
 internal static class DialogAnswer
 {
     public static readonly List<string> Texts = new List<string>();
+    public static int Answered;
+    private static Timer m_timer;
 
     public static void Next(params string[] steps)
     {
+        Answered = 0;
+        Texts.Clear();
         Queue<string> queue = new Queue<string>(steps);
-        Timer timer = new Timer { Interval = 100 };
+        if (m_timer != null) m_timer.Stop();
+        Timer timer = m_timer = new Timer { Interval = 100 };
         int ticks = 0;
         timer.Tick += delegate
         {
@@ -117,6 +122,7 @@ internal static class DialogAnswer
                 if (step.Contains("|"))
                     All(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.Visible).Text = step.Split('|')[1];
                 button.PerformClick();
+                Answered++;
                 return;
             }
         };
