@@ -26,6 +26,9 @@ internal sealed class DeviceStart : IDisposable
         Form.Show();
         Application.DoEvents();
         View.Activate = true;
+        // Mono's file dialogs start on the desktop folder, which this machine may not have
+        Field<FileDialog>("openHexFile").InitialDirectory = Path.GetTempPath();
+        Field<FileDialog>("saveFileDialog1").InitialDirectory = Path.GetTempPath();
     }
 
     public PlugInHost Host { get; private set; }

@@ -40,3 +40,38 @@ public class DisplayTests
         }
     }
 }
+
+public class ScreenshotTests
+{
+    [Fact]
+    public void D7_ScreenshotComesWithTheDisplayTabAndSavesAsPng()
+    {
+        string png = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
+        using (DeviceStart d = new DeviceStart())
+        {
+            UltraTabControl tabs = d.Find<UltraTabControl>("utabDeviceSettings");
+            tabs.SelectedTab = tabs.Tabs["DeviceDisplay"];
+            Assert.Equal(new Size(240, 160), d.Find<PictureBox>("picDisplayScreen").Image.Size);
+            // the file the user chose in the save dialog
+            d.Field<SaveFileDialog>("saveFileDialog1").FileName = png;
+            d.Call("saveFileDialog1_FileOk", d.View, new System.ComponentModel.CancelEventArgs());
+            using (Image saved = Image.FromFile(png))
+            {
+                Assert.Equal(new Size(240, 160), saved.Size);
+                Assert.Equal(System.Drawing.Imaging.ImageFormat.Png, saved.RawFormat);
+            }
+        }
+    }
+
+    [Fact]
+    public void D8_CurrentMeasurementButtonTriggersAMeasurement()
+    {
+        string file = Path.GetTempFileName();
+        File.WriteAllText(file, "61.5 3.2 -4.4\n");
+        using (DeviceStart d = new DeviceStart(h => h.Instrument.LoadMeasurements(file)))
+        {
+            d.Click("btnMeasurementSTart_Click");
+            Assert.Equal(61.5, ((Measurement)d.WorkData.GetAtomValue("/WORKDATA/OBJECTS/CURRENTMEASUREMENT")).LabValue.L);
+        }
+    }
+}
