@@ -21,10 +21,11 @@ namespace NewsPrintCheckPlugIn
         private double setDotGainSpreadEntry(int iSolid, int iScreen40, int iScreen70, int iList, string inkName)
         {
             // Each row needs at least four subitems so that the columns at indices 2 and 3 can be
-            // written below.
-            while (m_lvDotGainSpread.Items[iList].SubItems.Count < 4)
+            // written below, and the spread check below reads column 2 of the first three rows.
+            foreach (ListViewItem row in m_lvDotGainSpread.Items)
+            while (row.SubItems.Count < 4)
             {
-                m_lvDotGainSpread.Items[iList].SubItems.Add(" ");
+                row.SubItems.Add(" ");
             }
             // Patch 7 is used as the paper white for every ink, so no tone value can be computed
             // until at least eight patches have been measured.
