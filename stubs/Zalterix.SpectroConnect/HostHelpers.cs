@@ -11,7 +11,7 @@ using Zalterix.SpectroConnect.Interfaces;
 
 namespace Zalterix.SpectroConnect
 {
-    /// <summary>A small form laid over a view, saying why the view is disabled.</summary>
+    /// <summary>A small form laid over the middle of a view, saying why the view is disabled.</summary>
     public static class DisabledModuleForm
     {
         private static readonly List<Form> m_forms = new List<Form>();
@@ -27,8 +27,9 @@ namespace Zalterix.SpectroConnect
                 reason = "This module is not licensed: no dongle with this module and no active trial.";
             else
                 reason = "This module is disabled.";
-            Form form = new Form { TopLevel = false, FormBorderStyle = FormBorderStyle.None, Dock = DockStyle.Fill, Name = "DisabledModuleForm" };
+            Form form = new Form { TopLevel = false, FormBorderStyle = FormBorderStyle.FixedSingle, ControlBox = false, Text = "Module disabled", Name = "DisabledModuleForm", Size = new Size(460, 110) };
             form.Controls.Add(new Label { Text = reason, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
+            form.Location = new Point(Math.Max(0, (owner.Width - form.Width) / 2), Math.Max(0, (owner.Height - form.Height) / 2));
             owner.Controls.Add(form);
             form.Show();
             form.BringToFront();
