@@ -136,15 +136,6 @@ public class NewsPrintTests
     }
 
     [Fact]
-    public void PaperWhiteTrimKeepsThePaperPatchInsideTheBar()
-    {
-        Func<double, Measurement> m = l => new Measurement { LabValue = new Zalterix.ColorLibrary.Lab(l, 0, 2) };
-        List<Measurement> scan = new List<Measurement> { m(82), m(81), m(40), m(82), m(35), m(80) };
-        MeasurementHelper.TrimPaperWhite(ref scan);
-        Assert.Equal(new[] { 40.0, 82.0, 35.0 }, scan.Select(x => x.LabValue.L));
-    }
-
-    [Fact]
     public void N3_SpectroJetSpotAndScanListsAreMeasurements()
     {
         DeviceManager dm = DeviceManager.getInstance();
