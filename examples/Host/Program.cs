@@ -24,6 +24,7 @@ public static class Program
         List<Assembly> assemblies = Directory.GetFiles(folder, "*PlugIn*.dll").Concat(Directory.GetFiles(folder, "*DeviceSetting*.dll"))
             .Select(Assembly.LoadFrom).ToList();
         List<IView> views = StartPlugIns(host, assemblies);
+        host.Instrument.Reconnect(); // the instrument reports its connection once the views are open
         Application.Run(CreateWindow(host, views));
     }
 
