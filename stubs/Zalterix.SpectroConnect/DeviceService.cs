@@ -8,8 +8,8 @@ namespace Zalterix.DeviceService
 {
     public class DeviceCommand
     {
-        public object LastValue { get; private set; }
-        public void Execute(object value) { LastValue = value; }
+        /// <summary>The SpectroJet and SpectroDrive are not connected: nothing is sent.</summary>
+        public void Execute(object value) { }
     }
 
     public class SpectroJet

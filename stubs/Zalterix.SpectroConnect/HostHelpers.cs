@@ -16,7 +16,7 @@ namespace Zalterix.SpectroConnect
     {
         private static readonly List<Form> m_forms = new List<Form>();
 
-        public static Form Display(Control owner, IPlugInHost host, bool dongleExpired, bool enabled, int trialEval)
+        public static void Display(Control owner, IPlugInHost host, bool dongleExpired, bool enabled, int trialEval)
         {
             string reason;
             if (trialEval == 3)
@@ -34,7 +34,6 @@ namespace Zalterix.SpectroConnect
             form.Show();
             form.BringToFront();
             m_forms.Add(form);
-            return form;
         }
 
         public static void CloseForm()
@@ -44,14 +43,12 @@ namespace Zalterix.SpectroConnect
         }
     }
 
-    /// <summary>Trial stand-in: grants no trial. Only a test may set a remaining time.</summary>
+    /// <summary>Trial stand-in: grants no trial.</summary>
     public static class Trial
     {
-        public static TimeSpan TestRemaining { get; set; } = TimeSpan.Zero;
-
         public static Task<TimeSpan> TrialIsActive(string moduleName, string viewDescription, ITranslator translator, bool showDialog)
         {
-            return Task.FromResult(TestRemaining);
+            return Task.FromResult(TimeSpan.Zero);
         }
     }
 

@@ -199,7 +199,6 @@ namespace Zalterix.SpectroConnect
                 // upgrade code: the simulated instrument accepts none, the device type stays as it is
                 RefusedUpgradeCodes.Add(value);
                 m_displayMessage = "Upgrade code refused";
-                return -1;
             }
             return -1;
         }

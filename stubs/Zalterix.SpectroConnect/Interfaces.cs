@@ -48,7 +48,6 @@ namespace Zalterix.SpectroConnect.Interfaces
     public interface ISubject
     {
         void Attach(IObserver observer);
-        void Detach(IObserver observer);
     }
 
     public interface IDataAtomBase

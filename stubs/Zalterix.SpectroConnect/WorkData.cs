@@ -15,7 +15,6 @@ namespace Zalterix.SpectroConnect
         public object Value { get; internal set; }
 
         public void Attach(IObserver observer) { if (!m_observers.Contains(observer)) m_observers.Add(observer); }
-        public void Detach(IObserver observer) { m_observers.Remove(observer); }
 
         internal void Notify()
         {
