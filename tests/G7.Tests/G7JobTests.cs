@@ -188,7 +188,7 @@ public class G7JobTests
             g7.Find<ComboBox>("m_cbG7Wedge").SelectedIndex = 1;
             g7.WorkData.SetAtomValue(G7Start.MEAS + "G7PAPERTYPE", "XCMYK2017");
             Assert.Empty(Details(g7));
-            DialogAnswer.Next("Open", file);
+            DialogAnswer.Next("Open|" + file);
             g7.Find<Button>("m_btnLoadMeasurement").PerformClick();
 
             Assert.Equal("SWOP2013 C5", g7.Find<ComboBox>("m_cbPaperType").SelectedItem);

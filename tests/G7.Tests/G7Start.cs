@@ -49,38 +49,3 @@ internal sealed class G7Start : IDisposable
 
     public void Dispose() { Form.Close(); Form.Dispose(); }
 }
-
-/// <summary>Answers the next modal dialog (message box or file dialog) the way a user would.</summary>
-internal static class DialogAnswer
-{
-    /// <summary>Once a form other than the known ones is open: types fileName into its editable combo box (if given), then clicks the button with that text.</summary>
-    public static void Next(string buttonText, string fileName = null)
-    {
-        Timer timer = new Timer { Interval = 200 };
-        int ticks = 0;
-        timer.Tick += delegate
-        {
-            if (++ticks > 50) { timer.Stop(); return; }
-            foreach (Form form in Application.OpenForms)
-            {
-                Button button = All(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == buttonText);
-                if (!form.Modal || button == null) continue;
-                timer.Stop();
-                if (fileName != null)
-                    All(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.Visible).Text = fileName;
-                button.PerformClick();
-                return;
-            }
-        };
-        timer.Start();
-    }
-
-    private static System.Collections.Generic.IEnumerable<Control> All(Control parent)
-    {
-        foreach (Control child in parent.Controls)
-        {
-            yield return child;
-            foreach (Control grandChild in All(child)) yield return grandChild;
-        }
-    }
-}
