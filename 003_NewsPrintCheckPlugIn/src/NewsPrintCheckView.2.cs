@@ -74,7 +74,7 @@ namespace NewsPrintCheckPlugIn {
                 return;
             }
 
-            if (m_measurements.Count > m_colorbarCtrl.PatchCount) {
+            if (m_measurements.Count >= m_colorbarCtrl.PatchCount) {
                 return;
             }
 

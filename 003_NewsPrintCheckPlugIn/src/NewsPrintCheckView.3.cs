@@ -23,9 +23,11 @@ namespace NewsPrintCheckPlugIn
             // Each row needs at least four subitems so that the columns at indices 2 and 3 can be
             // written below, and the spread check below reads column 2 of the first three rows.
             foreach (ListViewItem row in m_lvDotGainSpread.Items)
-            while (row.SubItems.Count < 4)
             {
-                row.SubItems.Add(" ");
+                while (row.SubItems.Count < 4)
+                {
+                    row.SubItems.Add(" ");
+                }
             }
             // Patch 7 is used as the paper white for every ink, so no tone value can be computed
             // until at least eight patches have been measured.
@@ -249,6 +251,8 @@ namespace NewsPrintCheckPlugIn
             m_printReport.ListViewConformity = m_lvColorConformity;
             m_printReport.ListViewSpread = m_lvDotGainSpread;
             m_printReport.ListViewBalance = m_lvGrayBalance;
+            // The scores are worked out again, so they are keyed by the labels' current texts.
+            calcScoring();
             m_printReport.ScoreValues = m_scoringResults;
             m_printReport.Category = (string)m_cbCategory.SelectedItem;
 

@@ -531,7 +531,7 @@ namespace NewsPrintCheckPlugIn
             if (!m_ActivePlugIn || !(PlugInHost.Enabled))
                 return;
 
-            // The early returns below leave m_updateInProgress set to true.
+            // The early return below leaves m_updateInProgress set to true.
             m_updateInProgress = true;
             switch (LastUpdateSender.AtomKey.ToUpper(new CultureInfo("en-US", false)))
             {
@@ -596,7 +596,6 @@ namespace NewsPrintCheckPlugIn
                             else
                             {
                                 MessageBox.Show(m_plugInHost.Translator.Translate("/standards/colorbarpatchcounterror"));
-                                return;
                             }
                         }
                     }

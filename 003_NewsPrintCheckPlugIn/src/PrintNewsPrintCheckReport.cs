@@ -227,7 +227,8 @@ namespace NewsPrintCheckPlugIn
                 {
                 LabGamut.Image = null;
                 }
-
+            // The next page may be drawn on the same Graphics, so it must start untransformed.
+            g.ResetTransform();
             }
         /// <summary>
         /// Prints the four patch tables one below another at three quarters of the margin width,
@@ -308,8 +309,8 @@ namespace NewsPrintCheckPlugIn
             dt.Columns.Add( Translator.Translate( "/newsprintcheck/scoringtype" ) );
             dt.Columns.Add( Translator.Translate( "/newsprintcheck/maxscore" ) );
             dt.Columns.Add( Translator.Translate( "/newsprintcheck/score" ) );
-            // ScoreValues is keyed by the translated labels, so its keys must be built with the
-            // same translator; a missing key throws KeyNotFoundException.
+            // ScoreValues is keyed by the translated labels; the view works the scores out again
+            // just before printing, so the keys are in the current language.
             dt.Rows.Add( new object[] { Translator.Translate( "/isoreport/paper" ), "30", ScoreValues[Translator.Translate( "/isoreport/paper" )].ToString( "F1" ) } );
             dt.Rows.Add( new object[] { Translator.Translate( "/newsprintcheck/tvispreadcmyk" ), "10", ScoreValues[Translator.Translate( "/newsprintcheck/tvispreadcmyk" )].ToString( "F1" ) } );
             dt.Rows.Add( new object[] { Translator.Translate( "/isoreport/dotgain" ) + " (40%)", "10", ScoreValues[Translator.Translate( "/isoreport/dotgain" ) + " (40%)"].ToString( "F1" ) } );

@@ -84,7 +84,7 @@ namespace SDPlugInHelpers
             float total = 0;
             foreach (float w in m_relWidths) total += w;
             float rowHeight = bounds.Height / (m_rows.Count + 1);
-            StringFormat sf = new StringFormat { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter, FormatFlags = StringFormatFlags.NoWrap };
+            StringFormat sf = new StringFormat { LineAlignment = StringAlignment.Center };
             Font bold = new Font(TextFont, FontStyle.Bold);
             for (int r = -1; r < m_rows.Count; r++)
             {
@@ -97,7 +97,9 @@ namespace SDPlugInHelpers
                     float w = total > 0 ? bounds.Width * m_relWidths[c] / total : 0;
                     RectangleF cell = new RectangleF(x, y, w, rowHeight);
                     string text = r < 0 ? m_header[c] : Format(c, m_rows[r][c]);
-                    g.DrawString(text, r < 0 ? bold : TextFont, Brushes.Black, new RectangleF(cell.X + 2, cell.Y, cell.Width - 4, cell.Height), sf);
+                    // Drawn at a point: Mono's printing places a text's origin in other units than its layout
+                    // rectangle, which then clips the text away.
+                    g.DrawString(text, r < 0 ? bold : TextFont, Brushes.Black, cell.X + 2, cell.Y + cell.Height / 2, sf);
                     g.DrawRectangle(Pens.Gray, cell.X, cell.Y, cell.Width, cell.Height);
                     x += w;
                 }

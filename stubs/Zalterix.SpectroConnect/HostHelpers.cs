@@ -11,13 +11,14 @@ using Zalterix.SpectroConnect.Interfaces;
 
 namespace Zalterix.SpectroConnect
 {
-    /// <summary>A small form laid over the middle of a view, saying why the view is disabled.</summary>
+    /// <summary>A form that covers the whole view, one per view, saying why the view is disabled.</summary>
     public static class DisabledModuleForm
     {
         private static readonly List<Form> m_forms = new List<Form>();
 
         public static void Display(Control owner, IPlugInHost host, bool dongleExpired, bool enabled, int trialEval)
         {
+            if (owner.Controls.ContainsKey("DisabledModuleForm")) return;
             string reason;
             if (trialEval == 3)
                 reason = "This module needs a connected SpectroDens Advanced with hardware version 6 or later.";
@@ -27,9 +28,8 @@ namespace Zalterix.SpectroConnect
                 reason = "This module is not licensed: no dongle with this module and no active trial.";
             else
                 reason = "This module is disabled.";
-            Form form = new Form { TopLevel = false, FormBorderStyle = FormBorderStyle.FixedSingle, ControlBox = false, Text = "Module disabled", Name = "DisabledModuleForm", Size = new Size(460, 110) };
+            Form form = new Form { TopLevel = false, FormBorderStyle = FormBorderStyle.FixedSingle, ControlBox = false, Text = "Module disabled", Name = "DisabledModuleForm", Dock = DockStyle.Fill };
             form.Controls.Add(new Label { Text = reason, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
-            form.Location = new Point(Math.Max(0, (owner.Width - form.Width) / 2), Math.Max(0, (owner.Height - form.Height) / 2));
             owner.Controls.Add(form);
             form.Show();
             form.BringToFront();

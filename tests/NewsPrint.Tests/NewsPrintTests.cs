@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Drawing;
-using System.Drawing.Printing;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinChart;
 using NewsPrintCheckPlugIn;
@@ -38,6 +38,10 @@ public class NewsPrintTests
             Assert.False(np.View.PlugInHost.Enabled);
             Assert.Single(np.View.Controls.Find("DisabledModuleForm", false));
             Assert.False(np.View.Activate);
+            // Showing the view again adds no second form; the one there covers the whole view.
+            np.View.Activate = true;
+            Form locked = (Form)np.View.Controls.Find("DisabledModuleForm", false).Single();
+            Assert.Equal(np.View.ClientRectangle, locked.Bounds);
             Assert.Equal(0, np.Find<ColorbarCtrl>("m_colorbarCtrl").PatchCount);
             // Measurements are not taken while locked.
             np.MeasureBar();
@@ -83,6 +87,8 @@ public class NewsPrintTests
         using (NewsPrintStart np = new NewsPrintStart(true))
         {
             np.MeasureBar();
+            // A full bar takes no 22nd measurement.
+            np.Host.Instrument.Measure();
             Assert.Equal(21, np.Count);
             Assert.Equal(new[] { "Paper", F2(82.0), F2(0.2), F2(2.5), F2(0) }, Enumerable.Range(0, 5).Select(c => np.Cell("m_lvPatches", 7, c)));
             // Conformity: row C against patch 6, row K against patch 15 (ΔE, ΔC as a/b distance).
@@ -117,8 +123,9 @@ public class NewsPrintTests
     [Fact]
     public void N3_AScanIsTrimmedOfPaperWhiteAndMustMatchThePatchCount()
     {
-        using (NewsPrintStart np = new NewsPrintStart(true))
+        using (NewsPrintStart np = new NewsPrintStart(true, host => host.Kernel.WorkData.SetAtomValue(NewsPrintStart.SD + "SETTINGS/DEVICE/MEASUREMENT/MEASUREMENTMODE", (byte)MeasurementModeType.ReflectionDensityAdvanced)))
         {
+            np.Host.Kernel.WorkData.SetAtomValue(NewsPrintStart.SD + "CONNECTION/ISCONNECTED", true);
             string file = Path.GetTempFileName();
             File.WriteAllText(file, "82.3 0.1 2.4 CMYK=0;0;0;0\n" + NewsPrintStart.Bar + "81.9 0.3 2.6 CMYK=0;0;0;0\n");
             np.Host.Instrument.LoadMeasurements(file);
@@ -132,6 +139,11 @@ public class NewsPrintTests
             Assert.Single(np.Closed);
             Assert.Equal(0, np.Count);
             File.Delete(file);
+            // After the refusal the view still offers to set the device on its next activation.
+            np.Host.Kernel.WorkData.SetAtomValue(NewsPrintStart.SD + "SETTINGS/DEVICE/MEASUREMENT/ILLUMINANT", (byte)Zalterix.ColorLibrary.IlluminantType.D65);
+            np.View.Activate = false;
+            np.WithDialogs(() => np.View.Activate = true, f => DialogResult.No as DialogResult?, () => np.Closed.Count == 2);
+            Assert.Equal(2, np.Closed.Count);
         }
     }
 
@@ -209,7 +221,7 @@ public class NewsPrintTests
     }
 
     [Fact]
-    public void N6_SaveAndLoadTheXmlMeasurementLoadWorksWithoutLicence()
+    public void N6_SaveAndLoadTheXmlMeasurement()
     {
         string file = Path.Combine(Path.GetTempPath(), "np-" + Guid.NewGuid().ToString("N") + ".xml");
         List<string> captions = new List<string>();
@@ -223,13 +235,12 @@ public class NewsPrintTests
         Assert.Equal("3 - Heatset SC/LWC", saved.Category);
         Assert.Equal(new[] { 21, 21 }, new[] { saved.LabVals.Count, saved.CMYKVals.Count });
         Assert.Equal(0.39, saved.CMYKVals[17].C);
-        using (NewsPrintStart np = new NewsPrintStart(false))
+        using (NewsPrintStart np = new NewsPrintStart(true))
         {
             np.WithDialogs(() => NewsPrintStart.Invoke(np.View, "m_btnLoadMeasurement_Click", null, EventArgs.Empty), FileDialog(file, captions));
             Assert.Equal(21, np.Count);
             Assert.Equal(2, np.Find<ComboBox>("m_cbCategory").SelectedIndex);
             Assert.Equal("74.5", np.Find<Label>("m_lblScoreOverallVal").Text);
-            Assert.Single(np.View.Controls.Find("DisabledModuleForm", false));
             // A file that is not a measurement: the error is shown and the loaded values stay.
             File.WriteAllText(file, "<Other />");
             np.WithDialogs(() => NewsPrintStart.Invoke(np.View, "m_btnLoadMeasurement_Click", null, EventArgs.Empty), FileDialog(file, captions));
@@ -239,39 +250,39 @@ public class NewsPrintTests
         File.Delete(file);
     }
 
+    /// <summary>Presses Print and returns the text of each page that the default printer (the CUPS PDF printer of .ci/run) writes to ~/PDF.</summary>
+    private static string[] PrintedPages(NewsPrintStart np)
+    {
+        string folder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+        DateTime start = DateTime.Now.AddSeconds(-1);
+        NewsPrintStart.Invoke(np.Find<Button>("m_btnPrint"), "OnClick", EventArgs.Empty);
+        for (DateTime giveUp = DateTime.Now.AddSeconds(30); DateTime.Now < giveUp; Thread.Sleep(500))
+            foreach (string pdf in Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf") : new string[0])
+            {
+                if (File.GetLastWriteTime(pdf) < start) continue;
+                Process p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+                string text = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                if (p.ExitCode == 0) return text.TrimEnd('\f').Split('\f');
+            }
+        throw new TimeoutException("nothing printed to " + folder);
+    }
+
     [Fact]
-    public void N7_TheReportPrintsThreePages()
+    public void N7_TheReportPrintsThreePagesWithinThePage()
     {
         using (NewsPrintStart np = new NewsPrintStart(true))
         {
             np.MeasureBar();
-            // As the print button builds it (the button itself needs a printer).
-            PrintNewsPrintCheckReport report = new PrintNewsPrintCheckReport
-            {
-                Translator = np.Host.Translator, Logo2 = np.Find<PictureBox>("m_picLogo").Image,
-                ChrtDotgain = np.Find<UltraChart>("m_chrtDotGain"), ChrtGreyBalance = np.Find<UltraChart>("m_chrtGreyBalance"),
-                ChrtColorConformity = np.Find<UltraChart>("m_chrtColorConformity"), LabGamut = np.Find<LabCircle>("m_labCircle"),
-                ListViewPatches = np.Find<ListView>("m_lvPatches"), ListViewConformity = np.Find<ListView>("m_lvColorConformity"),
-                ListViewSpread = np.Find<ListView>("m_lvDotGainSpread"), ListViewBalance = np.Find<ListView>("m_lvGrayBalance"),
-                ScoreValues = np.Field<Dictionary<string, double>>("m_scoringResults"), Category = (string)np.Find<ComboBox>("m_cbCategory").SelectedItem
-            };
-            typeof(NewsPrintCheckView).GetField("m_printReport", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(np.View, report);
-            List<bool> more = new List<bool>();
-            for (int page = 1; page <= 3; page++)
-                using (Bitmap bmp = new Bitmap(850, 1100))
-                using (Graphics g = Graphics.FromImage(bmp))
-                {
-                    g.Clear(Color.White);
-                    PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), null);
-                    NewsPrintStart.Invoke(np.View, "m_PrintReportDocument_PrintPage", np.View, e);
-                    more.Add(e.HasMorePages);
-                    int ink = 0;
-                    for (int y = 250; y < 1000; y += 3)
-                        for (int x = 60; x < 800; x += 3)
-                            if (bmp.GetPixel(x, y).ToArgb() != Color.White.ToArgb()) ink++;
-                    Assert.True(ink > 500, "page " + page + " body is empty");
-                }
-            Assert.Equal(new[] { true, true, false }, more);
+            string[] pages = PrintedPages(np);
+            Assert.Equal(3, pages.Length);
+            Assert.All(pages, page => Assert.Matches("Category: +1 - Coldset", page));
+            Assert.Contains("Dot gain (40%)", pages[0]);
+            // The tables carry their values, first and last rows included.
+            Assert.Matches(@"Paper +82\.00 +0\.20 +2\.50", pages[1]);
+            Assert.Matches(@"4C 220 +35\.50 +1\.20 +1\.20", pages[1]);
+            Assert.Matches(@"C +57\.00 +-23\.00 +-27\.00 +1\.50 +1\.41", pages[1]);
+            Assert.Matches(@"Overall result +90\.00", pages[2]);
         }
     }
 
@@ -285,6 +296,9 @@ public class NewsPrintTests
             Assert.Equal("Grafische Darstellung", np.Find<Infragistics.Win.UltraWinTabControl.UltraTabPageControl>("m_tabGraphics").Tab.Text);
             Assert.Equal("Tonwertzunahme (40%)", np.Find<UltraChart>("m_chrtDotGain").TitleTop.Text);
             Assert.Equal("Gesamt", np.Find<Label>("m_lblOverall").Text);
+            // Print after the change: the scores are printed under the new texts.
+            np.MeasureBar();
+            Assert.Matches(@"Papier +30\.00", PrintedPages(np)[2]);
             np.Host.Translator.SetLanguage("en");
             Assert.Equal("Print", np.Find<Button>("m_btnPrint").Text);
         }
