@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
@@ -276,7 +277,9 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 			if (e.KeyCode == Keys.Enter)
 			{
 				e.Handled = true;
-				this.Validate();
+				CancelEventArgs validating = new CancelEventArgs();
+				txtYuleNielsen_Validating(sender, validating);
+				if (!validating.Cancel) txtYuleNielsen_Validated(sender, e);
 			}
 		}
 
@@ -285,7 +288,9 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 			if (e.KeyCode == Keys.Enter)
 			{
 				e.Handled = true;
-				this.Validate();
+				CancelEventArgs validating = new CancelEventArgs();
+				txtPassFail_Validating(sender, validating);
+				if (!validating.Cancel) txtPassFail_Validated(sender, e);
 			}
 		}
 

@@ -54,7 +54,7 @@ namespace Zalterix.SpectroConnect
             w.InitAtom(DEV + "SETTINGS/AUTOWHITECALIBRATION", (byte)1);
             w.InitAtom(DEV + "SETTINGS/BUTTONSENABLE", (ushort)0x51FF);
             w.InitAtom(DEV + "SETTINGS/DISPLAYCONTRAST", (byte)8);
-            w.InitAtom(DEV + "MEASUREMENT/MEASUREMENTMODE", (byte)10);
+            w.InitAtom(DEV + "MEASUREMENT/MEASUREMENTMODE", (byte)(DeviceModes().Contains(10) ? 10 : 0));
             w.InitAtom(DEV + "MEASUREMENT/POLFILTER", (byte)0);
             w.InitAtom(DEV + "MEASUREMENT/WHITEREFERENCE", (byte)1);
             w.InitAtom(DEV + "MEASUREMENT/DENSITYFILTER", (byte)0);

@@ -28,7 +28,7 @@ namespace Zalterix.SpectroConnect
             workData.InitAtom(SD + "CONNECTION/TECHSYNC", false);
             workData.InitAtom(SD + "SETTINGS/DEVICE/DEVICETYPE", DeviceType);
             workData.InitAtom(SD + "SETTINGS/DEVICE/HARDWAREVERSION", (byte)7);
-            workData.InitAtom(SD + "SETTINGS/DEVICE/MEASUREMENT/MEASUREMENTMODE", (byte)MeasurementModeType.G7);
+            workData.InitAtom(SD + "SETTINGS/DEVICE/MEASUREMENT/MEASUREMENTMODE", (byte)(MeasurementModeType)Enum.Parse(typeof(MeasurementModeType), PropertyHandler.GetProperty("MeasurementMode", "G7")));
             workData.InitAtom(SD + "SETTINGS/DEVICE/MEASUREMENT/MEASUREMENTCONDITION", (byte)MeasurementConditionType.M0);
             workData.InitAtom(SD + "SETTINGS/DEVICE/MEASUREMENT/ILLUMINANT", (byte)IlluminantType.D50);
             workData.InitAtom(SD + "SETTINGS/DEVICE/MEASUREMENT/OBSERVER", (byte)ObserverType.deg2);

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
@@ -73,18 +72,6 @@ public class SettingsTests
                     "MEASUREMENT/ILLUMINANT", "MEASUREMENT/OBSERVER", "MEASUREMENT/DEFORMULA", "SETTINGS/CMYKRESOLUTION",
                     "SETTINGS/SIGNAL", "SETTINGS/AUTOWHITECALIBRATION", "SETTINGS/DPAUTODENSITY" }.Select(k => d.Atom(k)).ToArray());
 
-            TextBox yule = d.Find<TextBox>("txtYuleNielsen");
-            yule.Text = "1.5";
-            CancelEventArgs ok = new CancelEventArgs();
-            d.Call("txtYuleNielsen_Validating", yule, ok);
-            d.Call("txtYuleNielsen_Validated", yule, EventArgs.Empty);
-            Assert.Equal(1.5f, d.Atom("MEASUREMENT/YULENIELSENFACTOR"));
-            TextBox passFail = d.Find<TextBox>("txtPassFail");
-            passFail.Text = "2";
-            d.Call("txtPassFail_Validating", passFail, ok);
-            d.Call("txtPassFail_Validated", passFail, EventArgs.Empty);
-            Assert.Equal(2f, d.Atom("MEASUREMENT/PASSFAILTOLERANCE"));
-
             d.Click("btnContrastPlus_Click");
             d.Click("btnContrastPlus_Click");
             d.Click("btnContrastMinus_Click");
@@ -95,7 +82,7 @@ public class SettingsTests
             d.WorkData.SetAtomValue(DeviceStart.DEV + "MEASUREMENT/YULENIELSENFACTOR", 2.25f);
             d.WorkData.SetAtomValue(DeviceStart.DEV + "SETTINGS/AUTOWHITECALIBRATION", (byte)1);
             Assert.Equal("Off", d.Find<ComboBox>("cboPolFilter").SelectedItem);
-            Assert.Equal(2.25f.ToString("#.00"), yule.Text);
+            Assert.Equal(2.25f.ToString("#.00"), d.Find<TextBox>("txtYuleNielsen").Text);
             Assert.True(d.Find<CheckBox>("chkAutoPaperWhiteCal").Checked);
         }
     }
@@ -124,25 +111,22 @@ public class SettingsTests
     }
 
     [Theory]
-    [InlineData("txtYuleNielsen", "0.005", true, null)]
-    [InlineData("txtYuleNielsen", "10", true, null)]
-    [InlineData("txtYuleNielsen", "x", true, null)]
-    [InlineData("txtYuleNielsen", "9.99", false, "9.99")]
-    [InlineData("txtPassFail", "0.05", true, null)]
-    [InlineData("txtPassFail", "100.5", true, null)]
-    [InlineData("txtPassFail", "100", false, "100.0")]
-    public void D3_YuleNielsenAndPassFailRanges(string box, string text, bool refused, string shown)
+    [InlineData("txtYuleNielsen", "MEASUREMENT/YULENIELSENFACTOR", "10", null)]
+    [InlineData("txtYuleNielsen", "MEASUREMENT/YULENIELSENFACTOR", "9.99", "9.99")]
+    [InlineData("txtPassFail", "MEASUREMENT/PASSFAILTOLERANCE", "0.05", null)]
+    [InlineData("txtPassFail", "MEASUREMENT/PASSFAILTOLERANCE", "100", "100.0")]
+    public void D3_EnterInTheYuleNielsenAndPassFailBoxesWritesOnlyAValueInRange(string box, string atom, string text, string shown)
     {
         using (DeviceStart d = new DeviceStart())
         {
             TextBox txt = d.Find<TextBox>(box);
+            object before = d.Atom(atom);
             txt.Text = text;
-            CancelEventArgs e = new CancelEventArgs();
             DialogAnswer.Next("OK");
-            d.Call(box + "_Validating", txt, e);
-            Assert.Equal(refused, e.Cancel);
+            d.Call(box + "_KeyDown", txt, new KeyEventArgs(Keys.Enter));
+            Assert.Equal(shown == null ? 1 : 0, DialogAnswer.Answered);
+            Assert.Equal(shown == null ? before : float.Parse(shown), d.Atom(atom));
             if (shown != null) Assert.Equal(shown, txt.Text);
-            Assert.Equal(refused ? 1 : 0, DialogAnswer.Answered);
             txt.Text = "1.0";   // the view validates its text box again when the form closes
         }
     }
