@@ -47,8 +47,8 @@ namespace G7PlugIn
         private Dictionary<GrayGuideValues.G7_Patches, Lab> m_patchLabRefs = new Dictionary<GrayGuideValues.G7_Patches, Lab>();
 
         /// <summary>
-        /// Maps the 0-based position of each scanned patch to its patch type. displayGrayGuideData
-        /// looks up row i at key i - 1, so every listed row needs an entry here.
+        /// Maps the 0-based position of each measured patch, scanned or single, to its patch type.
+        /// displayGrayGuideData looks up row i at key i - 1, so every listed row needs an entry here.
         /// </summary>
         private SerializableDictionary<int, GrayGuideValues.G7_Patches> m_measuredPatchTypeDict = new SerializableDictionary<int, GrayGuideValues.G7_Patches>();
 

@@ -25,14 +25,12 @@ namespace G7PlugIn
         /// </summary>
         public G7WedgeDefinition(XmlNode node) : this()
         {
-            Name = node.Attributes["name"].Value;
             Rows = int.Parse(node.Attributes["rows"].Value, CultureInfo.InvariantCulture);
             Columns = int.Parse(node.Attributes["columns"].Value, CultureInfo.InvariantCulture);
             if (node.Attributes["patchwidth"] != null)
                 PatchWidth = double.Parse(node.Attributes["patchwidth"].Value, CultureInfo.InvariantCulture);
         }
 
-        public string Name { get; set; }
         public int Rows { get; private set; }
         public int Columns { get; private set; }
         public double PatchWidth { get; set; }

@@ -32,7 +32,6 @@ namespace BrightIdeasSoftware
         public int ColumnIndex { get; internal set; }
         public ListViewItem Item { get; internal set; }
         public ListViewItem.ListViewSubItem SubItem { get; internal set; }
-        public object Model { get; internal set; }
     }
 
     public class ObjectListView : ListView, System.ComponentModel.ISupportInitialize
@@ -91,7 +90,7 @@ namespace BrightIdeasSoftware
                 Items.Add(item);
                 if (UseCellFormatEvents && FormatCell != null)
                     for (int col = 0; col < item.SubItems.Count; col++)
-                        FormatCell(this, new FormatCellEventArgs { ListView = this, DisplayIndex = row, ColumnIndex = col, Item = item, SubItem = item.SubItems[col], Model = m_objects[row] });
+                        FormatCell(this, new FormatCellEventArgs { ListView = this, DisplayIndex = row, ColumnIndex = col, Item = item, SubItem = item.SubItems[col] });
             }
             EndUpdate();
         }

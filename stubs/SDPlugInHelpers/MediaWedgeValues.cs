@@ -2,8 +2,6 @@
 // key, the C, M, Y, K percentages of each column and the measurement conditions), XML-serializable.
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Xml.Serialization;
 using Zalterix.ColorLibrary;
 
 namespace SDPlugInHelpers
@@ -32,29 +30,9 @@ namespace SDPlugInHelpers
         public string ReferenceFile { get; set; }
         public int StandardIndex { get; set; }
 
-        public virtual void SaveToFile(string fileName, IlluminantType ill, ObserverType obs, string mCond, SerializableDictionary<int, GrayGuideValues.G7_Patches> measPatchDict, GrayGuideValues g7Values, string paperType, string referenceFile = null, int standardIndex = -1)
-        {
-            Illuminant = ill.ToString();
-            Observer = obs.ToString();
-            MCondition = mCond;
-            ReferenceFile = referenceFile;
-            StandardIndex = standardIndex;
-            XmlSerializer serializer = new XmlSerializer(GetType());
-            using (StreamWriter writer = new StreamWriter(fileName)) serializer.Serialize(writer, this);
-        }
+        /// <summary>G7WedgeValues, the only subclass, overrides both with its own file format.</summary>
+        public virtual void SaveToFile(string fileName, IlluminantType ill, ObserverType obs, string mCond, SerializableDictionary<int, GrayGuideValues.G7_Patches> measPatchDict, GrayGuideValues g7Values, string paperType, string referenceFile = null, int standardIndex = -1) { }
 
-        public virtual void LoadFromFile(string fileName)
-        {
-            XmlSerializer serializer = new XmlSerializer(GetType());
-            MediaWedgeValues loaded;
-            using (StreamReader reader = new StreamReader(fileName)) loaded = (MediaWedgeValues)serializer.Deserialize(reader);
-            LabTable = loaded.LabTable;
-            CMYKVals = loaded.CMYKVals;
-            Illuminant = loaded.Illuminant;
-            Observer = loaded.Observer;
-            MCondition = loaded.MCondition;
-            ReferenceFile = loaded.ReferenceFile;
-            StandardIndex = loaded.StandardIndex;
-        }
+        public virtual void LoadFromFile(string fileName) { }
     }
 }

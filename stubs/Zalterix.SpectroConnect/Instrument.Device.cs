@@ -227,9 +227,6 @@ namespace Zalterix.SpectroConnect
             for (int i = 0; i < m_flash.Length; i++) m_flash[i] = 0xFF;
         }
 
-        /// <summary>Whether the instrument is plugged in.</summary>
-        public bool Plugged { get; set; } = true;
-        public bool PNPNotification { get; private set; } = true;
         public int BytesWritten { get; private set; }
 
         /// <summary>With notification on again the host finds the plugged instrument and reconnects.</summary>
@@ -237,8 +234,7 @@ namespace Zalterix.SpectroConnect
         {
             set
             {
-                PNPNotification = value;
-                if (value && Plugged && !m_device.IsConnected)
+                if (value && !m_device.IsConnected)
                 {
                     m_open = false;
                     m_device.Reconnect();
@@ -246,11 +242,11 @@ namespace Zalterix.SpectroConnect
             }
         }
 
-        public long GetDeviceList() { return Plugged ? 1 : 0; }
+        public long GetDeviceList() { return 1; }
 
         public int OpenDevice(int index)
         {
-            m_open = Plugged && index == 0;
+            m_open = index == 0;
             return m_open ? 0 : -1;
         }
 

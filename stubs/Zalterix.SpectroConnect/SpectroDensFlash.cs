@@ -179,6 +179,5 @@ namespace Zalterix.SpectroDens.IO
     /// <summary>Data format version 1 of the instrument's items (the view only creates it).</summary>
     public class DataFormatV1
     {
-        public int Version { get { return 1; } }
     }
 }

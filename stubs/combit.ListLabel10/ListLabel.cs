@@ -11,11 +11,11 @@ using System.Text;
 namespace combit.ListLabel10
 {
     public enum LlDebug { Disabled = 0, Enabled = 1 }
-    public enum LlProject { Label = 1, List = 2, Card = 3 }
-    public enum LlPrintMode { Normal = 0, Export = 1 }
-    public enum LlBoxType { None = 0, Wait = 1, EmptyWait = 2, Normal = 3 }
-    public enum LlFieldType { Text = 1, Numeric = 2, Boolean = 3, Drawing = 4 }
-    public enum LlPrinterIndex { Default = -1 }
+    public enum LlProject { List = 2 }
+    public enum LlPrintMode { Normal = 0 }
+    public enum LlBoxType { EmptyWait = 2 }
+    public enum LlFieldType { Text = 1, Boolean = 3, Drawing = 4 }
+    public enum LlPrinterIndex { }
 
     public delegate void DefineFieldsHandler(object sender, DefineElementsEventArgs e);
     public delegate void DefineVariablesHandler(object sender, DefineElementsEventArgs e);

@@ -8,38 +8,20 @@ using ICSharpCode.SharpZipLib.Zip;
 using Zalterix.SpectroConnect;
 using Zalterix.SpectroDens.DeviceSettingsPlugin;
 
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-
 /// <summary>Starts the device settings plug-in the way the example host does and shows its view in a form.</summary>
-internal sealed class DeviceStart : IDisposable
+internal sealed class DeviceStart : ViewStart<DeviceSettingsView>
 {
     public const string DEV = "/WORKDATA/SETTINGS/DEVICE/";
 
-    public DeviceStart(Action<PlugInHost> setup = null)
+    public DeviceStart(Action<PlugInHost> setup = null) : base(setup, 700, 600)
     {
-        Host = new PlugInHost();
-        if (setup != null) setup(Host);
-        View = (DeviceSettingsView)Program.StartPlugIns(Host, new[] { typeof(DeviceSettingsView).Assembly }).Single();
-        Form = new Form { Width = 700, Height = 600 };
-        View.Dock = DockStyle.Fill;
-        Form.Controls.Add(View);
-        Form.Show();
-        Application.DoEvents();
         View.Activate = true;
         // Mono's file dialogs start on the desktop folder, which this machine may not have
         Field<FileDialog>("openHexFile").InitialDirectory = Path.GetTempPath();
         Field<FileDialog>("saveFileDialog1").InitialDirectory = Path.GetTempPath();
     }
 
-    public PlugInHost Host { get; private set; }
-    public DeviceSettingsView View { get; private set; }
-    public Form Form { get; private set; }
-    public WorkData WorkData { get { return Host.Kernel.WorkData; } }
     public object Atom(string key) { return WorkData.GetAtomValue(DEV + key); }
-
-    public T Find<T>(string name) where T : Control { return (T)View.Controls.Find(name, true).Single(); }
-
-    public T Field<T>(string name) { return (T)typeof(DeviceSettingsView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(View); }
 
     /// <summary>Runs a handler or method of the view that the designer wires or the view calls.</summary>
     public object Call(string name, params object[] args)
@@ -91,6 +73,4 @@ internal sealed class DeviceStart : IDisposable
         r.Add((byte)(-r.Sum(b => b) & 0xFF));
         return ":" + string.Concat(r.Select(b => b.ToString("X2")));
     }
-
-    public void Dispose() { Form.Close(); Form.Dispose(); }
 }

@@ -9,7 +9,7 @@ using Zalterix.SpectroDens.ColorLibrary;
 
 public class DisplayTests
 {
-    private static void ShowDisplayTab(DeviceStart d)
+    internal static void ShowDisplayTab(DeviceStart d)
     {
         UltraTabControl tabs = d.Find<UltraTabControl>("utabDeviceSettings");
         tabs.SelectedTab = tabs.Tabs["DeviceDisplay"];
@@ -49,8 +49,7 @@ public class ScreenshotTests
         string png = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
         using (DeviceStart d = new DeviceStart())
         {
-            UltraTabControl tabs = d.Find<UltraTabControl>("utabDeviceSettings");
-            tabs.SelectedTab = tabs.Tabs["DeviceDisplay"];
+            DisplayTests.ShowDisplayTab(d);
             Assert.Equal(new Size(240, 160), d.Find<PictureBox>("picDisplayScreen").Image.Size);
             // the file the user chose in the save dialog
             d.Field<SaveFileDialog>("saveFileDialog1").FileName = png;

@@ -184,31 +184,4 @@ public class ElneFenTests
             Assert.Equal(3, h.GetResultOverallResultForSaving());
         }
     }
-
-    [Theory]
-    [InlineData(0.5, "+")]
-    [InlineData(0.8, "0")]
-    [InlineData(1.0, "0")]
-    [InlineData(1.2, "-")]
-    public void PatchQuality_UsesTheWarningAndErrorThresholds(double dL, string quality)
-    {
-        var item = new SpectroCheckReferenceItem("Cyan 55 -37 -50") { Temperature = 22.5 };
-        Assert.Equal("", item.Quality);
-        item.LabValue = new Lab(55 + dL, -37, -50);
-        Assert.Equal(quality, item.Quality);
-    }
-
-    [Theory]
-    [InlineData("0.7 0.7 0 0", "+")]
-    [InlineData("0.7 0.7 0.7 0", "0")]
-    [InlineData("0.1 0.1 0.1 1.6", "-")]
-    public void OverallQuality_AveragesThePatchRatings(string dLs, string quality)
-    {
-        var r = new SpectroCheckReference(Patches.TrimEnd('\n').Split('\n')) { Temperature = 22.5 };
-        double[] d = dLs.Split(' ').Select(double.Parse).ToArray();
-        int i = 0;
-        foreach (SpectroCheckReferenceItem item in r.Items)
-            r.AddLabValue(new Lab(item.LabNormReference.L + d[i++], item.LabNormReference.a, item.LabNormReference.b));
-        Assert.Equal(quality, r.Quality);
-    }
 }

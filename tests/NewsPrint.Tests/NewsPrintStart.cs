@@ -8,10 +8,8 @@ using System.Windows.Forms;
 using NewsPrintCheckPlugIn;
 using Zalterix.SpectroConnect;
 
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-
 /// <summary>Starts the NewsPrint plug-in the way the example host does and shows its view in a form.</summary>
-internal sealed class NewsPrintStart : IDisposable
+internal sealed class NewsPrintStart : ViewStart<NewsPrintCheckView>
 {
     public const string SD = "/WORKDATA/SPECTRODENS/";
 
@@ -25,31 +23,23 @@ internal sealed class NewsPrintStart : IDisposable
         "35.0 1.0 2.5 CMYK=0.95;0.93;0.90;1.00\n47.0 0.8 2.5 CMYK=0.62;0.60;0.58;0.72\n70.0 -12.0 -13.0 CMYK=0.39;0.04;0.01;0.10\n" +
         "69.5 20.0 0.5 CMYK=0.02;0.38;0.05;0.11\n33.0 1.5 1.0 CMYK=1.00;1.00;0.98;1.05\n35.5 1.2 1.2 CMYK=0.92;0.90;0.88;0.95\n";
 
-    public NewsPrintStart(bool licensed, Action<PlugInHost> beforeActivate = null)
+    public NewsPrintStart(bool licensed, Action<PlugInHost> beforeActivate = null) : base(host => PlugInDongle(licensed), 1200, 900)
     {
-        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-        bool[] modules = new bool[32];
-        modules[14] = true;
-        Zalterix.TKDongle3.PlugInTestDongle(licensed ? modules : null);
-        Host = new PlugInHost();
-        View = (NewsPrintCheckView)Program.StartPlugIns(Host, new[] { typeof(NewsPrintCheckView).Assembly }).Single();
-        Form = new Form { Width = 1200, Height = 900 };
-        View.Dock = DockStyle.Fill;
-        Form.Controls.Add(View);
-        Form.Show();
-        Application.DoEvents();
         if (beforeActivate != null) beforeActivate(Host);
         View.Activate = true;
         Application.DoEvents();
     }
 
-    public PlugInHost Host { get; private set; }
-    public NewsPrintCheckView View { get; private set; }
-    public Form Form { get; private set; }
-    public List<Form> Closed { get; } = new List<Form>();
+    /// <summary>The view's licence check runs when the plug-in starts, so the dongle is plugged in before.</summary>
+    private static void PlugInDongle(bool licensed)
+    {
+        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        bool[] modules = new bool[32];
+        modules[14] = true;
+        Zalterix.TKDongle3.PlugInTestDongle(licensed ? modules : null);
+    }
 
-    public T Find<T>(string name) where T : Control { return (T)View.Controls.Find(name, true).Single(); }
-    public T Field<T>(string name) { return (T)typeof(NewsPrintCheckView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(View); }
+    public List<Form> Closed { get; } = new List<Form>();
     public string Cell(string list, int row, int column) { return Find<ListView>(list).Items[row].SubItems[column].Text; }
     public int Count { get { return Field<List<Zalterix.SpectroDens.ColorLibrary.Measurement>>("m_measurements").Count; } }
 
@@ -99,11 +89,10 @@ internal sealed class NewsPrintStart : IDisposable
         finally { timer.Stop(); timer.Dispose(); }
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
         View.Activate = false;
-        Form.Close();
-        Form.Dispose();
+        base.Dispose();
         Zalterix.TKDongle3.PlugInTestDongle(null);
     }
 }
