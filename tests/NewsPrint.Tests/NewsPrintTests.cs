@@ -254,12 +254,15 @@ public class NewsPrintTests
     private static string[] PrintedPages(NewsPrintStart np)
     {
         string folder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
-        DateTime start = DateTime.Now.AddSeconds(-1);
+        Func<string[]> pdfs = () => Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf") : new string[0];
+        string[] before = pdfs();
+        long size = 0;
         NewsPrintStart.Invoke(np.Find<Button>("m_btnPrint"), "OnClick", EventArgs.Empty);
         for (DateTime giveUp = DateTime.Now.AddSeconds(30); DateTime.Now < giveUp; Thread.Sleep(500))
-            foreach (string pdf in Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf") : new string[0])
+            foreach (string pdf in pdfs().Except(before))
             {
-                if (File.GetLastWriteTime(pdf) < start) continue;
+                // read once the printer has stopped writing it
+                if (size == 0 || size != new FileInfo(pdf).Length) { size = new FileInfo(pdf).Length; continue; }
                 Process p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
                 string text = p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
