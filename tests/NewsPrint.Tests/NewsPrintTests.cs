@@ -262,7 +262,8 @@ public class NewsPrintTests
             foreach (string pdf in pdfs().Except(before))
             {
                 // read once the printer has stopped writing it
-                if (size == 0 || size != new FileInfo(pdf).Length) { size = new FileInfo(pdf).Length; continue; }
+                long length = new FileInfo(pdf).Length;
+                if (length == 0 || length != size) { size = length; continue; }
                 Process p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
                 string text = p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
@@ -272,7 +273,7 @@ public class NewsPrintTests
     }
 
     [Fact]
-    public void N7_TheReportPrintsThreePagesWithinThePage()
+    public void N7_PrintWritesThreePagesWithTheirTables()
     {
         using (NewsPrintStart np = new NewsPrintStart(true))
         {
