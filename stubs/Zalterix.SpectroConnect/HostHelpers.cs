@@ -11,7 +11,7 @@ using Zalterix.SpectroConnect.Interfaces;
 
 namespace Zalterix.SpectroConnect
 {
-    /// <summary>A form that covers the whole view, one per view, saying why the view is disabled.</summary>
+    /// <summary>A form that covers the whole view and locks it, one per view, saying why the view is disabled.</summary>
     public static class DisabledModuleForm
     {
         private static readonly List<Form> m_forms = new List<Form>();
@@ -31,6 +31,9 @@ namespace Zalterix.SpectroConnect
             Form form = new Form { TopLevel = false, FormBorderStyle = FormBorderStyle.FixedSingle, ControlBox = false, Text = "Module disabled", Name = "DisabledModuleForm", Dock = DockStyle.Fill };
             form.Controls.Add(new Label { Text = reason, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
             owner.Controls.Add(form);
+            // While the form is shown no control of the view is reached, by mouse or keyboard.
+            form.Tag = owner.Enabled;
+            owner.Enabled = false;
             form.Show();
             form.BringToFront();
             m_forms.Add(form);
@@ -38,7 +41,14 @@ namespace Zalterix.SpectroConnect
 
         public static void CloseForm()
         {
-            foreach (Form form in m_forms) { form.Close(); if (form.Parent != null) form.Parent.Controls.Remove(form); }
+            foreach (Form form in m_forms)
+            {
+                Control owner = form.Parent;
+                form.Close();
+                if (owner == null) continue;
+                owner.Controls.Remove(form);
+                owner.Enabled = (bool)form.Tag;
+            }
             m_forms.Clear();
         }
     }

@@ -42,6 +42,8 @@ public class NewsPrintTests
             np.View.Activate = true;
             Form locked = (Form)np.View.Controls.Find("DisabledModuleForm", false).Single();
             Assert.Equal(np.View.ClientRectangle, locked.Bounds);
+            // No control of the view behind it takes the focus.
+            Assert.False(np.Find<Button>("m_btnNewMeasurement").Focus());
             Assert.Equal(0, np.Find<ColorbarCtrl>("m_colorbarCtrl").PatchCount);
             // Measurements are not taken while locked.
             np.MeasureBar();
