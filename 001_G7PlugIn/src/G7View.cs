@@ -570,7 +570,6 @@ namespace G7PlugIn
                         {
                             if (!m_checkActive)
                             {
-                                m_checkActive = true;
                                 if (!checkDeviceSettings())
                                 {
                                     setDeviceProperties();

@@ -5,6 +5,13 @@ using Zalterix.SpectroDens.ColorLibrary;
 
 public class G7ModeTests
 {
+    private static void WaitFor(Func<bool> done)
+    {
+        DateTime end = DateTime.Now.AddSeconds(10);
+        while (!done() && DateTime.Now < end)
+            Application.DoEvents();
+    }
+
     [Fact]
     public void G2_DeviceNotInG7ModeIsAskedAndYesSwitchesIt()
     {
@@ -14,10 +21,24 @@ public class G7ModeTests
             g7.WorkData.SetAtomValue("/WORKDATA/SPECTRODENS/CONNECTION/ISCONNECTED", true);
             DialogAnswer.Next("Yes");
             g7.View.Activate = true;
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while ((byte)g7.WorkData.GetAtomValue(G7Start.MEAS + "MEASUREMENTMODE") != (byte)MeasurementModeType.G7 && DateTime.Now < end)
-                Application.DoEvents();
+            WaitFor(() => (byte)g7.WorkData.GetAtomValue(G7Start.MEAS + "MEASUREMENTMODE") == (byte)MeasurementModeType.G7);
             Assert.Equal((byte)MeasurementModeType.G7, g7.WorkData.GetAtomValue(G7Start.MEAS + "MEASUREMENTMODE"));
+        }
+    }
+
+    [Fact]
+    public void G2_AScanInAnotherModeIsAskedAgainAfterNo()
+    {
+        using (G7Start g7 = new G7Start(host => host.Kernel.WorkData.InitAtom(G7Start.MEAS + "MEASUREMENTMODE", (byte)MeasurementModeType.Colorimetric), false))
+        {
+            g7.WorkData.SetAtomValue("/WORKDATA/SPECTRODENS/CONNECTION/ISCONNECTED", true);
+            DialogAnswer.Next("No");
+            g7.View.Activate = true;
+            WaitFor(() => DialogAnswer.Answered == 1);
+            DialogAnswer.Next("No");
+            g7.Host.Instrument.Scan();
+            WaitFor(() => DialogAnswer.Answered == 1);
+            Assert.Equal(1, DialogAnswer.Answered);
         }
     }
 }
