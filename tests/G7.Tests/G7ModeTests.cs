@@ -12,15 +12,21 @@ public class G7ModeTests
             Application.DoEvents();
     }
 
+    /// <summary>The host reports the connection; the device is then checked on activation and the question answered.</summary>
+    private static G7Start ActivatedInColorimetricMode(string answer)
+    {
+        G7Start g7 = new G7Start(host => host.Kernel.WorkData.InitAtom(G7Start.MEAS + "MEASUREMENTMODE", (byte)MeasurementModeType.Colorimetric), false);
+        g7.WorkData.SetAtomValue("/WORKDATA/SPECTRODENS/CONNECTION/ISCONNECTED", true);
+        DialogAnswer.Next(answer);
+        g7.View.Activate = true;
+        return g7;
+    }
+
     [Fact]
     public void G2_DeviceNotInG7ModeIsAskedAndYesSwitchesIt()
     {
-        using (G7Start g7 = new G7Start(host => host.Kernel.WorkData.InitAtom(G7Start.MEAS + "MEASUREMENTMODE", (byte)MeasurementModeType.Colorimetric), false))
+        using (G7Start g7 = ActivatedInColorimetricMode("Yes"))
         {
-            // The host reports the connection; the device is then checked on activation.
-            g7.WorkData.SetAtomValue("/WORKDATA/SPECTRODENS/CONNECTION/ISCONNECTED", true);
-            DialogAnswer.Next("Yes");
-            g7.View.Activate = true;
             WaitFor(() => (byte)g7.WorkData.GetAtomValue(G7Start.MEAS + "MEASUREMENTMODE") == (byte)MeasurementModeType.G7);
             Assert.Equal((byte)MeasurementModeType.G7, g7.WorkData.GetAtomValue(G7Start.MEAS + "MEASUREMENTMODE"));
         }
@@ -29,11 +35,8 @@ public class G7ModeTests
     [Fact]
     public void G2_AScanInAnotherModeIsAskedAgainAfterNo()
     {
-        using (G7Start g7 = new G7Start(host => host.Kernel.WorkData.InitAtom(G7Start.MEAS + "MEASUREMENTMODE", (byte)MeasurementModeType.Colorimetric), false))
+        using (G7Start g7 = ActivatedInColorimetricMode("No"))
         {
-            g7.WorkData.SetAtomValue("/WORKDATA/SPECTRODENS/CONNECTION/ISCONNECTED", true);
-            DialogAnswer.Next("No");
-            g7.View.Activate = true;
             WaitFor(() => DialogAnswer.Answered == 1);
             DialogAnswer.Next("No");
             g7.Host.Instrument.Scan();
