@@ -32,12 +32,6 @@ internal sealed class DeviceStart : ViewStart<DeviceSettingsView>
 
     public void Click(string handler) { Call(handler, View, EventArgs.Empty); }
 
-    public static void Wait(Func<bool> done, int seconds = 10)
-    {
-        DateTime end = DateTime.Now.AddSeconds(seconds);
-        while (!done() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-    }
-
     /// <summary>A password-protected archive as the update/upgrade files are (zip -P with the password in the code).</summary>
     public static string Archive(string name, params string[] membersAndTexts)
     {

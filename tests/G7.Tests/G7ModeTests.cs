@@ -1,17 +1,8 @@
-using System;
-using System.Windows.Forms;
 using Xunit;
 using Zalterix.SpectroDens.ColorLibrary;
 
 public class G7ModeTests
 {
-    private static void WaitFor(Func<bool> done)
-    {
-        DateTime end = DateTime.Now.AddSeconds(10);
-        while (!done() && DateTime.Now < end)
-            Application.DoEvents();
-    }
-
     /// <summary>The host reports the connection; the device is then checked on activation and the question answered.</summary>
     private static G7Start ActivatedInColorimetricMode(string answer)
     {
@@ -27,7 +18,7 @@ public class G7ModeTests
     {
         using (G7Start g7 = ActivatedInColorimetricMode("Yes"))
         {
-            WaitFor(() => (byte)g7.WorkData.GetAtomValue(G7Start.MEAS + "MEASUREMENTMODE") == (byte)MeasurementModeType.G7);
+            G7Start.Wait(() => (byte)g7.WorkData.GetAtomValue(G7Start.MEAS + "MEASUREMENTMODE") == (byte)MeasurementModeType.G7);
             Assert.Equal((byte)MeasurementModeType.G7, g7.WorkData.GetAtomValue(G7Start.MEAS + "MEASUREMENTMODE"));
         }
     }
@@ -37,10 +28,10 @@ public class G7ModeTests
     {
         using (G7Start g7 = ActivatedInColorimetricMode("No"))
         {
-            WaitFor(() => DialogAnswer.Answered == 1);
+            G7Start.Wait(() => DialogAnswer.Answered == 1);
             DialogAnswer.Next("No");
             g7.Host.Instrument.Scan();
-            WaitFor(() => DialogAnswer.Answered == 1);
+            G7Start.Wait(() => DialogAnswer.Answered == 1);
             Assert.Equal(1, DialogAnswer.Answered);
         }
     }

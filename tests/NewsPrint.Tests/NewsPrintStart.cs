@@ -83,8 +83,7 @@ internal sealed class NewsPrintStart : ViewStart<NewsPrintCheckView>
         try
         {
             action();
-            DateTime end = DateTime.Now.AddSeconds(5);
-            while (until != null && !until() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
+            if (until != null) Wait(until, 5);
         }
         finally { timer.Stop(); timer.Dispose(); }
     }

@@ -31,5 +31,12 @@ internal abstract class ViewStart<TView> : IDisposable where TView : Control
 
     public T Field<T>(string name) { return (T)typeof(TView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(View); }
 
+    /// <summary>Lets the form run until <paramref name="done"/> holds or the time is up.</summary>
+    public static void Wait(Func<bool> done, int seconds = 10)
+    {
+        DateTime end = DateTime.Now.AddSeconds(seconds);
+        while (!done() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+    }
+
     public virtual void Dispose() { Form.Close(); Form.Dispose(); }
 }
