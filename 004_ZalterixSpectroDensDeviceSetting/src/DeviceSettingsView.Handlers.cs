@@ -272,26 +272,23 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 		}
 
 		/// <summary>Enter takes the value as leaving the box would: it is validated and then written.</summary>
+		private static void ValidateOnEnter(object sender, KeyEventArgs e, CancelEventHandler validating, EventHandler validated)
+		{
+			if (e.KeyCode != Keys.Enter) return;
+			e.Handled = true;
+			CancelEventArgs validatingArgs = new CancelEventArgs();
+			validating(sender, validatingArgs);
+			if (!validatingArgs.Cancel) validated(sender, e);
+		}
+
 		private void txtYuleNielsen_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.Enter)
-			{
-				e.Handled = true;
-				CancelEventArgs validating = new CancelEventArgs();
-				txtYuleNielsen_Validating(sender, validating);
-				if (!validating.Cancel) txtYuleNielsen_Validated(sender, e);
-			}
+			ValidateOnEnter(sender, e, txtYuleNielsen_Validating, txtYuleNielsen_Validated);
 		}
 
 		private void txtPassFail_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.Enter)
-			{
-				e.Handled = true;
-				CancelEventArgs validating = new CancelEventArgs();
-				txtPassFail_Validating(sender, validating);
-				if (!validating.Cancel) txtPassFail_Validated(sender, e);
-			}
+			ValidateOnEnter(sender, e, txtPassFail_Validating, txtPassFail_Validated);
 		}
 
 		#endregion
