@@ -24,7 +24,7 @@ namespace Encryption {
             if (textToEncrypt.Length > 26) {
                 return("Encryption Error: Text too long for encryption");
             }
-            RSACryptoServiceProvider rsaProvider = new RSACryptoServiceProvider(m_keySize);
+            using RSACryptoServiceProvider rsaProvider = new RSACryptoServiceProvider(m_keySize);
             rsaProvider.FromXmlString(publicKey);
             byte[] encryptedBytes;
             byte[] encryptPlainBytes = StringToByteArray(textToEncrypt);
@@ -50,7 +50,7 @@ namespace Encryption {
         /// Decrypt the text
         /// </summary>
         public static string decrypt(string textToDecrypt, string privateKey) {
-            RSACryptoServiceProvider rsaProvider = new RSACryptoServiceProvider(m_keySize);
+            using RSACryptoServiceProvider rsaProvider = new RSACryptoServiceProvider(m_keySize);
             rsaProvider.FromXmlString(privateKey);
 
             byte[] encryptedBytes = Convert.FromBase64String(textToDecrypt);
@@ -67,14 +67,14 @@ namespace Encryption {
         }
 
         public static void generateKeyPair(ref string pubKey, ref string privKey) {
-            RSACryptoServiceProvider rsaProvider = new RSACryptoServiceProvider(m_keySize);
+            using RSACryptoServiceProvider rsaProvider = new RSACryptoServiceProvider(m_keySize);
 
             privKey = rsaProvider.ToXmlString(true);
             pubKey = rsaProvider.ToXmlString(false);
         }
 
         public static string getPublicKey(string privKey) {
-            RSACryptoServiceProvider rsaProvider = new RSACryptoServiceProvider();
+            using RSACryptoServiceProvider rsaProvider = new RSACryptoServiceProvider();
             rsaProvider.FromXmlString(privKey);
             return rsaProvider.ToXmlString(false);
         }

@@ -23,4 +23,13 @@ public class EncryptionTests
         Assert.NotEqual("G7 grey balance", once);
         Assert.Equal("G7 grey balance", XorCrypt.xorEncrypt(once, "key", 0, 0));
     }
+
+    [Fact]
+    public void XorTakesTextsOutsideTheBasicPlaneAndLongTexts()
+    {
+        string emoji = "Grey \U0001F3A8";
+        Assert.Equal(emoji, XorCrypt.xorEncrypt(XorCrypt.xorEncrypt(emoji, "key", 0, 0), "key", 0, 0));
+        string document = new string('x', 1000000);
+        Assert.Equal(new string((char)('x' ^ 'k'), 1000000), XorCrypt.xorEncrypt(document, "k", 0, 0));
+    }
 }
