@@ -91,8 +91,8 @@ namespace ElneFen
                 m_errorText = "";
                 m_timerRefData.Start();
                 // Blocks the caller until the timer thread loads the file or records an error; an
-                // empty file name returns at once. A file that never passes the check keeps this
-                // loop spinning.
+                // empty file name returns at once. A missing file or one without reference data
+                // records an error.
                 while(m_customReferenceFile != "" && !ReceivingMeasurements && m_errorText == "")
                 {
                     // The returned task is not awaited, so this does not pause; the loop is a busy
@@ -223,6 +223,12 @@ namespace ElneFen
                     break;
                 }
             }
+            // A custom file that is missing or holds no reference data is not polled again.
+            if (CustomReferenceFile != "" && !newAttached)
+            {
+                m_timerRefData.Stop();
+                m_errorText = "References Not Found";
+            }
             // when status changed: fire event
             if (m_attached != newAttached)
             {
@@ -261,33 +267,37 @@ namespace ElneFen
             switch (SelectedDevice)
             {
                 case "SD2":
-                    // Throws KeyNotFoundException if the file lacks the matching section header.
-                    deviceItems = m_scReference.DeviceCorrections["SD2 Corrections"];
+                    // Leaves deviceItems null if the file lacks the matching section header.
+                    m_scReference.DeviceCorrections.TryGetValue("SD2 Corrections", out deviceItems);
                     break;
                 case "SD3":
-                    deviceItems = m_scReference.DeviceCorrections["SD3 Corrections"];
+                    m_scReference.DeviceCorrections.TryGetValue("SD3 Corrections", out deviceItems);
                     break;
                 case "SDR2":
-                    deviceItems = m_scReference.DeviceCorrections["SDR2 Corrections"];
+                    m_scReference.DeviceCorrections.TryGetValue("SDR2 Corrections", out deviceItems);
                     break;
                 case "SDR":
-                    deviceItems = m_scReference.DeviceCorrections["SDR Corrections"];
+                    m_scReference.DeviceCorrections.TryGetValue("SDR Corrections", out deviceItems);
                     break;
                 case "SJ2":
-                    deviceItems = m_scReference.DeviceCorrections["SJ2 Corrections"];
+                    m_scReference.DeviceCorrections.TryGetValue("SJ2 Corrections", out deviceItems);
                     break;
                 case "SJ":
-                    deviceItems = m_scReference.DeviceCorrections["SJ Corrections"];
+                    m_scReference.DeviceCorrections.TryGetValue("SJ Corrections", out deviceItems);
                     break;
                 default:
                     // An unknown or empty device name leaves the references unchanged and counts
                     // as success.
                     return true;
             }
+            if (deviceItems == null)
+            {
+                return false;
+            }
             foreach (SpectroCheckReferenceItem item in deviceItems)
             {
-                // A color name repeated within one section throws ArgumentException.
-                labCorrections.Add(item.ColorName, item.LabNormReference);
+                // A color name repeated within one section counts once, its last line winning.
+                labCorrections[item.ColorName] = item.LabNormReference;
             }
             foreach(SpectroCheckReferenceItem item in m_scReference.Items)
             {

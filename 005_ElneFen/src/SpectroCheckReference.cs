@@ -36,7 +36,7 @@ namespace ElneFen
                 bool bCorrections = false;
                 string currentDeviceType = "";
                 // Any missing file, archive error or I/O exception leaves an empty item list with
-                // version 0.
+                // version 0; a date that can't be read leaves it empty with the version read.
                 m_items.Clear();
                 if (! System.IO.File.Exists(fileName))
                 {
@@ -70,8 +70,7 @@ namespace ElneFen
                         if (streamReader.Peek() >= 0)
                         {
                             string refDtText = streamReader.ReadLine();
-                            // A date the parser can't read throws FormatException, which the
-                            // IOException handler does not catch.
+                            // A date the parser can't read throws FormatException, caught below.
                             m_referenceDateTime = DateTime.Parse(refDtText.Trim());
                         }
                         // check serial number
@@ -90,8 +89,8 @@ namespace ElneFen
                             {
                                 // switch generation of items
                                 currentDeviceType = itemLine;
-                                // A repeated section header throws ArgumentException.
-                                m_deviceCorrections.Add(currentDeviceType, new List<SpectroCheckReferenceItem>());
+                                // A repeated section header starts that section anew.
+                                m_deviceCorrections[currentDeviceType] = new List<SpectroCheckReferenceItem>();
                                 bCorrections = true;
                             }
                             else if (itemLine != "")
@@ -112,6 +111,9 @@ namespace ElneFen
                 streamReader.Close();
             }
             catch (System.IO.IOException)
+            {
+            }
+            catch (FormatException)
             {
             }
         }

@@ -32,7 +32,7 @@ public class ElneFenTests
     {
         var h = new SpectroCheckHandler { SelectedDevice = device, Temperature = temperature };
         events?.Invoke(h);
-        // the setter waits for the polling timer; a file it never accepts would keep it waiting
+        // the setter waits for the polling timer to load the file or record an error
         Assert.True(Task.Run(() => h.CustomReferenceFile = zip).Wait(10000));
         File.Delete(zip);
         return h;
@@ -91,6 +91,24 @@ public class ElneFenTests
             Assert.Equal(whiteL, Item(h, "White").LabReference.L, 6);
             Assert.Equal(whiteL, Item(h, "White").LabNormReference.L, 6);
         }
+    }
+
+    const string V2 = "VERSION 2.0\n2026-11-30\nSN\n" + Patches;
+    const string Seven = "White 1 0 0\nCyan 1 0 0\nMagenta 1 0 0\nUV_White 1 0 0\nP5 1 0 0\nP6 1 0 0\nP7 1 0 0\n";
+
+    [Theory]
+    [InlineData(null, null)]
+    [InlineData("SpectroCheck.txt", Head + "SN\n" + Patches)]
+    [InlineData("SpectroCheck3.txt", V2 + "SD3 Corrections\n" + Seven + "P8 1 0 0\n")]
+    [InlineData("SpectroCheck3.txt", V2 + "SJ Corrections\n" + Seven + "White 2 0 0\n")]
+    [InlineData("SpectroCheck3.txt", V2 + "SJ Corrections\n" + Seven + "P8 1 0 0\nSJ Corrections\n" + Seven)]
+    [InlineData("SpectroCheck3.txt", "VERSION 2.0\nno date\nSN\n" + Patches + "SJ Corrections\n" + Seven + "P8 1 0 0\n")]
+    public void S1_CustomFileWithoutUsableReferences_SetterReturnsNotReceiving(string entry, string text)
+    {
+        // a missing file, no reference entry, no section for the device, a repeated color, a repeated section, a bad date
+        string path = entry == null ? Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".zip") : Zip(entry, text);
+        using (var h = Load("SJ", path))
+            Assert.False(h.ReceivingMeasurements);
     }
 
     [Fact]
