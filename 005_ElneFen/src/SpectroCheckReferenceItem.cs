@@ -34,8 +34,8 @@ namespace ElneFen
         /// <param name="line"></param>
         public SpectroCheckReferenceItem(string line)
         {
-            // Consecutive separators give empty fields, which shift later columns.
-            string[] entries = line.Split(new char[] { '\t', ' ' });
+            // Runs of separators count as one, so no empty field shifts later columns.
+            string[] entries = line.Split(new char[] { '\t', ' ' }, System.StringSplitOptions.RemoveEmptyEntries);
             InitReferenceItem(entries);
         }
 
@@ -50,8 +50,8 @@ namespace ElneFen
 
         /// <summary>
         /// Column layout: name, L a b, coefficients L a b, error dE, warning dE. A column that
-        /// can't be read keeps its default. These setters bypass RecalcReference, so LabReference
-        /// stays zero until Temperature is set.
+        /// can't be read keeps its default. LabReference is recalculated for the current
+        /// Temperature once the columns are read.
         /// </summary>
         public void InitReferenceItem(string[] entries)
         {
@@ -109,6 +109,7 @@ namespace ElneFen
                     m_deltaEWarning = deltaE;
                 }
             }
+            RecalcReference();
         }
 
         /// <summary>

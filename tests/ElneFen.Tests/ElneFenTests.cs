@@ -112,6 +112,16 @@ public class ElneFenTests
     }
 
     [Fact]
+    public void S1_RunsOfSpacesAndTabs_SeparateOneColumn()
+    {
+        using (var h = Load("SJ", Zip("SpectroCheck3.txt", Head + "SN\nWhite  95   0\t 0  -0.2 0 0.4\t\t1.5  0.8\n"), 32.5))
+        {
+            Assert.Equal("L 94.80 a 0.00 b 0.40", Item(h, "White").LabReference.ToString());
+            Assert.Equal(0.8, Item(h, "White").DeltaEWarning);
+        }
+    }
+
+    [Fact]
     public void S2_AttachChanged_ThenErrorOccured_ForACorrectionSectionNotOfEightPatches()
     {
         string text = "VERSION 2.0\n2026-11-30\nSN\n" + Patches + "SJ Corrections\nWhite 1 0 0\n";
@@ -163,6 +173,7 @@ public class ElneFenTests
             Assert.Equal("Failed", h.AddMeasurement(M(64, 0, 0)));
             Assert.Equal("Grey1", h.AddMeasurement(M(40.5, 0, 0)));
         }
+        Assert.Equal("Grey2", new SpectroCheckReference(new[] { "Grey1 50 0 0", "Grey2 54 0 0" }).AddLabValue(new Lab(53, 0, 0)));
     }
 
     [Fact]
