@@ -32,9 +32,10 @@ namespace ElneFen
         public string SelectedDevice 
         { 
             get { return m_selectedDevice; }
-            // Changing the device drops the loaded reference and the attach state, so the next
+            // Changing the device drops the loaded reference, the attach state and the absolute
+            // calibration, and restarts polling stopped after a custom file was loaded, so the next
             // timer tick reloads the file for the new device and reapplies its corrections.
-            set { if (value != m_selectedDevice) { m_selectedDevice = value; m_scReference = null; m_attached = false; } }
+            set { if (value != m_selectedDevice) { m_selectedDevice = value; m_scReference = null; m_attached = false; AbsCalibrationPerformed = false; m_timerRefData.Start(); } }
         }
 
         /// <summary>

@@ -122,6 +122,22 @@ public class ElneFenTests
     }
 
     [Fact]
+    public void S1_ChangingTheDevice_ReloadsTheCustomFile_AndAsksForANewCalibration()
+    {
+        string zip = Zip("SpectroCheck.txt", Head + "SN1\n" + Patches, "SpectroCheck3.txt", Head + "SN3\n" + Patches);
+        using (var h = new SpectroCheckHandler { SelectedDevice = "SJ" })
+        {
+            h.CustomReferenceFile = zip;
+            h.AbsCalibrationPerformed = true;
+            h.SelectedDevice = "SD3";
+            Assert.Equal("Error: Absolute Calibration required", h.AddMeasurement(M(95, 0, 0)));
+            Assert.True(SpinWait.SpinUntil(() => h.SCSerialNo == "SN1", 3000));
+            Assert.Equal(4, h.ReferenceItems.Count);
+        }
+        File.Delete(zip);
+    }
+
+    [Fact]
     public void S2_AttachChanged_ThenErrorOccured_ForACorrectionSectionNotOfEightPatches()
     {
         string text = "VERSION 2.0\n2026-11-30\nSN\n" + Patches + "SJ Corrections\nWhite 1 0 0\n";
