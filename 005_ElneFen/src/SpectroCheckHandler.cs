@@ -382,12 +382,8 @@ namespace ElneFen
             {
                 return "Measurements incomplete";
             }
-            if (SkipUVPatch)
-            {
-                // The flag is only ever set here, never cleared, so once skipped the UV patch
-                // stays skipped for this reference.
-                m_scReference.SkipUVPatch = true;
-            }
+            // The reference follows the handler's flag on each call.
+            m_scReference.SkipUVPatch = SkipUVPatch;
             string retVal = "";
             foreach(SpectroCheckReferenceItem item in m_scReference.Items)
             {
@@ -414,6 +410,7 @@ namespace ElneFen
         public int GetResultOverallResultForSaving()
         {
             int result = -1;
+            m_scReference.SkipUVPatch = SkipUVPatch;
             switch (m_scReference.Quality)
             {
                 case "-":

@@ -214,6 +214,7 @@ namespace ElneFen
                 // Each "-" patch adds 2 and each "0" adds 1. Any "-" makes the whole result "-".
                 bool hasWarning = false;
                 double sum = 0;
+                int count = 0;
                 for (int i = 0; i < m_items.Count; i++)
                 {
                     SpectroCheckReferenceItem item = (SpectroCheckReferenceItem)m_items[i];
@@ -223,6 +224,7 @@ namespace ElneFen
                     }
                     if (item.LabValue != null && item.LabReference != null)
                     {
+                        count++;
                         switch (item.Quality)
                         {
                             case "-":
@@ -237,12 +239,11 @@ namespace ElneFen
                         }
                     }
                 }
-                if (m_items.Count > 0)
+                if (count > 0)
                 {
-                    // The divisor counts the skipped UV patch and unmeasured patches, which lowers
-                    // the average. Example: 8 patches with four "0" give 0.5, rounded to "0" by
-                    // banker's rounding; five "0" give 0.625, which is "0".
-                    sum /= m_items.Count;
+                    // The average is over the rated patches only, leaving out a skipped UV patch
+                    // and unmeasured patches.
+                    sum /= count;
                     int qualityValue = 0;
                     if (hasWarning)
                     {
@@ -264,7 +265,7 @@ namespace ElneFen
                         }
                     }
                 }
-                // With no items the result is a fail.
+                // With no rated patch the result is a fail.
                 return "-";
             }
         }
