@@ -32,9 +32,10 @@ namespace ElneFen
         public string SelectedDevice 
         { 
             get { return m_selectedDevice; }
-            // Changing the device drops the loaded reference and the attach state, so the next
+            // Changing the device drops the loaded reference, the attach state and the absolute
+            // calibration, and restarts polling stopped after a custom file was loaded, so the next
             // timer tick reloads the file for the new device and reapplies its corrections.
-            set { if (value != m_selectedDevice) { m_selectedDevice = value; m_scReference = null; m_attached = false; } }
+            set { if (value != m_selectedDevice) { m_selectedDevice = value; m_scReference = null; m_attached = false; AbsCalibrationPerformed = false; m_timerRefData.Start(); } }
         }
 
         /// <summary>
@@ -91,8 +92,8 @@ namespace ElneFen
                 m_errorText = "";
                 m_timerRefData.Start();
                 // Blocks the caller until the timer thread loads the file or records an error; an
-                // empty file name returns at once. A file that never passes the check keeps this
-                // loop spinning.
+                // empty file name returns at once. A missing file or one without reference data
+                // records an error.
                 while(m_customReferenceFile != "" && !ReceivingMeasurements && m_errorText == "")
                 {
                     // The returned task is not awaited, so this does not pause; the loop is a busy
@@ -223,6 +224,12 @@ namespace ElneFen
                     break;
                 }
             }
+            // A custom file that is missing or holds no reference data is not polled again.
+            if (CustomReferenceFile != "" && !newAttached)
+            {
+                m_timerRefData.Stop();
+                m_errorText = "References Not Found";
+            }
             // when status changed: fire event
             if (m_attached != newAttached)
             {
@@ -261,33 +268,37 @@ namespace ElneFen
             switch (SelectedDevice)
             {
                 case "SD2":
-                    // Throws KeyNotFoundException if the file lacks the matching section header.
-                    deviceItems = m_scReference.DeviceCorrections["SD2 Corrections"];
+                    // Leaves deviceItems null if the file lacks the matching section header.
+                    m_scReference.DeviceCorrections.TryGetValue("SD2 Corrections", out deviceItems);
                     break;
                 case "SD3":
-                    deviceItems = m_scReference.DeviceCorrections["SD3 Corrections"];
+                    m_scReference.DeviceCorrections.TryGetValue("SD3 Corrections", out deviceItems);
                     break;
                 case "SDR2":
-                    deviceItems = m_scReference.DeviceCorrections["SDR2 Corrections"];
+                    m_scReference.DeviceCorrections.TryGetValue("SDR2 Corrections", out deviceItems);
                     break;
                 case "SDR":
-                    deviceItems = m_scReference.DeviceCorrections["SDR Corrections"];
+                    m_scReference.DeviceCorrections.TryGetValue("SDR Corrections", out deviceItems);
                     break;
                 case "SJ2":
-                    deviceItems = m_scReference.DeviceCorrections["SJ2 Corrections"];
+                    m_scReference.DeviceCorrections.TryGetValue("SJ2 Corrections", out deviceItems);
                     break;
                 case "SJ":
-                    deviceItems = m_scReference.DeviceCorrections["SJ Corrections"];
+                    m_scReference.DeviceCorrections.TryGetValue("SJ Corrections", out deviceItems);
                     break;
                 default:
                     // An unknown or empty device name leaves the references unchanged and counts
                     // as success.
                     return true;
             }
+            if (deviceItems == null)
+            {
+                return false;
+            }
             foreach (SpectroCheckReferenceItem item in deviceItems)
             {
-                // A color name repeated within one section throws ArgumentException.
-                labCorrections.Add(item.ColorName, item.LabNormReference);
+                // A color name repeated within one section counts once, its last line winning.
+                labCorrections[item.ColorName] = item.LabNormReference;
             }
             foreach(SpectroCheckReferenceItem item in m_scReference.Items)
             {
@@ -371,12 +382,8 @@ namespace ElneFen
             {
                 return "Measurements incomplete";
             }
-            if (SkipUVPatch)
-            {
-                // The flag is only ever set here, never cleared, so once skipped the UV patch
-                // stays skipped for this reference.
-                m_scReference.SkipUVPatch = true;
-            }
+            // The reference follows the handler's flag on each call.
+            m_scReference.SkipUVPatch = SkipUVPatch;
             string retVal = "";
             foreach(SpectroCheckReferenceItem item in m_scReference.Items)
             {
@@ -403,6 +410,7 @@ namespace ElneFen
         public int GetResultOverallResultForSaving()
         {
             int result = -1;
+            m_scReference.SkipUVPatch = SkipUVPatch;
             switch (m_scReference.Quality)
             {
                 case "-":

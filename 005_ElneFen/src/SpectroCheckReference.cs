@@ -36,7 +36,7 @@ namespace ElneFen
                 bool bCorrections = false;
                 string currentDeviceType = "";
                 // Any missing file, archive error or I/O exception leaves an empty item list with
-                // version 0.
+                // version 0; a date that can't be read leaves it empty with the version read.
                 m_items.Clear();
                 if (! System.IO.File.Exists(fileName))
                 {
@@ -70,8 +70,7 @@ namespace ElneFen
                         if (streamReader.Peek() >= 0)
                         {
                             string refDtText = streamReader.ReadLine();
-                            // A date the parser can't read throws FormatException, which the
-                            // IOException handler does not catch.
+                            // A date the parser can't read throws FormatException, caught below.
                             m_referenceDateTime = DateTime.Parse(refDtText.Trim());
                         }
                         // check serial number
@@ -90,8 +89,8 @@ namespace ElneFen
                             {
                                 // switch generation of items
                                 currentDeviceType = itemLine;
-                                // A repeated section header throws ArgumentException.
-                                m_deviceCorrections.Add(currentDeviceType, new List<SpectroCheckReferenceItem>());
+                                // A repeated section header starts that section anew.
+                                m_deviceCorrections[currentDeviceType] = new List<SpectroCheckReferenceItem>();
                                 bCorrections = true;
                             }
                             else if (itemLine != "")
@@ -112,6 +111,9 @@ namespace ElneFen
                 streamReader.Close();
             }
             catch (System.IO.IOException)
+            {
+            }
+            catch (FormatException)
             {
             }
         }
@@ -212,6 +214,7 @@ namespace ElneFen
                 // Each "-" patch adds 2 and each "0" adds 1. Any "-" makes the whole result "-".
                 bool hasWarning = false;
                 double sum = 0;
+                int count = 0;
                 for (int i = 0; i < m_items.Count; i++)
                 {
                     SpectroCheckReferenceItem item = (SpectroCheckReferenceItem)m_items[i];
@@ -221,6 +224,7 @@ namespace ElneFen
                     }
                     if (item.LabValue != null && item.LabReference != null)
                     {
+                        count++;
                         switch (item.Quality)
                         {
                             case "-":
@@ -235,12 +239,11 @@ namespace ElneFen
                         }
                     }
                 }
-                if (m_items.Count > 0)
+                if (count > 0)
                 {
-                    // The divisor counts the skipped UV patch and unmeasured patches, which lowers
-                    // the average. Example: 8 patches with four "0" give 0.5, rounded to "0" by
-                    // banker's rounding; five "0" give 0.625, which is "0".
-                    sum /= m_items.Count;
+                    // The average is over the rated patches only, leaving out a skipped UV patch
+                    // and unmeasured patches.
+                    sum /= count;
                     int qualityValue = 0;
                     if (hasWarning)
                     {
@@ -262,7 +265,7 @@ namespace ElneFen
                         }
                     }
                 }
-                // With no items the result is a fail.
+                // With no rated patch the result is a fail.
                 return "-";
             }
         }

@@ -32,7 +32,7 @@ public class ElneFenTests
     {
         var h = new SpectroCheckHandler { SelectedDevice = device, Temperature = temperature };
         events?.Invoke(h);
-        // the setter waits for the polling timer; a file it never accepts would keep it waiting
+        // the setter waits for the polling timer to load the file or record an error
         Assert.True(Task.Run(() => h.CustomReferenceFile = zip).Wait(10000));
         File.Delete(zip);
         return h;
@@ -93,6 +93,50 @@ public class ElneFenTests
         }
     }
 
+    const string V2 = "VERSION 2.0\n2026-11-30\nSN\n" + Patches;
+    const string Seven = "White 1 0 0\nCyan 1 0 0\nMagenta 1 0 0\nUV_White 1 0 0\nP5 1 0 0\nP6 1 0 0\nP7 1 0 0\n";
+
+    [Theory]
+    [InlineData(null, null)]
+    [InlineData("SpectroCheck.txt", Head + "SN\n" + Patches)]
+    [InlineData("SpectroCheck3.txt", V2 + "SD3 Corrections\n" + Seven + "P8 1 0 0\n")]
+    [InlineData("SpectroCheck3.txt", V2 + "SJ Corrections\n" + Seven + "White 2 0 0\n")]
+    [InlineData("SpectroCheck3.txt", V2 + "SJ Corrections\n" + Seven + "P8 1 0 0\nSJ Corrections\n" + Seven)]
+    [InlineData("SpectroCheck3.txt", "VERSION 2.0\nno date\nSN\n" + Patches + "SJ Corrections\n" + Seven + "P8 1 0 0\n")]
+    public void S1_CustomFileWithoutUsableReferences_SetterReturnsNotReceiving(string entry, string text)
+    {
+        // a missing file, no reference entry, no section for the device, a repeated color, a repeated section, a bad date
+        string path = entry == null ? Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".zip") : Zip(entry, text);
+        using (var h = Load("SJ", path))
+            Assert.False(h.ReceivingMeasurements);
+    }
+
+    [Fact]
+    public void S1_RunsOfSpacesAndTabs_SeparateOneColumn()
+    {
+        using (var h = Load("SJ", Zip("SpectroCheck3.txt", Head + "SN\nWhite  95   0\t 0  -0.2 0 0.4\t\t1.5  0.8\n"), 32.5))
+        {
+            Assert.Equal("L 94.80 a 0.00 b 0.40", Item(h, "White").LabReference.ToString());
+            Assert.Equal(0.8, Item(h, "White").DeltaEWarning);
+        }
+    }
+
+    [Fact]
+    public void S1_ChangingTheDevice_ReloadsTheCustomFile_AndAsksForANewCalibration()
+    {
+        string zip = Zip("SpectroCheck.txt", Head + "SN1\n" + Patches, "SpectroCheck3.txt", Head + "SN3\n" + Patches);
+        using (var h = new SpectroCheckHandler { SelectedDevice = "SJ" })
+        {
+            h.CustomReferenceFile = zip;
+            h.AbsCalibrationPerformed = true;
+            h.SelectedDevice = "SD3";
+            Assert.Equal("Error: Absolute Calibration required", h.AddMeasurement(M(95, 0, 0)));
+            Assert.True(SpinWait.SpinUntil(() => h.SCSerialNo == "SN1", 3000));
+            Assert.Equal(4, h.ReferenceItems.Count);
+        }
+        File.Delete(zip);
+    }
+
     [Fact]
     public void S2_AttachChanged_ThenErrorOccured_ForACorrectionSectionNotOfEightPatches()
     {
@@ -145,6 +189,7 @@ public class ElneFenTests
             Assert.Equal("Failed", h.AddMeasurement(M(64, 0, 0)));
             Assert.Equal("Grey1", h.AddMeasurement(M(40.5, 0, 0)));
         }
+        Assert.Equal("Grey2", new SpectroCheckReference(new[] { "Grey1 50 0 0", "Grey2 54 0 0" }).AddLabValue(new Lab(53, 0, 0)));
     }
 
     [Fact]
