@@ -435,9 +435,9 @@ namespace NewsPrintCheckPlugIn {
                     if (difference <= 3.0)
                         sectionScore += 8.0;
                     else {
-                        // The score falls linearly from 8 at a spread of 3 to 0 at a spread of 6.
-                        // For example, a spread of 4.5 gives 8 - 8 * 1.5 / 3 = 4.
-                        sectionScore += 8.0 - 8.0 * (difference - 3.0) / 3.0;
+                        // The score falls linearly from 8 at a spread of 3 to 0 at a spread of 6
+                        // and stays 0 beyond. For example, a spread of 4.5 gives 8 - 8 * 1.5 / 3 = 4.
+                        sectionScore += Math.Max(0.0, 8.0 - 8.0 * (difference - 3.0) / 3.0);
                     }
                 }
 

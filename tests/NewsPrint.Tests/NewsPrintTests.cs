@@ -119,6 +119,10 @@ public class NewsPrintTests
                 new[] { "m_lblScorePaperVal", "m_lblScoreSpread", "m_lblScoreTVI40Val", "m_lblScoreTVI70Val", "m_lblScoreGreyBalanceVal", "m_lblScoreOverallVal" }.Select(n => np.Find<Label>(n).Text));
             Assert.True(np.Find<Button>("m_btnPrint").Enabled);
             Assert.True(np.Find<Button>("m_btnSaveMeasurement").Enabled);
+            // C and M at 40 % within 6 of the reference 26.2 but 10 apart: the spread part gives 0, not less.
+            NewsPrintStart.Invoke(np.Find<Button>("m_btnNewMeasurement"), "OnClick", EventArgs.Empty);
+            np.MeasureBar(NewsPrintStart.Bar.Replace("CMYK=0.39;0.04", "CMYK=0.35;0.04").Replace("CMYK=0.02;0.38", "CMYK=0.02;0.44"));
+            Assert.Equal("2.0", np.Find<Label>("m_lblScoreSpread").Text);
         }
     }
 
