@@ -303,11 +303,13 @@ namespace NewsPrintCheckPlugIn
                 tmpMeasurement.CMYKVals = tmpCMYK;
                 //Serialize the measurement structure
                 XmlSerializer ser = new XmlSerializer(tmpMeasurement.GetType());
-                // The writer is closed in the finally block, so the file handle is released even
-                // when serialization fails.
-                XmlTextWriter xmlTextWriter = new XmlTextWriter(m_saveFileDialog.FileName, null);
+                // The writer is created inside the try block, so a file that cannot be written is
+                // reported, and it is closed in the finally block, so the file handle is released
+                // even when serialization fails.
+                XmlTextWriter xmlTextWriter = null;
                 try
                 {
+                    xmlTextWriter = new XmlTextWriter(m_saveFileDialog.FileName, null);
                     ser.Serialize(xmlTextWriter, tmpMeasurement);
                 }
                 catch (Exception ex)
@@ -318,7 +320,7 @@ namespace NewsPrintCheckPlugIn
                 }
                 finally
                 {
-                    xmlTextWriter.Close();
+                    if (xmlTextWriter != null) xmlTextWriter.Close();
                 }
 
                 // Save dir as default for next save

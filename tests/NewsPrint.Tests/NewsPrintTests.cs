@@ -221,7 +221,8 @@ public class NewsPrintTests
             if (ok == null) { captions.Add(f.Text); return DialogResult.OK; }
             if (!ok.CanSelect) return null;
             f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
-            ok.PerformClick();
+            // clicked after this tick, so a prompt it opens (overwrite?) is answered by the next one
+            f.BeginInvoke(new MethodInvoker(ok.PerformClick));
             return DialogResult.None;
         };
     }
@@ -247,6 +248,11 @@ public class NewsPrintTests
             Assert.Equal(21, np.Count);
             Assert.Equal(2, np.Find<ComboBox>("m_cbCategory").SelectedIndex);
             Assert.Equal("74.5", np.Find<Label>("m_lblScoreOverallVal").Text);
+            // A file that cannot be written (held open by another program): the error is shown.
+            using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.None))
+                np.WithDialogs(() => NewsPrintStart.Invoke(np.View, "m_btnSaveMeasurement_Click", null, EventArgs.Empty), FileDialog(file, captions));
+            Assert.Equal("Error saving to the file", captions.Last());
+            captions.Clear();
             // A file that is not a measurement: the error is shown and the loaded values stay.
             File.WriteAllText(file, "<Other />");
             np.WithDialogs(() => NewsPrintStart.Invoke(np.View, "m_btnLoadMeasurement_Click", null, EventArgs.Empty), FileDialog(file, captions));
