@@ -324,7 +324,7 @@ namespace NewsPrintCheckPlugIn
             tablePrinter.ColumnFormatAll = "{0:f2}";
             tablePrinter.ColumnFormat[0] = "{0}";
             tablePrinter.TextFont = new Font( "Arial", 10 );
-            RectangleF values = new RectangleF(margins.Left, yPos, margins.Width, CellHeight * (ListViewPatches.Items.Count + 1)); // +1 for header
+            RectangleF values = new RectangleF(margins.Left, yPos, margins.Width, CellHeight * (dt.Rows.Count + 1)); // +1 for header
             tablePrinter.PrintDataTable( values );
             }
 

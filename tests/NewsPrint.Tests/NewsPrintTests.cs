@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -299,6 +301,20 @@ public class NewsPrintTests
             Assert.Matches(@"4C 220 +35\.50 +1\.20 +1\.20", pages[1]);
             Assert.Matches(@"C +57\.00 +-23\.00 +-27\.00 +1\.50 +1\.41", pages[1]);
             Assert.Matches(@"Overall result +90\.00", pages[2]);
+            // The scoring table of page 3 is as high as its six rows and header, whatever the patch list holds.
+            using (Bitmap bmp = new Bitmap(850, 1100))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                for (int page = 1; page <= 3; page++)
+                {
+                    g.Clear(Color.White);
+                    NewsPrintStart.Invoke(np.View, "m_PrintReportDocument_PrintPage", np.View, new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null));
+                }
+                int[] rule = Enumerable.Range(0, 1100).Where(y => Enumerable.Range(748, 4).Any(x => bmp.GetPixel(x, y).ToArgb() == Color.Gray.ToArgb())).ToArray();
+                float cellHeight;
+                using (Font cell = new Font("Arial", 12)) cellHeight = g.MeasureString("ÄXgy", cell).Height * 1.1f;
+                Assert.InRange(rule.Max() - rule.Min(), 7 * cellHeight - 3, 7 * cellHeight + 3);
+            }
         }
     }
 
