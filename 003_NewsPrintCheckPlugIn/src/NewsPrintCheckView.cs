@@ -455,15 +455,16 @@ namespace NewsPrintCheckPlugIn
         /// </summary>
         void IObserver.Update(ISubject sender, object valueObject)
         {
-            // The sender is kept in a field so that InvokeUpdate can read it on the UI thread. A
-            // later Update may overwrite it before a marshalled call runs.
-            m_LastUpdateSender = sender;
+            // The sender is kept in a field so that InvokeUpdate can read it; the field is set on
+            // the UI thread just before the call, so an Update from another thread cannot
+            // overwrite it before that call reads it.
             if (InvokeRequired)
             {
-                Invoke(new MethodInvoker(InvokeUpdate));
+                Invoke(new MethodInvoker(delegate { m_LastUpdateSender = sender; InvokeUpdate(); }));
             }
             else
             {
+                m_LastUpdateSender = sender;
                 InvokeUpdate();
             }
         }

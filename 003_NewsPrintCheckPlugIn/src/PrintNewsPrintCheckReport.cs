@@ -149,8 +149,10 @@ namespace NewsPrintCheckPlugIn
                 e.PageBounds.Width - ToInch(40),
                 e.PageBounds.Height - ToInch(38));
 
-            g.DrawLine( new Pen( Brushes.Black, 3 ), margins.Left, margins.Top + ToInch( 6 ), margins.Left + margins.Width, margins.Top + ToInch( 6 ) );
-            g.DrawLine( new Pen( Brushes.Black, 3 ), margins.Left, margins.Top + margins.Height, margins.Left + margins.Width, margins.Top + margins.Height );
+            Pen rule = new Pen( Brushes.Black, 3 );
+            g.DrawLine( rule, margins.Left, margins.Top + ToInch( 6 ), margins.Left + margins.Width, margins.Top + ToInch( 6 ) );
+            g.DrawLine( rule, margins.Left, margins.Top + margins.Height, margins.Left + margins.Width, margins.Top + margins.Height );
+            rule.Dispose();
 
             // print self-defined logo
             Bitmap logo = MainPrinterSettings.GetCustomLogo();
@@ -189,6 +191,8 @@ namespace NewsPrintCheckPlugIn
             sf.Alignment = StringAlignment.Near;
             // category
             g.DrawString( Translate("/newsprintcheck/category") + ":      " + Category, has, Brushes.Black, (float)(margins.Left), (float)(margins.Top + ToInch( 12 )), sf );
+            Header.Dispose();
+            has.Dispose();
 
             // The returned value is the header rule's y position; callers add 80 to get the body
             // start.
@@ -256,6 +260,7 @@ namespace NewsPrintCheckPlugIn
             // Table height is one cell height per item plus one for the header row.
             RectangleF values = new RectangleF(margins.Left, yPos, margins.Width * 3 / 4, CellHeight * (ListViewPatches.Items.Count + 1)); // +1 for header
             tablePrinter.PrintDataTable( values );
+            tablePrinter.TextFont.Dispose();
 
             yPos += (int)((ListViewPatches.Items.Count+1) * CellHeight + 0.5);
             e.Graphics.DrawString( m_translator.Translate( "/newsprintcheck/colorconformity" ), cell, Brushes.Black, margins.Left, yPos );
@@ -266,6 +271,7 @@ namespace NewsPrintCheckPlugIn
             tablePrinter.TextFont = new Font( "Arial", 10 );
             values = new RectangleF(margins.Left, yPos, margins.Width*3/4, CellHeight * (ListViewConformity.Items.Count + 1)); // +1 for header
             tablePrinter.PrintDataTable( values );
+            tablePrinter.TextFont.Dispose();
 
             // The extra 4 leaves a small gap before the next caption.
             yPos += (int)((ListViewConformity.Items.Count+1) * CellHeight + 0.5 + 4);
@@ -279,6 +285,7 @@ namespace NewsPrintCheckPlugIn
             tablePrinter.TextFont = new Font( "Arial", 10 );
             values = new RectangleF(margins.Left, yPos, margins.Width*3/4, CellHeight * (ListViewSpread.Items.Count + 1)); // +1 for header
             tablePrinter.PrintDataTable( values );
+            tablePrinter.TextFont.Dispose();
 
             yPos += (int)((ListViewSpread.Items.Count+1) * CellHeight + 0.5 + 4);
             e.Graphics.DrawString( m_translator.Translate( "/standards/graybalance" ), cell, Brushes.Black, margins.Left, yPos );
@@ -289,6 +296,8 @@ namespace NewsPrintCheckPlugIn
             tablePrinter.TextFont = new Font( "Arial", 10 );
             values = new RectangleF( margins.Left, yPos, margins.Width*3/4, CellHeight*(ListViewBalance.Items.Count+1) ); // +1 for header
             tablePrinter.PrintDataTable( values );
+            tablePrinter.TextFont.Dispose();
+            cell.Dispose();
             }
         /// <summary>
         /// Builds the evaluation score table from ScoreValues and prints it across the full margin
@@ -326,6 +335,8 @@ namespace NewsPrintCheckPlugIn
             tablePrinter.TextFont = new Font( "Arial", 10 );
             RectangleF values = new RectangleF(margins.Left, yPos, margins.Width, CellHeight * (dt.Rows.Count + 1)); // +1 for header
             tablePrinter.PrintDataTable( values );
+            tablePrinter.TextFont.Dispose();
+            cell.Dispose();
             }
 
         /// <summary>
