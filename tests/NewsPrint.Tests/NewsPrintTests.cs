@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -119,6 +121,10 @@ public class NewsPrintTests
                 new[] { "m_lblScorePaperVal", "m_lblScoreSpread", "m_lblScoreTVI40Val", "m_lblScoreTVI70Val", "m_lblScoreGreyBalanceVal", "m_lblScoreOverallVal" }.Select(n => np.Find<Label>(n).Text));
             Assert.True(np.Find<Button>("m_btnPrint").Enabled);
             Assert.True(np.Find<Button>("m_btnSaveMeasurement").Enabled);
+            // C and M at 40 % within 6 of the reference 26.2 but 10 apart: the spread part gives 0, not less.
+            NewsPrintStart.Invoke(np.Find<Button>("m_btnNewMeasurement"), "OnClick", EventArgs.Empty);
+            np.MeasureBar(NewsPrintStart.Bar.Replace("CMYK=0.39;0.04", "CMYK=0.35;0.04").Replace("CMYK=0.02;0.38", "CMYK=0.02;0.44"));
+            Assert.Equal("2.0", np.Find<Label>("m_lblScoreSpread").Text);
         }
     }
 
@@ -217,7 +223,8 @@ public class NewsPrintTests
             if (ok == null) { captions.Add(f.Text); return DialogResult.OK; }
             if (!ok.CanSelect) return null;
             f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
-            ok.PerformClick();
+            // clicked after this tick, so a prompt it opens (overwrite?) is answered by the next one
+            f.BeginInvoke(new MethodInvoker(ok.PerformClick));
             return DialogResult.None;
         };
     }
@@ -243,6 +250,11 @@ public class NewsPrintTests
             Assert.Equal(21, np.Count);
             Assert.Equal(2, np.Find<ComboBox>("m_cbCategory").SelectedIndex);
             Assert.Equal("74.5", np.Find<Label>("m_lblScoreOverallVal").Text);
+            // A file that cannot be written (held open by another program): the error is shown.
+            using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.None))
+                np.WithDialogs(() => NewsPrintStart.Invoke(np.View, "m_btnSaveMeasurement_Click", null, EventArgs.Empty), FileDialog(file, captions));
+            Assert.Equal("Error saving to the file", captions.Last());
+            captions.Clear();
             // A file that is not a measurement: the error is shown and the loaded values stay.
             File.WriteAllText(file, "<Other />");
             np.WithDialogs(() => NewsPrintStart.Invoke(np.View, "m_btnLoadMeasurement_Click", null, EventArgs.Empty), FileDialog(file, captions));
@@ -289,6 +301,20 @@ public class NewsPrintTests
             Assert.Matches(@"4C 220 +35\.50 +1\.20 +1\.20", pages[1]);
             Assert.Matches(@"C +57\.00 +-23\.00 +-27\.00 +1\.50 +1\.41", pages[1]);
             Assert.Matches(@"Overall result +90\.00", pages[2]);
+            // The scoring table of page 3 is as high as its six rows and header, whatever the patch list holds.
+            using (Bitmap bmp = new Bitmap(850, 1100))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                for (int page = 1; page <= 3; page++)
+                {
+                    g.Clear(Color.White);
+                    NewsPrintStart.Invoke(np.View, "m_PrintReportDocument_PrintPage", np.View, new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null));
+                }
+                int[] rule = Enumerable.Range(0, 1100).Where(y => Enumerable.Range(748, 4).Any(x => bmp.GetPixel(x, y).ToArgb() == Color.Gray.ToArgb())).ToArray();
+                float cellHeight;
+                using (Font cell = new Font("Arial", 12)) cellHeight = g.MeasureString("ÄXgy", cell).Height * 1.1f;
+                Assert.InRange(rule.Max() - rule.Min(), 7 * cellHeight - 3, 7 * cellHeight + 3);
+            }
         }
     }
 
