@@ -595,27 +595,33 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             // notifications that write back to these controls.
             if (UpdateInProgress) return;
             UpdateInProgress = true;
-            int mmm = GetMeasurementIndex(cboMeasurementMode.SelectedIndex);
-            String SDVersion = plugInHost_.Kernel.WorkData.GetAtomValue("/WORKDATA/SETTINGS/DEVICE/FIRMWAREVERSION").ToString();
-            float SDVersionNo = this.ReadFirmwareVersion(SDVersion);
-            // A measurement mode needs a minimum firmware version; below it, the user is told
-            // which version is required and the atom is left unchanged.
-            float SDMeasModeMinVersion = GetMeasurementModeVersion(mmm);
-            if (SDVersionNo < SDMeasModeMinVersion)
+            try
             {
-                String msg = plugInHost_.Translator.Translate("/device/measurementmodewithfirmwareversion");
-                msg = msg.Replace("%1", plugInHost_.Translator.Translate("/main/mm/" + mmm.ToString()));
-                msg = msg.Replace("%2", String.Format("{0:f2}", SDMeasModeMinVersion, new CultureInfo("en-US")).Replace(",", "."));
-                // Translations mark line breaks with "<CR>", which is replaced by the platform
-                // newline.
-                msg = msg.Replace("<CR>", Environment.NewLine);
-                MessageBox.Show(msg, "ZALTERIX SpectroDens Connect", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                int mmm = GetMeasurementIndex(cboMeasurementMode.SelectedIndex);
+                String SDVersion = plugInHost_.Kernel.WorkData.GetAtomValue("/WORKDATA/SETTINGS/DEVICE/FIRMWAREVERSION").ToString();
+                float SDVersionNo = this.ReadFirmwareVersion(SDVersion);
+                // A measurement mode needs a minimum firmware version; below it, the user is told
+                // which version is required and the atom is left unchanged.
+                float SDMeasModeMinVersion = GetMeasurementModeVersion(mmm);
+                if (SDVersionNo < SDMeasModeMinVersion)
+                {
+                    String msg = plugInHost_.Translator.Translate("/device/measurementmodewithfirmwareversion");
+                    msg = msg.Replace("%1", plugInHost_.Translator.Translate("/main/mm/" + mmm.ToString()));
+                    msg = msg.Replace("%2", String.Format("{0:f2}", SDMeasModeMinVersion, new CultureInfo("en-US")).Replace(",", "."));
+                    // Translations mark line breaks with "<CR>", which is replaced by the platform
+                    // newline.
+                    msg = msg.Replace("<CR>", Environment.NewLine);
+                    MessageBox.Show(msg, "ZALTERIX SpectroDens Connect", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    plugInHost_.Kernel.WorkData.SetAtomValue("/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/MEASUREMENTMODE", GetMeasurementIndex(cboMeasurementMode.SelectedIndex));
+                }
             }
-            else
+            finally
             {
-                plugInHost_.Kernel.WorkData.SetAtomValue("/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/MEASUREMENTMODE", GetMeasurementIndex(cboMeasurementMode.SelectedIndex));
+                UpdateInProgress = false;
             }
-            UpdateInProgress = false;
         }
 
         private void cboDensityFilter_SelectedIndexChanged(object sender, EventArgs e)

@@ -409,160 +409,166 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 			// not overwritten half-way through.
 			if (UpdateInProgress) return;
 			UpdateInProgress = true;
-			IDataAtomBase senderAtom = (IDataAtomBase)sender;
-			// Atom keys are upper-cased with a fixed en-US culture so that the match against the
-			// literal keys below does not depend on the user's culture. Under a Turkish culture,
-			// for instance, "i" would not upper-case to "I".
-			switch (senderAtom.AtomKey.ToUpper(new CultureInfo("en-US", false)))
+			try
 			{
-				case @"/WORKDATA/SETTINGS/DEVICE/SETTINGS/SIGNAL":
-					UpdateCheckBox(senderAtom, chkSignal);
-					break;
-				case @"/WORKDATA/SETTINGS/DEVICE/SETTINGS/CMYKRESOLUTION":
-					UpdateComboBox(senderAtom, cboCMYKResolution);
-					break;
-				case @"/WORKDATA/SETTINGS/DEVICE/SETTINGS/DPAUTODENSITY":
-					UpdateCheckBox(senderAtom, chkDPAutoDensity);
-					break;
-				case @"/WORKDATA/SETTINGS/DEVICE/SETTINGS/AUTOWHITECALIBRATION":
-					UpdateCheckBox(senderAtom, chkAutoPaperWhiteCal);
-					break;
-				case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/MEASUREMENTMODE":
-					// This line dereferences Value before the null check inside
-					// UpdateMeasurementComboBox, so a null value throws here.
-					System.Diagnostics.Debug.WriteLine("Measurement Mode: " + ((IDataAtomScalar)senderAtom).Value.ToString());
-					UpdateMeasurementComboBox(senderAtom, cboMeasurementMode);
-					break;
-				case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/POLFILTER":
-					UpdateComboBox(senderAtom, cboPolFilter);
-					break;
-				case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/WHITEREFERENCE":
-					UpdateComboBox(senderAtom, cboWhiteReference);
-					break;
-				case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/DENSITYFILTER":
-					UpdateComboBox(senderAtom, cboDensityFilter);
-					break;
-				case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/YULENIELSENFACTOR":
-					UpdateTextBox(senderAtom, txtYuleNielsen, "{0:#.00}");
-					break;
-				case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/TRAPPINGFORMULA":
-					UpdateComboBox(senderAtom, cboTrapping);
-					break;
-				case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/ILLUMINANT":
-					UpdateComboBox(senderAtom, cboIlluminant);
-					break;
-				case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/OBSERVER":
-					UpdateComboBox(senderAtom, cboObserver);
-					break;
-				case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/DEFORMULA":
-					UpdateComboBox(senderAtom, cboDEFormula);
-					break;
-				case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/PASSFAILTOLERANCE":
-					UpdateTextBox(senderAtom, txtPassFail, "{0:#.0}");
-					break;
-				case @"/WORKDATA/SETTINGS/DEVICE/SETTINGS/BUTTONSENABLE":
-					UpdateButtonsEnable(senderAtom);
-					break;
-				case @"/WORKDATA/SETTINGS/DEVICE/DEVICETYPE":
-					if(senderAtom is IDataAtomScalar)
-					{
-						if(((IDataAtomScalar)senderAtom).Value != null)
+				IDataAtomBase senderAtom = (IDataAtomBase)sender;
+				// Atom keys are upper-cased with a fixed en-US culture so that the match against the
+				// literal keys below does not depend on the user's culture. Under a Turkish culture,
+				// for instance, "i" would not upper-case to "I".
+				switch (senderAtom.AtomKey.ToUpper(new CultureInfo("en-US", false)))
+				{
+					case @"/WORKDATA/SETTINGS/DEVICE/SETTINGS/SIGNAL":
+						UpdateCheckBox(senderAtom, chkSignal);
+						break;
+					case @"/WORKDATA/SETTINGS/DEVICE/SETTINGS/CMYKRESOLUTION":
+						UpdateComboBox(senderAtom, cboCMYKResolution);
+						break;
+					case @"/WORKDATA/SETTINGS/DEVICE/SETTINGS/DPAUTODENSITY":
+						UpdateCheckBox(senderAtom, chkDPAutoDensity);
+						break;
+					case @"/WORKDATA/SETTINGS/DEVICE/SETTINGS/AUTOWHITECALIBRATION":
+						UpdateCheckBox(senderAtom, chkAutoPaperWhiteCal);
+						break;
+					case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/MEASUREMENTMODE":
+						// A null value is written as empty text here; UpdateMeasurementComboBox
+						// then leaves the selection as it is.
+						System.Diagnostics.Debug.WriteLine("Measurement Mode: " + ((IDataAtomScalar)senderAtom).Value);
+						UpdateMeasurementComboBox(senderAtom, cboMeasurementMode);
+						break;
+					case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/POLFILTER":
+						UpdateComboBox(senderAtom, cboPolFilter);
+						break;
+					case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/WHITEREFERENCE":
+						UpdateComboBox(senderAtom, cboWhiteReference);
+						break;
+					case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/DENSITYFILTER":
+						UpdateComboBox(senderAtom, cboDensityFilter);
+						break;
+					case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/YULENIELSENFACTOR":
+						UpdateTextBox(senderAtom, txtYuleNielsen, "{0:#.00}");
+						break;
+					case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/TRAPPINGFORMULA":
+						UpdateComboBox(senderAtom, cboTrapping);
+						break;
+					case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/ILLUMINANT":
+						UpdateComboBox(senderAtom, cboIlluminant);
+						break;
+					case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/OBSERVER":
+						UpdateComboBox(senderAtom, cboObserver);
+						break;
+					case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/DEFORMULA":
+						UpdateComboBox(senderAtom, cboDEFormula);
+						break;
+					case @"/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/PASSFAILTOLERANCE":
+						UpdateTextBox(senderAtom, txtPassFail, "{0:#.0}");
+						break;
+					case @"/WORKDATA/SETTINGS/DEVICE/SETTINGS/BUTTONSENABLE":
+						UpdateButtonsEnable(senderAtom);
+						break;
+					case @"/WORKDATA/SETTINGS/DEVICE/DEVICETYPE":
+						if(senderAtom is IDataAtomScalar)
 						{
-							lblDeviceType.Text = ShortDeviceType(((IDataAtomScalar)senderAtom).Value.ToString());
-							lblDeviceType2.Text = ShortDeviceType(((IDataAtomScalar)senderAtom).Value.ToString());
-							lblDeviceType3.Text = ShortDeviceType(((IDataAtomScalar)senderAtom).Value.ToString());
-							// The measurement mode list is rebuilt as soon as the device type
-							// changes.
-							UpdateMeasurementModeList();
-							UpdateDeviceType(((IDataAtomScalar)senderAtom).Value.ToString());
+							if(((IDataAtomScalar)senderAtom).Value != null)
+							{
+								lblDeviceType.Text = ShortDeviceType(((IDataAtomScalar)senderAtom).Value.ToString());
+								lblDeviceType2.Text = ShortDeviceType(((IDataAtomScalar)senderAtom).Value.ToString());
+								lblDeviceType3.Text = ShortDeviceType(((IDataAtomScalar)senderAtom).Value.ToString());
+								// The measurement mode list is rebuilt as soon as the device type
+								// changes.
+								UpdateMeasurementModeList();
+								UpdateDeviceType(((IDataAtomScalar)senderAtom).Value.ToString());
+							}
 						}
-					}
-					break;
-				case @"/WORKDATA/SETTINGS/DEVICE/SERIALNUMBER":
-					if(senderAtom is IDataAtomScalar)
-						if(((IDataAtomScalar)senderAtom).Value != null)
-						{
-							lblSerialNumber.Text = ((IDataAtomScalar)senderAtom).Value.ToString();
-							lblSerialNumber2.Text = ((IDataAtomScalar)senderAtom).Value.ToString();
-							lblSerialNumber3.Text = ((IDataAtomScalar)senderAtom).Value.ToString();
-						}
-					break;
-				case @"/WORKDATA/SETTINGS/DEVICE/HARDWAREVERSION":
-					if(senderAtom is IDataAtomScalar)
-						if(((IDataAtomScalar)senderAtom).Value != null)
-						{
-							lblHardwareVersion.Text = ((IDataAtomScalar)senderAtom).Value.ToString();
-							lblHardwareVersion2.Text = ((IDataAtomScalar)senderAtom).Value.ToString();
-							lblHardwareVersion3.Text = ((IDataAtomScalar)senderAtom).Value.ToString();
-						}
-					break;
-				case @"/WORKDATA/SETTINGS/DEVICE/FIRMWAREVERSION":
-					if(senderAtom is IDataAtomScalar)
-						if(((IDataAtomScalar)senderAtom).Value != null)
-						{
-							// The raw text, including any trailing "G" or "A", is what is
-							// displayed. Only the stripped number is used for the feature checks.
-							// Example: "8.02G" is shown as "8.02G" and compared as 8.02.
-							string minorPart = ((IDataAtomScalar)senderAtom).Value.ToString();
-							string nnVal = minorPart;
-							if(nnVal.EndsWith("G") || nnVal.EndsWith("A"))
-								nnVal = nnVal.Substring(0,nnVal.Length-1);
-							// Parsed with en-US so that "." is always the decimal separator. Text
-							// that is not a number after stripping throws FormatException here.
-							float version = float.Parse(nnVal, new System.Globalization.CultureInfo("en-US"));
-							lblFirmwareVersion.Text = minorPart;
-							lblFirmwareVersion2.Text = minorPart;
-							lblFirmwareVersion3.Text = minorPart;
-							// The threshold is 7.999 rather than 8 so that a version such as
-							// "8.00" still passes if the float comes out slightly below 8.
-							// Example: "7.99A" gives 7.99, which disables these controls, while
-							// "8.00" enables them.
-							chkDPAutoDensity.Enabled = version >= 7.999;
-							cboCMYKResolution.Enabled = version >= 7.999;
-							lblCMYKResolution.Enabled = version >= 7.999;
-							// The measurement mode list depends on the firmware version as well as
-							// the device type, so it is rebuilt here too.
-							UpdateMeasurementModeList();
-						}
-					break;
-				case @"/WORKDATA/SETTINGS/DEVICE/FIRMWAREDATE":
-					if(senderAtom is IDataAtomScalar)
-						if(((IDataAtomScalar)senderAtom).Value != null)
-						{
-							// Two of the three date labels carry a "/ " prefix and the second does
-							// not. The value must be a boxed DateTime. The date follows the
-							// current culture's short date pattern.
-							lblFirmwareDate.Text = "/ " + ((DateTime)((IDataAtomScalar)senderAtom).Value).ToShortDateString();
-							lblFirmwareDate2.Text = ((DateTime)((IDataAtomScalar)senderAtom).Value).ToShortDateString();
-							lblFirmwareDate3.Text = "/ " + ((DateTime)((IDataAtomScalar)senderAtom).Value).ToShortDateString();
-						}
-					break;
-				// This case reads m_LastUpdateSender directly, which is the same object as
-				// senderAtom. The value must be a Bitmap.
-				case @"/WORKDATA/OBJECTS/DISPLAYDATA":
-					if(m_LastUpdateSender is IDataAtomScalar)
-						if(((IDataAtomScalar)m_LastUpdateSender).Value != null)
-						{
-							picDisplayScreen.Image = (Image)((Bitmap)((IDataAtomScalar)m_LastUpdateSender).Value);
-							// The screenshot timer runs only while automatic screenshots are
-							// checked. Each new screen image restarts this decision.
-							tmrScreenshot.Enabled = chkAutoScreenShot.Checked;
-							ResetCheckScreenshot();
-						}
-					break;
-				case @"/WORKDATA/CONNECTION/ISCONNECTED":
-					if(senderAtom is IDataAtomScalar)
-						if(((IDataAtomScalar)senderAtom).Value != null)
-						{
-							// The value must be a boxed bool.
-							bool isConnected = (bool)((IDataAtomScalar)senderAtom).Value;
-							UpdateConnectionState(isConnected);
-						}
-					break;
+						break;
+					case @"/WORKDATA/SETTINGS/DEVICE/SERIALNUMBER":
+						if(senderAtom is IDataAtomScalar)
+							if(((IDataAtomScalar)senderAtom).Value != null)
+							{
+								lblSerialNumber.Text = ((IDataAtomScalar)senderAtom).Value.ToString();
+								lblSerialNumber2.Text = ((IDataAtomScalar)senderAtom).Value.ToString();
+								lblSerialNumber3.Text = ((IDataAtomScalar)senderAtom).Value.ToString();
+							}
+						break;
+					case @"/WORKDATA/SETTINGS/DEVICE/HARDWAREVERSION":
+						if(senderAtom is IDataAtomScalar)
+							if(((IDataAtomScalar)senderAtom).Value != null)
+							{
+								lblHardwareVersion.Text = ((IDataAtomScalar)senderAtom).Value.ToString();
+								lblHardwareVersion2.Text = ((IDataAtomScalar)senderAtom).Value.ToString();
+								lblHardwareVersion3.Text = ((IDataAtomScalar)senderAtom).Value.ToString();
+							}
+						break;
+					case @"/WORKDATA/SETTINGS/DEVICE/FIRMWAREVERSION":
+						if(senderAtom is IDataAtomScalar)
+							if(((IDataAtomScalar)senderAtom).Value != null)
+							{
+								// The raw text, including any trailing "G" or "A", is what is
+								// displayed. Only the stripped number is used for the feature checks.
+								// Example: "8.02G" is shown as "8.02G" and compared as 8.02.
+								string minorPart = ((IDataAtomScalar)senderAtom).Value.ToString();
+								string nnVal = minorPart;
+								if(nnVal.EndsWith("G") || nnVal.EndsWith("A"))
+									nnVal = nnVal.Substring(0,nnVal.Length-1);
+								// Parsed with en-US so that "." is always the decimal separator. Text
+								// that is not a number after stripping throws FormatException here.
+								float version = float.Parse(nnVal, new System.Globalization.CultureInfo("en-US"));
+								lblFirmwareVersion.Text = minorPart;
+								lblFirmwareVersion2.Text = minorPart;
+								lblFirmwareVersion3.Text = minorPart;
+								// The threshold is 7.999 rather than 8 so that a version such as
+								// "8.00" still passes if the float comes out slightly below 8.
+								// Example: "7.99A" gives 7.99, which disables these controls, while
+								// "8.00" enables them.
+								chkDPAutoDensity.Enabled = version >= 7.999;
+								cboCMYKResolution.Enabled = version >= 7.999;
+								lblCMYKResolution.Enabled = version >= 7.999;
+								// The measurement mode list depends on the firmware version as well as
+								// the device type, so it is rebuilt here too.
+								UpdateMeasurementModeList();
+							}
+						break;
+					case @"/WORKDATA/SETTINGS/DEVICE/FIRMWAREDATE":
+						if(senderAtom is IDataAtomScalar)
+							if(((IDataAtomScalar)senderAtom).Value != null)
+							{
+								// Two of the three date labels carry a "/ " prefix and the second does
+								// not. The value must be a boxed DateTime. The date follows the
+								// current culture's short date pattern.
+								lblFirmwareDate.Text = "/ " + ((DateTime)((IDataAtomScalar)senderAtom).Value).ToShortDateString();
+								lblFirmwareDate2.Text = ((DateTime)((IDataAtomScalar)senderAtom).Value).ToShortDateString();
+								lblFirmwareDate3.Text = "/ " + ((DateTime)((IDataAtomScalar)senderAtom).Value).ToShortDateString();
+							}
+						break;
+					// This case reads m_LastUpdateSender directly, which is the same object as
+					// senderAtom. The value must be a Bitmap.
+					case @"/WORKDATA/OBJECTS/DISPLAYDATA":
+						if(m_LastUpdateSender is IDataAtomScalar)
+							if(((IDataAtomScalar)m_LastUpdateSender).Value != null)
+							{
+								picDisplayScreen.Image = (Image)((Bitmap)((IDataAtomScalar)m_LastUpdateSender).Value);
+								// The screenshot timer runs only while automatic screenshots are
+								// checked. Each new screen image restarts this decision.
+								tmrScreenshot.Enabled = chkAutoScreenShot.Checked;
+								ResetCheckScreenshot();
+							}
+						break;
+					case @"/WORKDATA/CONNECTION/ISCONNECTED":
+						if(senderAtom is IDataAtomScalar)
+							if(((IDataAtomScalar)senderAtom).Value != null)
+							{
+								// The value must be a boxed bool.
+								bool isConnected = (bool)((IDataAtomScalar)senderAtom).Value;
+								UpdateConnectionState(isConnected);
+							}
+						break;
+				}
 			}
-			// The flag is cleared only on the normal path. If a case throws, it stays set and
-			// every later update returns early at the guard.
-			UpdateInProgress = false;
+			finally
+			{
+				// The flag is cleared on every path, also when a case throws, so later updates
+				// are not dropped at the guard.
+				UpdateInProgress = false;
+			}
 		}
 
 		public bool UpdateInProgress

@@ -110,6 +110,25 @@ public class SettingsTests
         }
     }
 
+    [Fact]
+    public void D3_AFirmwareVersionThatIsNoNumberOrAModeWithoutValueStopsNoLaterUpdateOrSetting()
+    {
+        using (DeviceStart d = new DeviceStart())
+        {
+            d.WorkData.SetAtomValue(DeviceStart.DEV + "FIRMWAREVERSION", "8.x");
+            d.WorkData.SetAtomValue(DeviceStart.DEV + "SERIALNUMBER", "B7000001");
+            Assert.Equal("B7000001", d.Find<Label>("lblSerialNumber").Text);
+            // a mode atom without a value leaves the mode list as it is
+            d.WorkData.SetAtomValue(DeviceStart.DEV + "MEASUREMENT/MEASUREMENTMODE", null);
+            d.View.InvokeUpdate();
+            Assert.Equal("CIE L*a*b*", d.Find<ComboBox>("cboMeasurementMode").SelectedItem);
+            // choosing a mode needs the firmware version as a number: the choice fails, later settings are written
+            Assert.Throws<FormatException>(() => d.Find<ComboBox>("cboMeasurementMode").SelectedIndex = 8);
+            d.Find<ComboBox>("cboPolFilter").SelectedIndex = 2;
+            Assert.Equal((byte)2, d.Atom("MEASUREMENT/POLFILTER"));
+        }
+    }
+
     [Theory]
     [InlineData("txtYuleNielsen", "MEASUREMENT/YULENIELSENFACTOR", "10", null)]
     [InlineData("txtYuleNielsen", "MEASUREMENT/YULENIELSENFACTOR", "9.99", "9.99")]
