@@ -200,7 +200,6 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 					lblUpdateMessage.Visible = false;
 					MessageBox.Show(plugInHost_.Translator.Translate("/device/updatesucceed"), "ZALTERIX SpectroDens Connect",
 						MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-					RestartConnection();
 				}
 			}
 			catch (Zalterix.SpectroDens.Flash.HexFileFormatException ex)
@@ -238,6 +237,9 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 				lblUpdateMessage.Visible = false;
 				pbarUpdate.Value = 0;
 				pbarUpdate.Visible = false;
+				// The connection is restarted whether or not the user went through with the
+				// update, as the sync service was disconnected above.
+				RestartConnection();
 			}
 		}
 

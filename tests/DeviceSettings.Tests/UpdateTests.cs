@@ -61,6 +61,20 @@ public class UpdateTests
     }
 
     [Fact]
+    public void D5_DecliningTheUpdateOfAGivenArchiveRestartsTheConnection()
+    {
+        string file = DeviceStart.Archive("update.tsd", "Version.txt", "8.10", "SpectroDens.hex", DeviceStart.Hex("8.10"));
+        using (DeviceStart d = new DeviceStart())
+        {
+            DialogAnswer.Next("No");
+            d.Call("UpdateFlash", file);
+            Assert.Contains("8.10", DialogAnswer.Texts[0]);
+            Assert.Equal(0, d.Host.Instrument.USB.BytesWritten);
+            Assert.True(d.Host.Instrument.IsConnected);
+        }
+    }
+
+    [Fact]
     public void D6_UpgradeArchiveOfAnotherSerialIsRefused()
     {
         string file = DeviceStart.Archive("upgrade.tuf", "code.txt", "00112233445566778899AABBCCDDEEFF");
