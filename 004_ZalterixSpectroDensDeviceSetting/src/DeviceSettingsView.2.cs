@@ -408,7 +408,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 			cunzip.ZIPFile = zipFile;
 			cunzip.Filespec = stringFile;
 			// The size starts at 1 only as a placeholder; it is replaced by the member's real
-			// uncompressed size once GETNEXTZIPINFO has filled zi_oSize.
+			// uncompressed size once GETNEXTNAMEDZIPINFO has filled zi_oSize.
 			cunzip.UnZIPStringSize = 1;
 			cunzip.UnZIPStringSizeH = 0;
 			cunzip.UnZIPStringOffset = 0;
@@ -418,7 +418,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 			cunzip.QuietFlag = true;
             // DynaZip works through property settings: assigning ActionDZ runs the action and
             // ErrorCode holds its result, so each step must be checked before the next one is set.
-            cunzip.ActionDZ = CDUnZipNET.DUZACTION.UNZIP_COUNTALLZIPMEMBERS;
+            cunzip.ActionDZ = CDUnZipNET.DUZACTION.UNZIP_COUNTNAMEDZIPMEMBERS;
 			if (cunzip.ErrorCode != CDUnZipNET.UNZIPRESPONSE.UNZIP_OK)
 			{
 				String msg = plugInHost_.Translator.Translate("/device/errorloadingupdatefile");
@@ -428,7 +428,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 				// user has already been told.
 				return "";
 			}
-            cunzip.ActionDZ = CDUnZipNET.DUZACTION.UNZIP_GETNEXTZIPINFO;
+            cunzip.ActionDZ = CDUnZipNET.DUZACTION.UNZIP_GETNEXTNAMEDZIPINFO;
 			if (cunzip.ErrorCode != CDUnZipNET.UNZIPRESPONSE.UNZIP_OK)
 			{
 				String msg = plugInHost_.Translator.Translate("/device/errorloadingupdatefile");
@@ -463,8 +463,8 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 			cunzip.DecryptFlag = true;
 			cunzip.DecryptCode = "<UPDATE_ARCHIVE_PASSWORD>";
 			cunzip.QuietFlag = true;
-            // Unlike GetUpdateFileString, this counts and looks up only members matching Filespec
-            // and shows no message, because the regional hex files are optional.
+            // Like GetUpdateFileString, this counts and looks up only members matching Filespec,
+            // but it shows no message, because the regional hex files are optional.
             cunzip.ActionDZ = CDUnZipNET.DUZACTION.UNZIP_COUNTNAMEDZIPMEMBERS;
 			if (cunzip.ErrorCode != CDUnZipNET.UNZIPRESPONSE.UNZIP_OK)
 			{
