@@ -200,7 +200,6 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 					lblUpdateMessage.Visible = false;
 					MessageBox.Show(plugInHost_.Translator.Translate("/device/updatesucceed"), "ZALTERIX SpectroDens Connect",
 						MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-					RestartConnection();
 				}
 			}
 			catch (Zalterix.SpectroDens.Flash.HexFileFormatException ex)
@@ -238,6 +237,9 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 				lblUpdateMessage.Visible = false;
 				pbarUpdate.Value = 0;
 				pbarUpdate.Visible = false;
+				// The connection is restarted whether or not the user went through with the
+				// update, as the sync service was disconnected above.
+				RestartConnection();
 			}
 		}
 
@@ -406,7 +408,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 			cunzip.ZIPFile = zipFile;
 			cunzip.Filespec = stringFile;
 			// The size starts at 1 only as a placeholder; it is replaced by the member's real
-			// uncompressed size once GETNEXTZIPINFO has filled zi_oSize.
+			// uncompressed size once GETNEXTNAMEDZIPINFO has filled zi_oSize.
 			cunzip.UnZIPStringSize = 1;
 			cunzip.UnZIPStringSizeH = 0;
 			cunzip.UnZIPStringOffset = 0;
@@ -416,7 +418,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 			cunzip.QuietFlag = true;
             // DynaZip works through property settings: assigning ActionDZ runs the action and
             // ErrorCode holds its result, so each step must be checked before the next one is set.
-            cunzip.ActionDZ = CDUnZipNET.DUZACTION.UNZIP_COUNTALLZIPMEMBERS;
+            cunzip.ActionDZ = CDUnZipNET.DUZACTION.UNZIP_COUNTNAMEDZIPMEMBERS;
 			if (cunzip.ErrorCode != CDUnZipNET.UNZIPRESPONSE.UNZIP_OK)
 			{
 				String msg = plugInHost_.Translator.Translate("/device/errorloadingupdatefile");
@@ -426,7 +428,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 				// user has already been told.
 				return "";
 			}
-            cunzip.ActionDZ = CDUnZipNET.DUZACTION.UNZIP_GETNEXTZIPINFO;
+            cunzip.ActionDZ = CDUnZipNET.DUZACTION.UNZIP_GETNEXTNAMEDZIPINFO;
 			if (cunzip.ErrorCode != CDUnZipNET.UNZIPRESPONSE.UNZIP_OK)
 			{
 				String msg = plugInHost_.Translator.Translate("/device/errorloadingupdatefile");
@@ -461,8 +463,8 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 			cunzip.DecryptFlag = true;
 			cunzip.DecryptCode = "<UPDATE_ARCHIVE_PASSWORD>";
 			cunzip.QuietFlag = true;
-            // Unlike GetUpdateFileString, this counts and looks up only members matching Filespec
-            // and shows no message, because the regional hex files are optional.
+            // Like GetUpdateFileString, this counts and looks up only members matching Filespec,
+            // but it shows no message, because the regional hex files are optional.
             cunzip.ActionDZ = CDUnZipNET.DUZACTION.UNZIP_COUNTNAMEDZIPMEMBERS;
 			if (cunzip.ErrorCode != CDUnZipNET.UNZIPRESPONSE.UNZIP_OK)
 			{
@@ -595,27 +597,33 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             // notifications that write back to these controls.
             if (UpdateInProgress) return;
             UpdateInProgress = true;
-            int mmm = GetMeasurementIndex(cboMeasurementMode.SelectedIndex);
-            String SDVersion = plugInHost_.Kernel.WorkData.GetAtomValue("/WORKDATA/SETTINGS/DEVICE/FIRMWAREVERSION").ToString();
-            float SDVersionNo = this.ReadFirmwareVersion(SDVersion);
-            // A measurement mode needs a minimum firmware version; below it, the user is told
-            // which version is required and the atom is left unchanged.
-            float SDMeasModeMinVersion = GetMeasurementModeVersion(mmm);
-            if (SDVersionNo < SDMeasModeMinVersion)
+            try
             {
-                String msg = plugInHost_.Translator.Translate("/device/measurementmodewithfirmwareversion");
-                msg = msg.Replace("%1", plugInHost_.Translator.Translate("/main/mm/" + mmm.ToString()));
-                msg = msg.Replace("%2", String.Format("{0:f2}", SDMeasModeMinVersion, new CultureInfo("en-US")).Replace(",", "."));
-                // Translations mark line breaks with "<CR>", which is replaced by the platform
-                // newline.
-                msg = msg.Replace("<CR>", Environment.NewLine);
-                MessageBox.Show(msg, "ZALTERIX SpectroDens Connect", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                int mmm = GetMeasurementIndex(cboMeasurementMode.SelectedIndex);
+                String SDVersion = plugInHost_.Kernel.WorkData.GetAtomValue("/WORKDATA/SETTINGS/DEVICE/FIRMWAREVERSION").ToString();
+                float SDVersionNo = this.ReadFirmwareVersion(SDVersion);
+                // A measurement mode needs a minimum firmware version; below it, the user is told
+                // which version is required and the atom is left unchanged.
+                float SDMeasModeMinVersion = GetMeasurementModeVersion(mmm);
+                if (SDVersionNo < SDMeasModeMinVersion)
+                {
+                    String msg = plugInHost_.Translator.Translate("/device/measurementmodewithfirmwareversion");
+                    msg = msg.Replace("%1", plugInHost_.Translator.Translate("/main/mm/" + mmm.ToString()));
+                    msg = msg.Replace("%2", String.Format("{0:f2}", SDMeasModeMinVersion, new CultureInfo("en-US")).Replace(",", "."));
+                    // Translations mark line breaks with "<CR>", which is replaced by the platform
+                    // newline.
+                    msg = msg.Replace("<CR>", Environment.NewLine);
+                    MessageBox.Show(msg, "ZALTERIX SpectroDens Connect", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    plugInHost_.Kernel.WorkData.SetAtomValue("/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/MEASUREMENTMODE", GetMeasurementIndex(cboMeasurementMode.SelectedIndex));
+                }
             }
-            else
+            finally
             {
-                plugInHost_.Kernel.WorkData.SetAtomValue("/WORKDATA/SETTINGS/DEVICE/MEASUREMENT/MEASUREMENTMODE", GetMeasurementIndex(cboMeasurementMode.SelectedIndex));
+                UpdateInProgress = false;
             }
-            UpdateInProgress = false;
         }
 
         private void cboDensityFilter_SelectedIndexChanged(object sender, EventArgs e)
