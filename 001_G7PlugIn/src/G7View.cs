@@ -597,14 +597,14 @@ namespace G7PlugIn
                                         {
                                             Lab[] lab = new Lab[] { m.LabValue };
 
+                                            // Every stored value gets a key, so in a mixed scan
+                                            // the keys still match the wedge positions.
+                                            GrayGuideValues.G7_Patches measPatch = GrayGuideValues.G7_Patches.ColorPatchMax;
                                             if (m.MeasurementMode == MeasurementModeType.G7)
                                             {
-                                                GrayGuideValues.G7_Patches measPatch = evaluateGrayGuidePatch(m, true);
-                                                // The key only advances for G7-mode measurements. In
-                                                // a mixed scan the keys therefore no longer match
-                                                // the wedge positions.
-                                                m_measuredPatchTypeDict.Add(index++, measPatch);
+                                                measPatch = evaluateGrayGuidePatch(m, true);
                                             }
+                                            m_measuredPatchTypeDict.Add(index++, measPatch);
 
                                             AddLabValues(lab);
                                         }
@@ -1332,14 +1332,15 @@ namespace G7PlugIn
         }
 
         /// <summary>
-        /// Sets the pass or fail icon and Tag. A negative value clears the image but leaves Tag
-        /// unchanged, and the report reads only Tag.
+        /// Sets the pass or fail icon and Tag. A negative value clears the image and the Tag, so
+        /// the report, which reads only Tag, shows the patch as not passed.
         /// </summary>
         private void setSinglePatchPassFail(PictureBox picBox, double val, double tol)
         {
             if (val < 0)
             {
                 picBox.Image = null;
+                picBox.Tag = null;
             }
             else if (val <= tol)
             {
@@ -1846,7 +1847,7 @@ namespace G7PlugIn
 
         private void CopySelectedRowsToClipboard(object sender, EventArgs e)
         {
-            if (m_olvResults.SelectedItems == null)
+            if (m_olvResults.SelectedObjects.Count == 0)
                 return;
 
             try

@@ -649,9 +649,9 @@ namespace G7PlugIn
             CMYKVals.Clear();
         }
 
-        public GrayGuideValues G7Values { get; set; }
+        public GrayGuideValues G7Values { get; set; } = new GrayGuideValues();
 
-        public SerializableDictionary<int, GrayGuideValues.G7_Patches> MeasuredPatchTypeDict { get; set; }
+        public SerializableDictionary<int, GrayGuideValues.G7_Patches> MeasuredPatchTypeDict { get; set; } = new SerializableDictionary<int, GrayGuideValues.G7_Patches>();
 
         /// <summary>
         /// Stores the measurement metadata on this instance first, because the serializer writes

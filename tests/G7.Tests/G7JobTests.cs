@@ -118,6 +118,24 @@ public class G7JobTests
     }
 
     [Fact]
+    public void G6_AScanMixingG7AndOtherModesListsEveryPatchWithItsOwnType()
+    {
+        using (G7Start g7 = new G7Start())
+        {
+            string file = Path.GetTempFileName();
+            string[] lines = File.ReadAllLines(ExampleFile()).Where(line => !line.StartsWith("#")).ToArray();
+            lines[0] = lines[0].Replace("Mode=G7", "Mode=Colorimetric"); // paper white measured in another mode
+            File.WriteAllLines(file, lines);
+            g7.Host.Instrument.LoadMeasurements(file);
+            g7.Host.Instrument.Scan();
+            List<G7ResultEntry> details = Details(g7);
+            Assert.Equal(14, details.Count);
+            Assert.Equal(new[] { "4.8", "1.5" }, new[] { details[6].deltaE, details[8].deltaE });
+            File.Delete(file);
+        }
+    }
+
+    [Fact]
     public void G7_ClickPicksThePositionAndHoverShowsThePatchData()
     {
         using (G7Start g7 = Scanned())
@@ -164,6 +182,7 @@ public class G7JobTests
             Assert.Empty(g7.Find<G7Wedge>("m_G7Wedge").Values.LabTable);
             Assert.Empty(Details(g7));
             Assert.Equal("---", g7.Find<Label>("lblG7CMY").Text);
+            Assert.Null(g7.Find<PictureBox>("m_pbRed").Tag); // the report reads no stale Pass
             Assert.False(g7.Find<Button>("m_btnSaveMeasurement").Enabled);
         }
     }
@@ -203,6 +222,22 @@ public class G7JobTests
     }
 
     [Fact]
+    public void G9_LoadOfADamagedFileInAViewNeverSavedShowsTheErrorAndGoesOn()
+    {
+        using (G7Start g7 = new G7Start())
+        {
+            string file = Path.Combine(Path.GetTempPath(), "damaged-" + Guid.NewGuid().ToString("N") + ".g7");
+            File.WriteAllText(file, "not a G7 measurement");
+            Zalterix.SpectroConnect.DialogHelper.SetInitialPath(file, "g7wedge");
+            DialogAnswer.Next("Open|" + file, "OK");
+            g7.Find<Button>("m_btnLoadMeasurement").PerformClick();
+            Assert.StartsWith(file, DialogAnswer.Texts.Last());
+            Assert.Empty(Details(g7));
+            File.Delete(file);
+        }
+    }
+
+    [Fact]
     public void G10_PrintHandsTheVariablesAndEveryRowToTheReport()
     {
         using (G7Start g7 = Scanned())
@@ -232,9 +267,10 @@ public class G7JobTests
         using (G7Start g7 = Scanned())
         {
             FastObjectListView list = g7.Find<FastObjectListView>("m_olvResults");
+            ContextMenu menu = (ContextMenu)typeof(G7View).GetField("contextmnuTable", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(g7.View);
+            menu.MenuItems[0].PerformClick(); // nothing selected: nothing to copy
             list.Items[0].Selected = true;
             list.Items[6].Selected = true;
-            ContextMenu menu = (ContextMenu)typeof(G7View).GetField("contextmnuTable", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(g7.View);
             menu.MenuItems[0].PerformClick();
             Assert.Equal("1\t95.0\t1.0\t-4.0\t94.6\t0.8\t-3.1\t0.9\t---\t---" + Environment.NewLine
                 + "7\t24.0\t22.0\t-46.0\t29.6\t17.9\t-38.8\t4.8\t---\t---", Clipboard.GetText());
