@@ -63,13 +63,14 @@ namespace G7PlugIn
 		/// <returns>Success</returns>
 		public bool ReadFograFile (string filename)
 		{
+			StreamReader MWFile = null;
 			try
 			{
 				ArrayList labVals = new ArrayList();
 				ArrayList patNames = new ArrayList();
 				string dataLine;
 				// The final true lets a byte order mark override UTF-7 when the file has one.
-				StreamReader MWFile = new StreamReader (filename, Encoding.UTF7, true);
+				MWFile = new StreamReader (filename, Encoding.UTF7, true);
 				// Numbers in the file use German formatting, so "1,5" is parsed as 1.5 here; an
 				// invariant culture would reject it or read it as 15.
 				IFormatProvider germanProvider = new CultureInfo ("de-DE", true);
@@ -180,6 +181,12 @@ namespace G7PlugIn
 				// throws), a bad number or a duplicate key, is reported only as false, and the
 				// partially filled dictionaries are kept.
 				return false; 
+			}
+			finally
+			{
+				// Closes the file on every return, the early false ones included.
+				if (MWFile != null)
+					MWFile.Close ();
 			}
 		}
 		

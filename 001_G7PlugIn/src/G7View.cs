@@ -462,7 +462,7 @@ namespace G7PlugIn
                 case "mnuEditCopy":
                     if (this.ActiveControl != null)
                     {
-                        if (this.ActiveControl is System.Windows.Forms.TextBox && !(this.ActiveControl as System.Windows.Forms.TextBox).ReadOnly)
+                        if (this.ActiveControl is System.Windows.Forms.TextBox && !(this.ActiveControl as System.Windows.Forms.TextBox).ReadOnly && this.ActiveControl.Text != "")
                         {
                             System.Windows.Forms.Clipboard.SetText(this.ActiveControl.Text);
                         }
@@ -627,9 +627,9 @@ namespace G7PlugIn
                     {
                         IDataAtomScalar scalar = (IDataAtomScalar)atom;
 
-                        // The mode value is unboxed as byte, so this case expects a byte in the
-                        // atom.
-                        if ((byte)scalar.Value == (byte)MeasurementModeType.G7)
+                        // The mode value may arrive boxed as byte or as int (setDeviceProperties
+                        // writes an int), so it is converted rather than unboxed.
+                        if (Convert.ToByte(scalar.Value) == (byte)MeasurementModeType.G7)
                         {
                             setG7DeviceSettings();
                         }

@@ -211,12 +211,13 @@ namespace G7PlugIn
                         RGB rgbValues = ColorTransform.LabTosRGB(lab);
 
                         // fill wedge rectangle with calculated color
-                        e.Graphics.FillRectangle(
-                            new SolidBrush(Color.FromArgb(rgbValues.R, rgbValues.G, rgbValues.B)),
-                            fltLeft,
-                            fltTop,
-                            fltWidth,
-                            fltHeight);
+                        using (SolidBrush brush = new SolidBrush(Color.FromArgb(rgbValues.R, rgbValues.G, rgbValues.B)))
+                            e.Graphics.FillRectangle(
+                                brush,
+                                fltLeft,
+                                fltTop,
+                                fltWidth,
+                                fltHeight);
                     }
 
                     if (m_wedgeValues !=null && m_wedgeValues.LabTable != null && m_wedgeValues.LabTable.ContainsKey(key))
@@ -234,9 +235,10 @@ namespace G7PlugIn
 
 
                         // fill wedge rectangle with calculated color
-                        e.Graphics.FillPolygon(
-                            new SolidBrush(Color.FromArgb(rgbValues.R, rgbValues.G, rgbValues.B)),
-                            points);
+                        using (SolidBrush brush = new SolidBrush(Color.FromArgb(rgbValues.R, rgbValues.G, rgbValues.B)))
+                            e.Graphics.FillPolygon(
+                                brush,
+                                points);
 
                     }
 
@@ -249,7 +251,8 @@ namespace G7PlugIn
             // draw highlight on selected position
             fltLeft = fltSeitenabstand + (fltWidth * (m_wedgeDefinition.Column - 1));
             fltTop = fltHeightabstand + (fltHeight * (m_wedgeDefinition.Row - 1));
-            e.Graphics.DrawRectangle(new Pen(Color.Black, 3), fltLeft, fltTop, fltWidth, fltHeight);
+            using (Pen pen = new Pen(Color.Black, 3))
+                e.Graphics.DrawRectangle(pen, fltLeft, fltTop, fltWidth, fltHeight);
             
 
         }
