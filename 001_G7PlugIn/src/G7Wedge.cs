@@ -432,7 +432,7 @@ namespace G7PlugIn
             {
                 if (valsBetween.FindAll(x => x >= 18 && x <= 30).Count == 3)
                 {
-                    name = GrayGuideValues.G7_Patches.dark;
+                    name = GrayGuideValues.G7_Patches.light;
                 }
                 if (valsBetween.FindAll(x => x >= 40 && x <= 60).Count == 3)
                 {
@@ -440,7 +440,7 @@ namespace G7PlugIn
                 }
                 if (valsBetween.FindAll(x => x > 60 && x <= 80).Count == 3)
                 {
-                    name = GrayGuideValues.G7_Patches.light;
+                    name = GrayGuideValues.G7_Patches.dark;
                 }
                 if (vals100.FindAll(x => x == 100).Count == 3)
                 {

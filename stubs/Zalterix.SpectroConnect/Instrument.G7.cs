@@ -15,14 +15,14 @@ namespace Zalterix.SpectroConnect
             WorkData.InitAtom(SD + "SETTINGS/DEVICE/MEASUREMENT/G7TOLERANCES",
                 new List<float> { 3.5f, 5.0f, 4.0f, 1.5f, 3.0f, 1.5f, 3.0f, 1.5f, 3.0f, 3.0f });
             // Rows of 16 cells: row 0 unused, rows 1, 2, 3 = L*, a*, b*. Cells: 0 black reference, 1-3 C M Y,
-            // 4-6 R G B, 7 white, 8 black, 9-11 CMY greys 75/66/66, 50/40/40, 25/19/19,
+            // 4-6 R G B, 7 white, 8 black, 9-11 CMY greys 25/19/19, 50/40/40, 75/66/66,
             // 12-14 K tints 25, 75, 50 (the view's order of its patch types).
             float[][] lab =
             {
                 new float[] { 16f, 0f, 0f }, new float[] { 56f, -37f, -50f }, new float[] { 48f, 75f, -4f },
                 new float[] { 89f, -4f, 93f }, new float[] { 47f, 68f, 48f }, new float[] { 50f, -65f, 27f },
                 new float[] { 24f, 22f, -46f }, new float[] { 95f, 1f, -4f }, new float[] { 16f, 0f, 0f },
-                new float[] { 37.4f, 0.36f, -1.45f }, new float[] { 57.6f, 0.58f, -2.30f }, new float[] { 77.0f, 0.79f, -3.15f },
+                new float[] { 77.0f, 0.79f, -3.15f }, new float[] { 57.6f, 0.58f, -2.30f }, new float[] { 37.4f, 0.36f, -1.45f },
                 new float[] { 77.0f, 0.79f, -3.15f }, new float[] { 37.4f, 0.36f, -1.45f }, new float[] { 57.6f, 0.58f, -2.30f },
                 new float[] { 0f, 0f, 0f }
             };

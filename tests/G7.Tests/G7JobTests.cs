@@ -84,13 +84,13 @@ public class G7JobTests
             string file = Path.GetTempFileName();
             File.WriteAllLines(file, new[] {
                 "56.5 0.58 -1.30 Mode=G7 Info=4;0;10;10 DeltaE=1 Lab99=57.6;0.58;-2.30",
-                "35.0 0.36 -0.45 Mode=G7 Info=5;0;11;11 DeltaE=1 Lab99=37.4;0.36;-1.45" });
+                "35.0 0.36 -0.45 Mode=G7 Info=5;0;9;9 DeltaE=1 Lab99=37.4;0.36;-1.45" });
             g7.Host.Instrument.LoadMeasurements(file);
             g7.Host.Instrument.Measure();
             Thread.Sleep(260);
             g7.Host.Instrument.Measure();
             GrayGuideValues values = g7.Find<G7Wedge>("m_G7Wedge").G7Values;
-            Assert.Equal(new[] { 1.1, 1.0, 2.4 * 0.625, 1.0 * 0.625 }, new[] { values.DeltaLValues[10], values.DeltaCValues[10], values.DeltaLValues[11], values.DeltaCValues[11] }.Select(v => Math.Round(v, 6)));
+            Assert.Equal(new[] { 1.1, 1.0, 2.4 * 0.625, 1.0 * 0.625 }, new[] { values.DeltaLValues[10], values.DeltaCValues[10], values.DeltaLValues[9], values.DeltaCValues[9] }.Select(v => Math.Round(v, 6)));
             Assert.Equal("1.5", g7.Find<Label>("lblG7LCMYMax").Text);
             Assert.Equal("1.3", g7.Find<Label>("lblG7LCMYAvg").Text);
         }
