@@ -35,9 +35,7 @@ namespace Encryption {
                 return("Encryption Error: " + ce.Message);
             }
 
-            string base64 = Convert.ToBase64String(encryptedBytes);
-
-            return base64;
+            return Convert.ToBase64String(encryptedBytes);
         }
 
         public static RSACryptoServiceProvider getCryptoProvider(string key) {
@@ -54,16 +52,14 @@ namespace Encryption {
             rsaProvider.FromXmlString(privateKey);
 
             byte[] encryptedBytes = Convert.FromBase64String(textToDecrypt);
-            byte[] bytes = rsaProvider.Decrypt(encryptedBytes, true);
 
-            return m_encoding.GetString(bytes);
+            return m_encoding.GetString(rsaProvider.Decrypt(encryptedBytes, true));
         }
 
         public static string decrypt(RSACryptoServiceProvider rsaProvider, string textToDecrypt) {
             byte[] encryptedBytes = Convert.FromBase64String(textToDecrypt);
-            byte[] bytes = rsaProvider.Decrypt(encryptedBytes, true);
 
-            return m_encoding.GetString(bytes);
+            return m_encoding.GetString(rsaProvider.Decrypt(encryptedBytes, true));
         }
 
         public static void generateKeyPair(ref string pubKey, ref string privKey) {
