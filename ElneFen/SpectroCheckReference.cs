@@ -212,7 +212,7 @@ namespace ElneFen
             get
             {
                 // Each "-" patch adds 2 and each "0" adds 1. Any "-" makes the whole result "-".
-                bool hasWarning = false;
+                bool hasError = false;
                 double sum = 0;
                 int count = 0;
                 for (int i = 0; i < m_items.Count; i++)
@@ -228,7 +228,7 @@ namespace ElneFen
                         switch (item.Quality)
                         {
                             case "-":
-                                hasWarning = true;
+                                hasError = true;
                                 sum += 2.0;
                                 break;
                             case "0":
@@ -245,7 +245,7 @@ namespace ElneFen
                     // and unmeasured patches.
                     sum /= count;
                     int qualityValue = 0;
-                    if (hasWarning)
+                    if (hasError)
                     {
                         return "-";
                     }
