@@ -47,8 +47,7 @@ namespace ElneFen
                 {
                     return;
                 }
-                byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(fileValues);
-                StreamReader streamReader = new StreamReader(new MemoryStream(byteArray));
+                StreamReader streamReader = new StreamReader(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(fileValues)));
                 if(streamReader == null)
                 {
                     return;
@@ -69,9 +68,8 @@ namespace ElneFen
                         // check reference date
                         if (streamReader.Peek() >= 0)
                         {
-                            string refDtText = streamReader.ReadLine();
                             // A date the parser can't read throws FormatException, caught below.
-                            m_referenceDateTime = DateTime.Parse(refDtText.Trim());
+                            m_referenceDateTime = DateTime.Parse(streamReader.ReadLine().Trim());
                         }
                         // check serial number
                         if (streamReader.Peek() >= 0)
@@ -128,8 +126,7 @@ namespace ElneFen
             {
                 if(line.Length > 0)
                 {
-                    SpectroCheckReferenceItem newItem = new SpectroCheckReferenceItem(line);
-                    m_items.Add(newItem);
+                    m_items.Add(new SpectroCheckReferenceItem(line));
                 }
             }
         }
