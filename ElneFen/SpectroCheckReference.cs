@@ -47,8 +47,7 @@ namespace ElneFen
                 {
                     return;
                 }
-                byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(fileValues);
-                StreamReader streamReader = new StreamReader(new MemoryStream(byteArray));
+                StreamReader streamReader = new StreamReader(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(fileValues)));
                 if(streamReader == null)
                 {
                     return;
@@ -69,9 +68,8 @@ namespace ElneFen
                         // check reference date
                         if (streamReader.Peek() >= 0)
                         {
-                            string refDtText = streamReader.ReadLine();
                             // A date the parser can't read throws FormatException, caught below.
-                            m_referenceDateTime = DateTime.Parse(refDtText.Trim());
+                            m_referenceDateTime = DateTime.Parse(streamReader.ReadLine().Trim());
                         }
                         // check serial number
                         if (streamReader.Peek() >= 0)
@@ -128,8 +126,7 @@ namespace ElneFen
             {
                 if(line.Length > 0)
                 {
-                    SpectroCheckReferenceItem newItem = new SpectroCheckReferenceItem(line);
-                    m_items.Add(newItem);
+                    m_items.Add(new SpectroCheckReferenceItem(line));
                 }
             }
         }
@@ -212,7 +209,7 @@ namespace ElneFen
             get
             {
                 // Each "-" patch adds 2 and each "0" adds 1. Any "-" makes the whole result "-".
-                bool hasWarning = false;
+                bool hasError = false;
                 double sum = 0;
                 int count = 0;
                 for (int i = 0; i < m_items.Count; i++)
@@ -228,7 +225,7 @@ namespace ElneFen
                         switch (item.Quality)
                         {
                             case "-":
-                                hasWarning = true;
+                                hasError = true;
                                 sum += 2.0;
                                 break;
                             case "0":
@@ -245,7 +242,7 @@ namespace ElneFen
                     // and unmeasured patches.
                     sum /= count;
                     int qualityValue = 0;
-                    if (hasWarning)
+                    if (hasError)
                     {
                         return "-";
                     }
