@@ -190,17 +190,16 @@ namespace G7PlugIn
             float fltLeft = fltSeitenabstand;
             float fltTop = fltHeightabstand;
 
-            // Despite its name, this variable walks rows and inci walks columns. GetKey takes a
-            // 1-based row first, then a 1-based column.
-            for (int col = 0; col < m_wedgeDefinition.Rows; col++)
+            // GetKey takes a 1-based row first, then a 1-based column.
+            for (int row = 0; row < m_wedgeDefinition.Rows; row++)
             {
                 fltLeft = fltSeitenabstand;
 
-                for (int inci = 0; inci < m_wedgeDefinition.Columns; inci++)
+                for (int col = 0; col < m_wedgeDefinition.Columns; col++)
                 {
                     // draw reference 
 
-                    string key = m_wedgeDefinition.GetKey(col + 1, inci + 1);
+                    string key = m_wedgeDefinition.GetKey(row + 1, col + 1);
 
                     // Patches without a reference entry are left unfilled instead of failing, so a
                     // definition larger than the table still paints.
