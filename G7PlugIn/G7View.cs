@@ -184,8 +184,7 @@ namespace G7PlugIn
             
             // Only the type is registered with the view handler. This instance is created just to
             // call GetType.
-            G7View tmpview = new G7View();
-            viewhandler.RegisterView(tmpview.GetType());
+            viewhandler.RegisterView(new G7View().GetType());
         }
 
         /// <summary>
@@ -687,10 +686,9 @@ namespace G7PlugIn
                 case "/WORKDATA/SPECTRODENS/SETTINGS/DEVICE/MEASUREMENT/G7PAPERTYPE":
                 if (((IDataAtomScalar)atom).Value != null)
                 {
-                    string val1 = (string)((IDataAtomScalar)atom).Value;
                     // Setting SelectedItem raises m_cbPaperType_SelectedIndexChanged, which writes
                     // the atom back and fetches the tolerances again.
-                    m_cbPaperType.SelectedItem = val1;
+                    m_cbPaperType.SelectedItem = (string)((IDataAtomScalar)atom).Value;
                     ResetValues();
                     displayGrayGuideData();
                 }
@@ -703,16 +701,14 @@ namespace G7PlugIn
                         // own unboxing.
                         if (((IDataAtomScalar)atom).Value is int)
                         {
-                            int val1 = (int)((IDataAtomScalar)atom).Value;
                             // Setting SelectedIndex raises cbG7Wedge_SelectedIndexChanged. That
                             // handler writes the atom back, reloads the wedge and resets the
                             // values.
-                            m_cbG7Wedge.SelectedIndex = val1;
+                            m_cbG7Wedge.SelectedIndex = (int)((IDataAtomScalar)atom).Value;
                         }
                         else
                         {
-                            byte val1 = (byte)((IDataAtomScalar)atom).Value;
-                            m_cbG7Wedge.SelectedIndex = val1;
+                            m_cbG7Wedge.SelectedIndex = (byte)((IDataAtomScalar)atom).Value;
                         }
 
                         displayGrayGuideData();
@@ -775,7 +771,7 @@ namespace G7PlugIn
             // unchanged.
             if (atom.Value is byte)
             {
-                m_cbG7Wedge.SelectedIndex = (int)(byte)atom.Value;
+                m_cbG7Wedge.SelectedIndex = (byte)atom.Value;
             }
             else if (atom.Value is int)
             {
@@ -805,7 +801,7 @@ namespace G7PlugIn
             object value = m_plugInHost.SDKernel.WorkData.GetAtomValue(atom);
             if(value is byte)
             {
-                return (int)(byte)value;
+                return (byte)value;
             }
             else if(value is int)
             {
@@ -861,10 +857,8 @@ namespace G7PlugIn
                 Application.DoEvents();
             }
 
-            MessageBoxButtons buttons = MessageBoxButtons.YesNo;
-
             if (DialogResult.Yes != MessageBox.Show(m_plugInHost.Translator.Translate("/comparestandards/devicesettingschanged"),
-                m_plugInHost.Translator.Translate(ViewDescription), buttons))
+                m_plugInHost.Translator.Translate(ViewDescription), MessageBoxButtons.YesNo))
             {
                 UpdateInProgress = false;
                 m_checkActive = false;
@@ -1154,7 +1148,6 @@ namespace G7PlugIn
             foreach (KeyValuePair<int, Lab> labEntry in labVals)
             {
                 RGB dispColor = ColorTransform.LabTosRGB(labEntry.Value);
-                Color col = System.Drawing.Color.FromArgb(dispColor.R, dispColor.G, dispColor.B);
                 // Column 0 with 1-based position i. The text holds label and value pairs such as
                 // "L: 50.1".
                 string val = m_G7Wedge.GetPatchData(0, i, false);
@@ -1931,7 +1924,7 @@ namespace G7PlugIn
                 // The clone is taken before the paper-type atom and the wedge selection are set.
                 // Both changes can run ResetValues, which clears m_wedgeVals.LabTable, and the
                 // loaded data is then restored from the clone.
-                G7WedgeValues tmp = m_wedgeVals.Clone() as G7WedgeValues;
+                G7WedgeValues tmp = m_wedgeVals.Clone();
 
                 if(tmp.PaperType != null)
                 {

@@ -313,8 +313,7 @@ namespace G7PlugIn
             this.picWedge.Refresh();
             // The event is raised after the selection is stored and repainted, so handlers see the
             // new Row and Column on the definition.
-            CursorPositionEventArgs e1 = new CursorPositionEventArgs(intRow, intColumn);
-            this.OnCursorPosition(e1);
+            this.OnCursorPosition(new CursorPositionEventArgs(intRow, intColumn));
         }
 
         private void picWedge_MouseMove(object sender, MouseEventArgs e)
@@ -451,7 +450,7 @@ namespace G7PlugIn
             // first non-zero ink, which is the tinted one when no other ink is set.
             if (valsBetween.Count == 1)
             {
-                int idx_measured_color = cmykRef.FindIndex(x => x > 0); ;
+                int idx_measured_color = cmykRef.FindIndex(x => x > 0);
                 switch (idx_measured_color)
                 {
                     case 0:
