@@ -39,7 +39,7 @@ namespace G7PlugIn
             this.lblTarget = new System.Windows.Forms.Label();
             this.m_cbG7Wedge = new System.Windows.Forms.ComboBox();
             this.m_grpResultsG7 = new System.Windows.Forms.GroupBox();
-            this.label8 = new System.Windows.Forms.Label();
+            this.lbldEMaxTxt = new System.Windows.Forms.Label();
             this.m_pbLKHigh = new System.Windows.Forms.PictureBox();
             this.m_pbLKMid = new System.Windows.Forms.PictureBox();
             this.m_pbLKLow = new System.Windows.Forms.PictureBox();
@@ -49,21 +49,21 @@ namespace G7PlugIn
             this.m_pbLCMYHigh = new System.Windows.Forms.PictureBox();
             this.m_pbLCMYMid = new System.Windows.Forms.PictureBox();
             this.m_pbLCMYLow = new System.Windows.Forms.PictureBox();
-            this.label3 = new System.Windows.Forms.Label();
-            this.label7 = new System.Windows.Forms.Label();
+            this.lbldEWhiteTxt = new System.Windows.Forms.Label();
+            this.lbldEBlackTxt = new System.Windows.Forms.Label();
             this.m_lblTolerance2 = new System.Windows.Forms.Label();
             this.m_pbWhite = new System.Windows.Forms.PictureBox();
             this.m_pbBlack = new System.Windows.Forms.PictureBox();
             this.m_pbBlue = new System.Windows.Forms.PictureBox();
             this.m_pbGreen = new System.Windows.Forms.PictureBox();
             this.m_pbRed = new System.Windows.Forms.PictureBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lbldERGBTxt = new System.Windows.Forms.Label();
             this.m_pbYellow = new System.Windows.Forms.PictureBox();
             this.m_pbMagenta = new System.Windows.Forms.PictureBox();
             this.m_pbCyan = new System.Windows.Forms.PictureBox();
             this.m_lblTolerance3 = new System.Windows.Forms.Label();
-            this.label4 = new System.Windows.Forms.Label();
-            this.label6 = new System.Windows.Forms.Label();
+            this.lblwAvgTxt = new System.Windows.Forms.Label();
+            this.lblwMaxTxt = new System.Windows.Forms.Label();
             this.lblG7LKTolAvg = new System.Windows.Forms.Label();
             this.lblG7LKAvg = new System.Windows.Forms.Label();
             this.lblG7HCMYTolAvg = new System.Windows.Forms.Label();
@@ -79,7 +79,7 @@ namespace G7PlugIn
             this.lblG7HCMYTolMax = new System.Windows.Forms.Label();
             this.lblG7HCMYMax = new System.Windows.Forms.Label();
             this.lblwHCMYTxt = new System.Windows.Forms.Label();
-            this.label21 = new System.Windows.Forms.Label();
+            this.lbldECMYTxt = new System.Windows.Forms.Label();
             this.m_lblTolerance1 = new System.Windows.Forms.Label();
             this.lblG7LCMYTolMax = new System.Windows.Forms.Label();
             this.lblG7BlackTol = new System.Windows.Forms.Label();
@@ -92,7 +92,7 @@ namespace G7PlugIn
             this.lblG7CMY = new System.Windows.Forms.Label();
             this.ultraTabPageControl2 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.m_lblRedOut = new System.Windows.Forms.Label();
-            this.label5 = new System.Windows.Forms.Label();
+            this.m_lblRedOutMark = new System.Windows.Forms.Label();
             this.m_olvResults = new BrightIdeasSoftware.FastObjectListView();
             this.colPatch = new global::BrightIdeasSoftware.OLVColumn();
             this.colRefL = new global::BrightIdeasSoftware.OLVColumn();
@@ -425,7 +425,7 @@ namespace G7PlugIn
             this.m_grpResultsG7.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.m_grpResultsG7.BackColor = System.Drawing.Color.Transparent;
-            this.m_grpResultsG7.Controls.Add(this.label8);
+            this.m_grpResultsG7.Controls.Add(this.lbldEMaxTxt);
             this.m_grpResultsG7.Controls.Add(this.m_pbLKHigh);
             this.m_grpResultsG7.Controls.Add(this.m_pbLKMid);
             this.m_grpResultsG7.Controls.Add(this.m_pbLKLow);
@@ -435,21 +435,21 @@ namespace G7PlugIn
             this.m_grpResultsG7.Controls.Add(this.m_pbLCMYHigh);
             this.m_grpResultsG7.Controls.Add(this.m_pbLCMYMid);
             this.m_grpResultsG7.Controls.Add(this.m_pbLCMYLow);
-            this.m_grpResultsG7.Controls.Add(this.label3);
-            this.m_grpResultsG7.Controls.Add(this.label7);
+            this.m_grpResultsG7.Controls.Add(this.lbldEWhiteTxt);
+            this.m_grpResultsG7.Controls.Add(this.lbldEBlackTxt);
             this.m_grpResultsG7.Controls.Add(this.m_lblTolerance2);
             this.m_grpResultsG7.Controls.Add(this.m_pbWhite);
             this.m_grpResultsG7.Controls.Add(this.m_pbBlack);
             this.m_grpResultsG7.Controls.Add(this.m_pbBlue);
             this.m_grpResultsG7.Controls.Add(this.m_pbGreen);
             this.m_grpResultsG7.Controls.Add(this.m_pbRed);
-            this.m_grpResultsG7.Controls.Add(this.label1);
+            this.m_grpResultsG7.Controls.Add(this.lbldERGBTxt);
             this.m_grpResultsG7.Controls.Add(this.m_pbYellow);
             this.m_grpResultsG7.Controls.Add(this.m_pbMagenta);
             this.m_grpResultsG7.Controls.Add(this.m_pbCyan);
             this.m_grpResultsG7.Controls.Add(this.m_lblTolerance3);
-            this.m_grpResultsG7.Controls.Add(this.label4);
-            this.m_grpResultsG7.Controls.Add(this.label6);
+            this.m_grpResultsG7.Controls.Add(this.lblwAvgTxt);
+            this.m_grpResultsG7.Controls.Add(this.lblwMaxTxt);
             this.m_grpResultsG7.Controls.Add(this.lblG7LKTolAvg);
             this.m_grpResultsG7.Controls.Add(this.lblG7LKAvg);
             this.m_grpResultsG7.Controls.Add(this.lblG7HCMYTolAvg);
@@ -465,7 +465,7 @@ namespace G7PlugIn
             this.m_grpResultsG7.Controls.Add(this.lblG7HCMYTolMax);
             this.m_grpResultsG7.Controls.Add(this.lblG7HCMYMax);
             this.m_grpResultsG7.Controls.Add(this.lblwHCMYTxt);
-            this.m_grpResultsG7.Controls.Add(this.label21);
+            this.m_grpResultsG7.Controls.Add(this.lbldECMYTxt);
             this.m_grpResultsG7.Controls.Add(this.m_lblTolerance1);
             this.m_grpResultsG7.Controls.Add(this.lblG7LCMYTolMax);
             this.m_grpResultsG7.Controls.Add(this.lblG7BlackTol);
@@ -484,15 +484,15 @@ namespace G7PlugIn
             this.m_grpResultsG7.TabStop = false;
             this.m_grpResultsG7.Text = "Ergebnisse";
             // 
-            // label8
+            // lbldEMaxTxt
             // 
-            this.label8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label8.Location = new System.Drawing.Point(246, 19);
-            this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(26, 16);
-            this.label8.TabIndex = 97;
-            this.label8.Text = "max";
-            this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbldEMaxTxt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbldEMaxTxt.Location = new System.Drawing.Point(246, 19);
+            this.lbldEMaxTxt.Name = "lbldEMaxTxt";
+            this.lbldEMaxTxt.Size = new System.Drawing.Size(26, 16);
+            this.lbldEMaxTxt.TabIndex = 97;
+            this.lbldEMaxTxt.Text = "max";
+            this.lbldEMaxTxt.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // m_pbLKHigh
             // 
@@ -602,27 +602,27 @@ namespace G7PlugIn
             this.m_pbLCMYLow.TabIndex = 88;
             this.m_pbLCMYLow.TabStop = false;
             // 
-            // label3
+            // lbldEWhiteTxt
             // 
-            this.label3.AutoSize = true;
-            this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label3.Location = new System.Drawing.Point(418, 90);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(33, 13);
-            this.label3.TabIndex = 87;
-            this.label3.Text = "ΔE00";
-            this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbldEWhiteTxt.AutoSize = true;
+            this.lbldEWhiteTxt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbldEWhiteTxt.Location = new System.Drawing.Point(418, 90);
+            this.lbldEWhiteTxt.Name = "lbldEWhiteTxt";
+            this.lbldEWhiteTxt.Size = new System.Drawing.Size(33, 13);
+            this.lbldEWhiteTxt.TabIndex = 87;
+            this.lbldEWhiteTxt.Text = "ΔE00";
+            this.lbldEWhiteTxt.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // label7
+            // lbldEBlackTxt
             // 
-            this.label7.AutoSize = true;
-            this.label7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label7.Location = new System.Drawing.Point(418, 48);
-            this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(33, 13);
-            this.label7.TabIndex = 86;
-            this.label7.Text = "ΔE00";
-            this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbldEBlackTxt.AutoSize = true;
+            this.lbldEBlackTxt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbldEBlackTxt.Location = new System.Drawing.Point(418, 48);
+            this.lbldEBlackTxt.Name = "lbldEBlackTxt";
+            this.lbldEBlackTxt.Size = new System.Drawing.Size(33, 13);
+            this.lbldEBlackTxt.TabIndex = 86;
+            this.lbldEBlackTxt.Text = "ΔE00";
+            this.lbldEBlackTxt.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // m_lblTolerance2
             // 
@@ -694,16 +694,16 @@ namespace G7PlugIn
             this.m_pbRed.TabIndex = 80;
             this.m_pbRed.TabStop = false;
             // 
-            // label1
+            // lbldERGBTxt
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(160, 90);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(33, 13);
-            this.label1.TabIndex = 79;
-            this.label1.Text = "ΔE00";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbldERGBTxt.AutoSize = true;
+            this.lbldERGBTxt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbldERGBTxt.Location = new System.Drawing.Point(160, 90);
+            this.lbldERGBTxt.Name = "lbldERGBTxt";
+            this.lbldERGBTxt.Size = new System.Drawing.Size(33, 13);
+            this.lbldERGBTxt.TabIndex = 79;
+            this.lbldERGBTxt.Text = "ΔE00";
+            this.lbldERGBTxt.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // m_pbYellow
             // 
@@ -751,26 +751,26 @@ namespace G7PlugIn
             this.m_lblTolerance3.Text = "Toleranz:";
             this.m_lblTolerance3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label4
+            // lblwAvgTxt
             // 
-            this.label4.AutoSize = true;
-            this.label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label4.Location = new System.Drawing.Point(252, 129);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(15, 13);
-            this.label4.TabIndex = 74;
-            this.label4.Text = "Ø";
-            this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblwAvgTxt.AutoSize = true;
+            this.lblwAvgTxt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblwAvgTxt.Location = new System.Drawing.Point(252, 129);
+            this.lblwAvgTxt.Name = "lblwAvgTxt";
+            this.lblwAvgTxt.Size = new System.Drawing.Size(15, 13);
+            this.lblwAvgTxt.TabIndex = 74;
+            this.lblwAvgTxt.Text = "Ø";
+            this.lblwAvgTxt.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // label6
+            // lblwMaxTxt
             // 
-            this.label6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label6.Location = new System.Drawing.Point(496, 129);
-            this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(26, 16);
-            this.label6.TabIndex = 73;
-            this.label6.Text = "max";
-            this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblwMaxTxt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblwMaxTxt.Location = new System.Drawing.Point(496, 129);
+            this.lblwMaxTxt.Name = "lblwMaxTxt";
+            this.lblwMaxTxt.Size = new System.Drawing.Size(26, 16);
+            this.lblwMaxTxt.TabIndex = 73;
+            this.lblwMaxTxt.Text = "max";
+            this.lblwMaxTxt.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lblG7LKTolAvg
             // 
@@ -948,16 +948,16 @@ namespace G7PlugIn
             this.lblwHCMYTxt.Text = "wΔCh CMY";
             this.lblwHCMYTxt.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // label21
+            // lbldECMYTxt
             // 
-            this.label21.AutoSize = true;
-            this.label21.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label21.Location = new System.Drawing.Point(160, 48);
-            this.label21.Name = "label21";
-            this.label21.Size = new System.Drawing.Size(33, 13);
-            this.label21.TabIndex = 27;
-            this.label21.Text = "ΔE00";
-            this.label21.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbldECMYTxt.AutoSize = true;
+            this.lbldECMYTxt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbldECMYTxt.Location = new System.Drawing.Point(160, 48);
+            this.lbldECMYTxt.Name = "lbldECMYTxt";
+            this.lbldECMYTxt.Size = new System.Drawing.Size(33, 13);
+            this.lbldECMYTxt.TabIndex = 27;
+            this.lbldECMYTxt.Text = "ΔE00";
+            this.lbldECMYTxt.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // m_lblTolerance1
             // 
@@ -1079,7 +1079,7 @@ namespace G7PlugIn
             // ultraTabPageControl2
             // 
             this.ultraTabPageControl2.Controls.Add(this.m_lblRedOut);
-            this.ultraTabPageControl2.Controls.Add(this.label5);
+            this.ultraTabPageControl2.Controls.Add(this.m_lblRedOutMark);
             this.ultraTabPageControl2.Controls.Add(this.m_olvResults);
             this.ultraTabPageControl2.Location = new System.Drawing.Point(-10000, -10000);
             this.ultraTabPageControl2.Name = "ultraTabPageControl2";
@@ -1095,14 +1095,14 @@ namespace G7PlugIn
             this.m_lblRedOut.TabIndex = 8;
             this.m_lblRedOut.Text = "Patches out of tolerance";
             // 
-            // label5
+            // m_lblRedOutMark
             // 
-            this.label5.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.label5.BackColor = System.Drawing.Color.Red;
-            this.label5.Location = new System.Drawing.Point(575, 16);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(15, 15);
-            this.label5.TabIndex = 7;
+            this.m_lblRedOutMark.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.m_lblRedOutMark.BackColor = System.Drawing.Color.Red;
+            this.m_lblRedOutMark.Location = new System.Drawing.Point(575, 16);
+            this.m_lblRedOutMark.Name = "m_lblRedOutMark";
+            this.m_lblRedOutMark.Size = new System.Drawing.Size(15, 15);
+            this.m_lblRedOutMark.TabIndex = 7;
             // 
             // m_olvResults
             // 

@@ -252,7 +252,7 @@ namespace G7PlugIn
 
         private Zalterix.SpectroDens.ColorLibrary.ColorLibrary	m_selectedColorBook;
         private Label m_lblRedOut;
-        private Label label5;
+        private Label m_lblRedOutMark;
 
         #endregion LabView_Labels
 
@@ -269,7 +269,7 @@ namespace G7PlugIn
         private Label lblG7HCMYTolMax;
         private Label lblG7HCMYMax;
         private Label lblwHCMYTxt;
-        private Label label21;
+        private Label lbldECMYTxt;
         private Label m_lblTolerance1;
         private Label lblG7LCMYTolMax;
         private Label lblG7BlackTol;
@@ -287,8 +287,8 @@ namespace G7PlugIn
         private Label lblG7LCMYTolAvg;
         private Label lblG7LCMYAvg;
         private Label m_lblTolerance3;
-        private Label label4;
-        private Label label6;
+        private Label lblwAvgTxt;
+        private Label lblwMaxTxt;
         private Infragistics.Win.UltraWinTabControl.UltraTabControl m_mainTabCtrl;
         private Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage ultraTabSharedControlsPage1;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl1;
@@ -328,9 +328,9 @@ namespace G7PlugIn
         private PictureBox m_pbBlue;
         private PictureBox m_pbGreen;
         private PictureBox m_pbRed;
-        private Label label1;
-        private Label label3;
-        private Label label7;
+        private Label lbldERGBTxt;
+        private Label lbldEWhiteTxt;
+        private Label lbldEBlackTxt;
         private Label m_lblTolerance2;
         private PictureBox m_pbWhite;
         private PictureBox m_pbBlack;
@@ -358,7 +358,7 @@ namespace G7PlugIn
         private Label lblDate;
         private Label lblJob;
         private Label lblPaperType;
-        private Label label8;
+        private Label lbldEMaxTxt;
         private OLVColumn colDeltaE;
         private OLVColumn colDeltaL;
         private OLVColumn colDeltaC;
