@@ -22,7 +22,7 @@ namespace G7PlugIn
             Infragistics.Win.UltraWinTabControl.UltraTab ultraTab1 = new Infragistics.Win.UltraWinTabControl.UltraTab();
             Infragistics.Win.UltraWinTabControl.UltraTab ultraTab2 = new Infragistics.Win.UltraWinTabControl.UltraTab();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(G7View));
-            this.ultraTabPageControl1 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.m_tabPageMediaWedge = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.m_cbPaperType = new System.Windows.Forms.ComboBox();
             this.m_txtRemarks = new System.Windows.Forms.TextBox();
             this.lblRemarks = new System.Windows.Forms.Label();
@@ -90,7 +90,7 @@ namespace G7PlugIn
             this.lblG7Black = new System.Windows.Forms.Label();
             this.lblG7RGB = new System.Windows.Forms.Label();
             this.lblG7CMY = new System.Windows.Forms.Label();
-            this.ultraTabPageControl2 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.m_tabPageDetails = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.m_lblRedOut = new System.Windows.Forms.Label();
             this.m_lblRedOutMark = new System.Windows.Forms.Label();
             this.m_olvResults = new BrightIdeasSoftware.FastObjectListView();
@@ -138,7 +138,7 @@ namespace G7PlugIn
             this.m_saveFileDialog = new System.Windows.Forms.SaveFileDialog();
             this.m_printReport = new System.Drawing.Printing.PrintDocument();
             this.m_dsReportListData = new System.Data.DataSet();
-            this.dataTable1 = new System.Data.DataTable();
+            this.m_dtReportLab = new System.Data.DataTable();
             this.dataColumn24 = new System.Data.DataColumn();
             this.dataColumn25 = new System.Data.DataColumn();
             this.dataColumn26 = new System.Data.DataColumn();
@@ -161,7 +161,7 @@ namespace G7PlugIn
             this.dataColumn43 = new System.Data.DataColumn();
             this.dataColumn44 = new System.Data.DataColumn();
             this.dataColumn45 = new System.Data.DataColumn();
-            this.ultraTabPageControl1.SuspendLayout();
+            this.m_tabPageMediaWedge.SuspendLayout();
             this.m_grpResultsG7.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_pbLKHigh)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_pbLKMid)).BeginInit();
@@ -180,7 +180,7 @@ namespace G7PlugIn
             ((System.ComponentModel.ISupportInitialize)(this.m_pbYellow)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_pbMagenta)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_pbCyan)).BeginInit();
-            this.ultraTabPageControl2.SuspendLayout();
+            this.m_tabPageDetails.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_olvResults)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_mainTabCtrl)).BeginInit();
             this.m_mainTabCtrl.SuspendLayout();
@@ -190,30 +190,30 @@ namespace G7PlugIn
             ((System.ComponentModel.ISupportInitialize)(this.Results)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picIcon)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_dsReportListData)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_dtReportLab)).BeginInit();
             this.SuspendLayout();
             // 
-            // ultraTabPageControl1
+            // m_tabPageMediaWedge
             // 
-            this.ultraTabPageControl1.Controls.Add(this.m_cbPaperType);
-            this.ultraTabPageControl1.Controls.Add(this.m_txtRemarks);
-            this.ultraTabPageControl1.Controls.Add(this.lblRemarks);
-            this.ultraTabPageControl1.Controls.Add(this.m_tbDate);
-            this.ultraTabPageControl1.Controls.Add(this.m_tbJob);
-            this.ultraTabPageControl1.Controls.Add(this.lblDate);
-            this.ultraTabPageControl1.Controls.Add(this.lblJob);
-            this.ultraTabPageControl1.Controls.Add(this.lblPaperType);
-            this.ultraTabPageControl1.Controls.Add(this.m_btnSaveMeasurement);
-            this.ultraTabPageControl1.Controls.Add(this.m_btnLoadMeasurement);
-            this.ultraTabPageControl1.Controls.Add(this.m_G7Wedge);
-            this.ultraTabPageControl1.Controls.Add(this.m_btnPrintReport);
-            this.ultraTabPageControl1.Controls.Add(this.btnReset);
-            this.ultraTabPageControl1.Controls.Add(this.lblTarget);
-            this.ultraTabPageControl1.Controls.Add(this.m_cbG7Wedge);
-            this.ultraTabPageControl1.Controls.Add(this.m_grpResultsG7);
-            this.ultraTabPageControl1.Location = new System.Drawing.Point(1, 23);
-            this.ultraTabPageControl1.Name = "ultraTabPageControl1";
-            this.ultraTabPageControl1.Size = new System.Drawing.Size(825, 762);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_cbPaperType);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_txtRemarks);
+            this.m_tabPageMediaWedge.Controls.Add(this.lblRemarks);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_tbDate);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_tbJob);
+            this.m_tabPageMediaWedge.Controls.Add(this.lblDate);
+            this.m_tabPageMediaWedge.Controls.Add(this.lblJob);
+            this.m_tabPageMediaWedge.Controls.Add(this.lblPaperType);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_btnSaveMeasurement);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_btnLoadMeasurement);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_G7Wedge);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_btnPrintReport);
+            this.m_tabPageMediaWedge.Controls.Add(this.btnReset);
+            this.m_tabPageMediaWedge.Controls.Add(this.lblTarget);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_cbG7Wedge);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_grpResultsG7);
+            this.m_tabPageMediaWedge.Location = new System.Drawing.Point(1, 23);
+            this.m_tabPageMediaWedge.Name = "m_tabPageMediaWedge";
+            this.m_tabPageMediaWedge.Size = new System.Drawing.Size(825, 762);
             // 
             // m_cbPaperType
             // 
@@ -1076,14 +1076,14 @@ namespace G7PlugIn
             this.lblG7CMY.Text = "0,0";
             this.lblG7CMY.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // ultraTabPageControl2
+            // m_tabPageDetails
             // 
-            this.ultraTabPageControl2.Controls.Add(this.m_lblRedOut);
-            this.ultraTabPageControl2.Controls.Add(this.m_lblRedOutMark);
-            this.ultraTabPageControl2.Controls.Add(this.m_olvResults);
-            this.ultraTabPageControl2.Location = new System.Drawing.Point(-10000, -10000);
-            this.ultraTabPageControl2.Name = "ultraTabPageControl2";
-            this.ultraTabPageControl2.Size = new System.Drawing.Size(825, 762);
+            this.m_tabPageDetails.Controls.Add(this.m_lblRedOut);
+            this.m_tabPageDetails.Controls.Add(this.m_lblRedOutMark);
+            this.m_tabPageDetails.Controls.Add(this.m_olvResults);
+            this.m_tabPageDetails.Location = new System.Drawing.Point(-10000, -10000);
+            this.m_tabPageDetails.Name = "m_tabPageDetails";
+            this.m_tabPageDetails.Size = new System.Drawing.Size(825, 762);
             // 
             // m_lblRedOut
             // 
@@ -1230,8 +1230,8 @@ namespace G7PlugIn
             appearance1.BackColor = System.Drawing.SystemColors.Window;
             this.m_mainTabCtrl.Appearance = appearance1;
             this.m_mainTabCtrl.Controls.Add(this.ultraTabSharedControlsPage1);
-            this.m_mainTabCtrl.Controls.Add(this.ultraTabPageControl1);
-            this.m_mainTabCtrl.Controls.Add(this.ultraTabPageControl2);
+            this.m_mainTabCtrl.Controls.Add(this.m_tabPageMediaWedge);
+            this.m_mainTabCtrl.Controls.Add(this.m_tabPageDetails);
             this.m_mainTabCtrl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.m_mainTabCtrl.Location = new System.Drawing.Point(0, 0);
             this.m_mainTabCtrl.Name = "m_mainTabCtrl";
@@ -1239,10 +1239,10 @@ namespace G7PlugIn
             this.m_mainTabCtrl.Size = new System.Drawing.Size(829, 788);
             this.m_mainTabCtrl.TabIndex = 0;
             ultraTab1.Key = "MediaWedge";
-            ultraTab1.TabPage = this.ultraTabPageControl1;
+            ultraTab1.TabPage = this.m_tabPageMediaWedge;
             ultraTab1.Text = "Medienkeil";
             ultraTab2.Key = "Details";
-            ultraTab2.TabPage = this.ultraTabPageControl2;
+            ultraTab2.TabPage = this.m_tabPageDetails;
             ultraTab2.Text = "Details";
             this.m_mainTabCtrl.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] {
             ultraTab1,
@@ -1365,11 +1365,11 @@ namespace G7PlugIn
             // 
             this.m_dsReportListData.DataSetName = "Lab";
             this.m_dsReportListData.Tables.AddRange(new System.Data.DataTable[] {
-            this.dataTable1});
+            this.m_dtReportLab});
             // 
-            // dataTable1
+            // m_dtReportLab
             // 
-            this.dataTable1.Columns.AddRange(new System.Data.DataColumn[] {
+            this.m_dtReportLab.Columns.AddRange(new System.Data.DataColumn[] {
             this.dataColumn24,
             this.dataColumn25,
             this.dataColumn26,
@@ -1392,7 +1392,7 @@ namespace G7PlugIn
             this.dataColumn43,
             this.dataColumn44,
             this.dataColumn45});
-            this.dataTable1.TableName = "Lab";
+            this.m_dtReportLab.TableName = "Lab";
             // 
             // dataColumn24
             // 
@@ -1495,8 +1495,8 @@ namespace G7PlugIn
             this.Name = "G7View";
             this.Size = new System.Drawing.Size(829, 788);
             this.Load += new System.EventHandler(this.G7View_Load);
-            this.ultraTabPageControl1.ResumeLayout(false);
-            this.ultraTabPageControl1.PerformLayout();
+            this.m_tabPageMediaWedge.ResumeLayout(false);
+            this.m_tabPageMediaWedge.PerformLayout();
             this.m_grpResultsG7.ResumeLayout(false);
             this.m_grpResultsG7.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_pbLKHigh)).EndInit();
@@ -1516,7 +1516,7 @@ namespace G7PlugIn
             ((System.ComponentModel.ISupportInitialize)(this.m_pbYellow)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_pbMagenta)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_pbCyan)).EndInit();
-            this.ultraTabPageControl2.ResumeLayout(false);
+            this.m_tabPageDetails.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.m_olvResults)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_mainTabCtrl)).EndInit();
             this.m_mainTabCtrl.ResumeLayout(false);
@@ -1526,7 +1526,7 @@ namespace G7PlugIn
             ((System.ComponentModel.ISupportInitialize)(this.Results)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picIcon)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_dsReportListData)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_dtReportLab)).EndInit();
             this.ResumeLayout(false);
 
         }

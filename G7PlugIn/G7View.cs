@@ -291,8 +291,8 @@ namespace G7PlugIn
         private Label lblwMaxTxt;
         private Infragistics.Win.UltraWinTabControl.UltraTabControl m_mainTabCtrl;
         private Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage ultraTabSharedControlsPage1;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl1;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl2;
+        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl m_tabPageMediaWedge;
+        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl m_tabPageDetails;
         private OpenFileDialog m_openFileDialog;
         private System.Data.DataColumn dataColumn1;
         private System.Data.DataColumn dataColumn2;
@@ -364,7 +364,7 @@ namespace G7PlugIn
         private OLVColumn colDeltaC;
         private System.Drawing.Printing.PrintDocument m_printReport;
         private System.Data.DataSet m_dsReportListData;
-        private System.Data.DataTable dataTable1;
+        private System.Data.DataTable m_dtReportLab;
         private System.Data.DataColumn dataColumn24;
         private System.Data.DataColumn dataColumn25;
         private System.Data.DataColumn dataColumn26;
