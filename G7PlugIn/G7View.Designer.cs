@@ -22,7 +22,7 @@ namespace G7PlugIn
             Infragistics.Win.UltraWinTabControl.UltraTab ultraTab1 = new Infragistics.Win.UltraWinTabControl.UltraTab();
             Infragistics.Win.UltraWinTabControl.UltraTab ultraTab2 = new Infragistics.Win.UltraWinTabControl.UltraTab();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(G7View));
-            this.ultraTabPageControl1 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.m_tabPageMediaWedge = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.m_cbPaperType = new System.Windows.Forms.ComboBox();
             this.m_txtRemarks = new System.Windows.Forms.TextBox();
             this.lblRemarks = new System.Windows.Forms.Label();
@@ -39,7 +39,7 @@ namespace G7PlugIn
             this.lblTarget = new System.Windows.Forms.Label();
             this.m_cbG7Wedge = new System.Windows.Forms.ComboBox();
             this.m_grpResultsG7 = new System.Windows.Forms.GroupBox();
-            this.label8 = new System.Windows.Forms.Label();
+            this.lbldEMaxTxt = new System.Windows.Forms.Label();
             this.m_pbLKHigh = new System.Windows.Forms.PictureBox();
             this.m_pbLKMid = new System.Windows.Forms.PictureBox();
             this.m_pbLKLow = new System.Windows.Forms.PictureBox();
@@ -49,21 +49,21 @@ namespace G7PlugIn
             this.m_pbLCMYHigh = new System.Windows.Forms.PictureBox();
             this.m_pbLCMYMid = new System.Windows.Forms.PictureBox();
             this.m_pbLCMYLow = new System.Windows.Forms.PictureBox();
-            this.label3 = new System.Windows.Forms.Label();
-            this.label7 = new System.Windows.Forms.Label();
+            this.lbldEWhiteTxt = new System.Windows.Forms.Label();
+            this.lbldEBlackTxt = new System.Windows.Forms.Label();
             this.m_lblTolerance2 = new System.Windows.Forms.Label();
             this.m_pbWhite = new System.Windows.Forms.PictureBox();
             this.m_pbBlack = new System.Windows.Forms.PictureBox();
             this.m_pbBlue = new System.Windows.Forms.PictureBox();
             this.m_pbGreen = new System.Windows.Forms.PictureBox();
             this.m_pbRed = new System.Windows.Forms.PictureBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lbldERGBTxt = new System.Windows.Forms.Label();
             this.m_pbYellow = new System.Windows.Forms.PictureBox();
             this.m_pbMagenta = new System.Windows.Forms.PictureBox();
             this.m_pbCyan = new System.Windows.Forms.PictureBox();
             this.m_lblTolerance3 = new System.Windows.Forms.Label();
-            this.label4 = new System.Windows.Forms.Label();
-            this.label6 = new System.Windows.Forms.Label();
+            this.lblwAvgTxt = new System.Windows.Forms.Label();
+            this.lblwMaxTxt = new System.Windows.Forms.Label();
             this.lblG7LKTolAvg = new System.Windows.Forms.Label();
             this.lblG7LKAvg = new System.Windows.Forms.Label();
             this.lblG7HCMYTolAvg = new System.Windows.Forms.Label();
@@ -79,7 +79,7 @@ namespace G7PlugIn
             this.lblG7HCMYTolMax = new System.Windows.Forms.Label();
             this.lblG7HCMYMax = new System.Windows.Forms.Label();
             this.lblwHCMYTxt = new System.Windows.Forms.Label();
-            this.label21 = new System.Windows.Forms.Label();
+            this.lbldECMYTxt = new System.Windows.Forms.Label();
             this.m_lblTolerance1 = new System.Windows.Forms.Label();
             this.lblG7LCMYTolMax = new System.Windows.Forms.Label();
             this.lblG7BlackTol = new System.Windows.Forms.Label();
@@ -90,9 +90,9 @@ namespace G7PlugIn
             this.lblG7Black = new System.Windows.Forms.Label();
             this.lblG7RGB = new System.Windows.Forms.Label();
             this.lblG7CMY = new System.Windows.Forms.Label();
-            this.ultraTabPageControl2 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.m_tabPageDetails = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.m_lblRedOut = new System.Windows.Forms.Label();
-            this.label5 = new System.Windows.Forms.Label();
+            this.m_lblRedOutMark = new System.Windows.Forms.Label();
             this.m_olvResults = new BrightIdeasSoftware.FastObjectListView();
             this.colPatch = new global::BrightIdeasSoftware.OLVColumn();
             this.colRefL = new global::BrightIdeasSoftware.OLVColumn();
@@ -138,7 +138,7 @@ namespace G7PlugIn
             this.m_saveFileDialog = new System.Windows.Forms.SaveFileDialog();
             this.m_printReport = new System.Drawing.Printing.PrintDocument();
             this.m_dsReportListData = new System.Data.DataSet();
-            this.dataTable1 = new System.Data.DataTable();
+            this.m_dtReportLab = new System.Data.DataTable();
             this.dataColumn24 = new System.Data.DataColumn();
             this.dataColumn25 = new System.Data.DataColumn();
             this.dataColumn26 = new System.Data.DataColumn();
@@ -161,7 +161,7 @@ namespace G7PlugIn
             this.dataColumn43 = new System.Data.DataColumn();
             this.dataColumn44 = new System.Data.DataColumn();
             this.dataColumn45 = new System.Data.DataColumn();
-            this.ultraTabPageControl1.SuspendLayout();
+            this.m_tabPageMediaWedge.SuspendLayout();
             this.m_grpResultsG7.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_pbLKHigh)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_pbLKMid)).BeginInit();
@@ -180,7 +180,7 @@ namespace G7PlugIn
             ((System.ComponentModel.ISupportInitialize)(this.m_pbYellow)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_pbMagenta)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_pbCyan)).BeginInit();
-            this.ultraTabPageControl2.SuspendLayout();
+            this.m_tabPageDetails.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_olvResults)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_mainTabCtrl)).BeginInit();
             this.m_mainTabCtrl.SuspendLayout();
@@ -190,30 +190,30 @@ namespace G7PlugIn
             ((System.ComponentModel.ISupportInitialize)(this.Results)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picIcon)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_dsReportListData)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_dtReportLab)).BeginInit();
             this.SuspendLayout();
             // 
-            // ultraTabPageControl1
+            // m_tabPageMediaWedge
             // 
-            this.ultraTabPageControl1.Controls.Add(this.m_cbPaperType);
-            this.ultraTabPageControl1.Controls.Add(this.m_txtRemarks);
-            this.ultraTabPageControl1.Controls.Add(this.lblRemarks);
-            this.ultraTabPageControl1.Controls.Add(this.m_tbDate);
-            this.ultraTabPageControl1.Controls.Add(this.m_tbJob);
-            this.ultraTabPageControl1.Controls.Add(this.lblDate);
-            this.ultraTabPageControl1.Controls.Add(this.lblJob);
-            this.ultraTabPageControl1.Controls.Add(this.lblPaperType);
-            this.ultraTabPageControl1.Controls.Add(this.m_btnSaveMeasurement);
-            this.ultraTabPageControl1.Controls.Add(this.m_btnLoadMeasurement);
-            this.ultraTabPageControl1.Controls.Add(this.m_G7Wedge);
-            this.ultraTabPageControl1.Controls.Add(this.m_btnPrintReport);
-            this.ultraTabPageControl1.Controls.Add(this.btnReset);
-            this.ultraTabPageControl1.Controls.Add(this.lblTarget);
-            this.ultraTabPageControl1.Controls.Add(this.m_cbG7Wedge);
-            this.ultraTabPageControl1.Controls.Add(this.m_grpResultsG7);
-            this.ultraTabPageControl1.Location = new System.Drawing.Point(1, 23);
-            this.ultraTabPageControl1.Name = "ultraTabPageControl1";
-            this.ultraTabPageControl1.Size = new System.Drawing.Size(825, 762);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_cbPaperType);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_txtRemarks);
+            this.m_tabPageMediaWedge.Controls.Add(this.lblRemarks);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_tbDate);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_tbJob);
+            this.m_tabPageMediaWedge.Controls.Add(this.lblDate);
+            this.m_tabPageMediaWedge.Controls.Add(this.lblJob);
+            this.m_tabPageMediaWedge.Controls.Add(this.lblPaperType);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_btnSaveMeasurement);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_btnLoadMeasurement);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_G7Wedge);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_btnPrintReport);
+            this.m_tabPageMediaWedge.Controls.Add(this.btnReset);
+            this.m_tabPageMediaWedge.Controls.Add(this.lblTarget);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_cbG7Wedge);
+            this.m_tabPageMediaWedge.Controls.Add(this.m_grpResultsG7);
+            this.m_tabPageMediaWedge.Location = new System.Drawing.Point(1, 23);
+            this.m_tabPageMediaWedge.Name = "m_tabPageMediaWedge";
+            this.m_tabPageMediaWedge.Size = new System.Drawing.Size(825, 762);
             // 
             // m_cbPaperType
             // 
@@ -425,7 +425,7 @@ namespace G7PlugIn
             this.m_grpResultsG7.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.m_grpResultsG7.BackColor = System.Drawing.Color.Transparent;
-            this.m_grpResultsG7.Controls.Add(this.label8);
+            this.m_grpResultsG7.Controls.Add(this.lbldEMaxTxt);
             this.m_grpResultsG7.Controls.Add(this.m_pbLKHigh);
             this.m_grpResultsG7.Controls.Add(this.m_pbLKMid);
             this.m_grpResultsG7.Controls.Add(this.m_pbLKLow);
@@ -435,21 +435,21 @@ namespace G7PlugIn
             this.m_grpResultsG7.Controls.Add(this.m_pbLCMYHigh);
             this.m_grpResultsG7.Controls.Add(this.m_pbLCMYMid);
             this.m_grpResultsG7.Controls.Add(this.m_pbLCMYLow);
-            this.m_grpResultsG7.Controls.Add(this.label3);
-            this.m_grpResultsG7.Controls.Add(this.label7);
+            this.m_grpResultsG7.Controls.Add(this.lbldEWhiteTxt);
+            this.m_grpResultsG7.Controls.Add(this.lbldEBlackTxt);
             this.m_grpResultsG7.Controls.Add(this.m_lblTolerance2);
             this.m_grpResultsG7.Controls.Add(this.m_pbWhite);
             this.m_grpResultsG7.Controls.Add(this.m_pbBlack);
             this.m_grpResultsG7.Controls.Add(this.m_pbBlue);
             this.m_grpResultsG7.Controls.Add(this.m_pbGreen);
             this.m_grpResultsG7.Controls.Add(this.m_pbRed);
-            this.m_grpResultsG7.Controls.Add(this.label1);
+            this.m_grpResultsG7.Controls.Add(this.lbldERGBTxt);
             this.m_grpResultsG7.Controls.Add(this.m_pbYellow);
             this.m_grpResultsG7.Controls.Add(this.m_pbMagenta);
             this.m_grpResultsG7.Controls.Add(this.m_pbCyan);
             this.m_grpResultsG7.Controls.Add(this.m_lblTolerance3);
-            this.m_grpResultsG7.Controls.Add(this.label4);
-            this.m_grpResultsG7.Controls.Add(this.label6);
+            this.m_grpResultsG7.Controls.Add(this.lblwAvgTxt);
+            this.m_grpResultsG7.Controls.Add(this.lblwMaxTxt);
             this.m_grpResultsG7.Controls.Add(this.lblG7LKTolAvg);
             this.m_grpResultsG7.Controls.Add(this.lblG7LKAvg);
             this.m_grpResultsG7.Controls.Add(this.lblG7HCMYTolAvg);
@@ -465,7 +465,7 @@ namespace G7PlugIn
             this.m_grpResultsG7.Controls.Add(this.lblG7HCMYTolMax);
             this.m_grpResultsG7.Controls.Add(this.lblG7HCMYMax);
             this.m_grpResultsG7.Controls.Add(this.lblwHCMYTxt);
-            this.m_grpResultsG7.Controls.Add(this.label21);
+            this.m_grpResultsG7.Controls.Add(this.lbldECMYTxt);
             this.m_grpResultsG7.Controls.Add(this.m_lblTolerance1);
             this.m_grpResultsG7.Controls.Add(this.lblG7LCMYTolMax);
             this.m_grpResultsG7.Controls.Add(this.lblG7BlackTol);
@@ -484,15 +484,15 @@ namespace G7PlugIn
             this.m_grpResultsG7.TabStop = false;
             this.m_grpResultsG7.Text = "Ergebnisse";
             // 
-            // label8
+            // lbldEMaxTxt
             // 
-            this.label8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label8.Location = new System.Drawing.Point(246, 19);
-            this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(26, 16);
-            this.label8.TabIndex = 97;
-            this.label8.Text = "max";
-            this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbldEMaxTxt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbldEMaxTxt.Location = new System.Drawing.Point(246, 19);
+            this.lbldEMaxTxt.Name = "lbldEMaxTxt";
+            this.lbldEMaxTxt.Size = new System.Drawing.Size(26, 16);
+            this.lbldEMaxTxt.TabIndex = 97;
+            this.lbldEMaxTxt.Text = "max";
+            this.lbldEMaxTxt.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // m_pbLKHigh
             // 
@@ -602,27 +602,27 @@ namespace G7PlugIn
             this.m_pbLCMYLow.TabIndex = 88;
             this.m_pbLCMYLow.TabStop = false;
             // 
-            // label3
+            // lbldEWhiteTxt
             // 
-            this.label3.AutoSize = true;
-            this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label3.Location = new System.Drawing.Point(418, 90);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(33, 13);
-            this.label3.TabIndex = 87;
-            this.label3.Text = "ΔE00";
-            this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbldEWhiteTxt.AutoSize = true;
+            this.lbldEWhiteTxt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbldEWhiteTxt.Location = new System.Drawing.Point(418, 90);
+            this.lbldEWhiteTxt.Name = "lbldEWhiteTxt";
+            this.lbldEWhiteTxt.Size = new System.Drawing.Size(33, 13);
+            this.lbldEWhiteTxt.TabIndex = 87;
+            this.lbldEWhiteTxt.Text = "ΔE00";
+            this.lbldEWhiteTxt.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // label7
+            // lbldEBlackTxt
             // 
-            this.label7.AutoSize = true;
-            this.label7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label7.Location = new System.Drawing.Point(418, 48);
-            this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(33, 13);
-            this.label7.TabIndex = 86;
-            this.label7.Text = "ΔE00";
-            this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbldEBlackTxt.AutoSize = true;
+            this.lbldEBlackTxt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbldEBlackTxt.Location = new System.Drawing.Point(418, 48);
+            this.lbldEBlackTxt.Name = "lbldEBlackTxt";
+            this.lbldEBlackTxt.Size = new System.Drawing.Size(33, 13);
+            this.lbldEBlackTxt.TabIndex = 86;
+            this.lbldEBlackTxt.Text = "ΔE00";
+            this.lbldEBlackTxt.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // m_lblTolerance2
             // 
@@ -694,16 +694,16 @@ namespace G7PlugIn
             this.m_pbRed.TabIndex = 80;
             this.m_pbRed.TabStop = false;
             // 
-            // label1
+            // lbldERGBTxt
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(160, 90);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(33, 13);
-            this.label1.TabIndex = 79;
-            this.label1.Text = "ΔE00";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbldERGBTxt.AutoSize = true;
+            this.lbldERGBTxt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbldERGBTxt.Location = new System.Drawing.Point(160, 90);
+            this.lbldERGBTxt.Name = "lbldERGBTxt";
+            this.lbldERGBTxt.Size = new System.Drawing.Size(33, 13);
+            this.lbldERGBTxt.TabIndex = 79;
+            this.lbldERGBTxt.Text = "ΔE00";
+            this.lbldERGBTxt.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // m_pbYellow
             // 
@@ -751,26 +751,26 @@ namespace G7PlugIn
             this.m_lblTolerance3.Text = "Toleranz:";
             this.m_lblTolerance3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label4
+            // lblwAvgTxt
             // 
-            this.label4.AutoSize = true;
-            this.label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label4.Location = new System.Drawing.Point(252, 129);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(15, 13);
-            this.label4.TabIndex = 74;
-            this.label4.Text = "Ø";
-            this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblwAvgTxt.AutoSize = true;
+            this.lblwAvgTxt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblwAvgTxt.Location = new System.Drawing.Point(252, 129);
+            this.lblwAvgTxt.Name = "lblwAvgTxt";
+            this.lblwAvgTxt.Size = new System.Drawing.Size(15, 13);
+            this.lblwAvgTxt.TabIndex = 74;
+            this.lblwAvgTxt.Text = "Ø";
+            this.lblwAvgTxt.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // label6
+            // lblwMaxTxt
             // 
-            this.label6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label6.Location = new System.Drawing.Point(496, 129);
-            this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(26, 16);
-            this.label6.TabIndex = 73;
-            this.label6.Text = "max";
-            this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblwMaxTxt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblwMaxTxt.Location = new System.Drawing.Point(496, 129);
+            this.lblwMaxTxt.Name = "lblwMaxTxt";
+            this.lblwMaxTxt.Size = new System.Drawing.Size(26, 16);
+            this.lblwMaxTxt.TabIndex = 73;
+            this.lblwMaxTxt.Text = "max";
+            this.lblwMaxTxt.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lblG7LKTolAvg
             // 
@@ -948,16 +948,16 @@ namespace G7PlugIn
             this.lblwHCMYTxt.Text = "wΔCh CMY";
             this.lblwHCMYTxt.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // label21
+            // lbldECMYTxt
             // 
-            this.label21.AutoSize = true;
-            this.label21.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label21.Location = new System.Drawing.Point(160, 48);
-            this.label21.Name = "label21";
-            this.label21.Size = new System.Drawing.Size(33, 13);
-            this.label21.TabIndex = 27;
-            this.label21.Text = "ΔE00";
-            this.label21.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbldECMYTxt.AutoSize = true;
+            this.lbldECMYTxt.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbldECMYTxt.Location = new System.Drawing.Point(160, 48);
+            this.lbldECMYTxt.Name = "lbldECMYTxt";
+            this.lbldECMYTxt.Size = new System.Drawing.Size(33, 13);
+            this.lbldECMYTxt.TabIndex = 27;
+            this.lbldECMYTxt.Text = "ΔE00";
+            this.lbldECMYTxt.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // m_lblTolerance1
             // 
@@ -1076,14 +1076,14 @@ namespace G7PlugIn
             this.lblG7CMY.Text = "0,0";
             this.lblG7CMY.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // ultraTabPageControl2
+            // m_tabPageDetails
             // 
-            this.ultraTabPageControl2.Controls.Add(this.m_lblRedOut);
-            this.ultraTabPageControl2.Controls.Add(this.label5);
-            this.ultraTabPageControl2.Controls.Add(this.m_olvResults);
-            this.ultraTabPageControl2.Location = new System.Drawing.Point(-10000, -10000);
-            this.ultraTabPageControl2.Name = "ultraTabPageControl2";
-            this.ultraTabPageControl2.Size = new System.Drawing.Size(825, 762);
+            this.m_tabPageDetails.Controls.Add(this.m_lblRedOut);
+            this.m_tabPageDetails.Controls.Add(this.m_lblRedOutMark);
+            this.m_tabPageDetails.Controls.Add(this.m_olvResults);
+            this.m_tabPageDetails.Location = new System.Drawing.Point(-10000, -10000);
+            this.m_tabPageDetails.Name = "m_tabPageDetails";
+            this.m_tabPageDetails.Size = new System.Drawing.Size(825, 762);
             // 
             // m_lblRedOut
             // 
@@ -1095,14 +1095,14 @@ namespace G7PlugIn
             this.m_lblRedOut.TabIndex = 8;
             this.m_lblRedOut.Text = "Patches out of tolerance";
             // 
-            // label5
+            // m_lblRedOutMark
             // 
-            this.label5.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.label5.BackColor = System.Drawing.Color.Red;
-            this.label5.Location = new System.Drawing.Point(575, 16);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(15, 15);
-            this.label5.TabIndex = 7;
+            this.m_lblRedOutMark.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.m_lblRedOutMark.BackColor = System.Drawing.Color.Red;
+            this.m_lblRedOutMark.Location = new System.Drawing.Point(575, 16);
+            this.m_lblRedOutMark.Name = "m_lblRedOutMark";
+            this.m_lblRedOutMark.Size = new System.Drawing.Size(15, 15);
+            this.m_lblRedOutMark.TabIndex = 7;
             // 
             // m_olvResults
             // 
@@ -1230,8 +1230,8 @@ namespace G7PlugIn
             appearance1.BackColor = System.Drawing.SystemColors.Window;
             this.m_mainTabCtrl.Appearance = appearance1;
             this.m_mainTabCtrl.Controls.Add(this.ultraTabSharedControlsPage1);
-            this.m_mainTabCtrl.Controls.Add(this.ultraTabPageControl1);
-            this.m_mainTabCtrl.Controls.Add(this.ultraTabPageControl2);
+            this.m_mainTabCtrl.Controls.Add(this.m_tabPageMediaWedge);
+            this.m_mainTabCtrl.Controls.Add(this.m_tabPageDetails);
             this.m_mainTabCtrl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.m_mainTabCtrl.Location = new System.Drawing.Point(0, 0);
             this.m_mainTabCtrl.Name = "m_mainTabCtrl";
@@ -1239,10 +1239,10 @@ namespace G7PlugIn
             this.m_mainTabCtrl.Size = new System.Drawing.Size(829, 788);
             this.m_mainTabCtrl.TabIndex = 0;
             ultraTab1.Key = "MediaWedge";
-            ultraTab1.TabPage = this.ultraTabPageControl1;
+            ultraTab1.TabPage = this.m_tabPageMediaWedge;
             ultraTab1.Text = "Medienkeil";
             ultraTab2.Key = "Details";
-            ultraTab2.TabPage = this.ultraTabPageControl2;
+            ultraTab2.TabPage = this.m_tabPageDetails;
             ultraTab2.Text = "Details";
             this.m_mainTabCtrl.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] {
             ultraTab1,
@@ -1365,11 +1365,11 @@ namespace G7PlugIn
             // 
             this.m_dsReportListData.DataSetName = "Lab";
             this.m_dsReportListData.Tables.AddRange(new System.Data.DataTable[] {
-            this.dataTable1});
+            this.m_dtReportLab});
             // 
-            // dataTable1
+            // m_dtReportLab
             // 
-            this.dataTable1.Columns.AddRange(new System.Data.DataColumn[] {
+            this.m_dtReportLab.Columns.AddRange(new System.Data.DataColumn[] {
             this.dataColumn24,
             this.dataColumn25,
             this.dataColumn26,
@@ -1392,7 +1392,7 @@ namespace G7PlugIn
             this.dataColumn43,
             this.dataColumn44,
             this.dataColumn45});
-            this.dataTable1.TableName = "Lab";
+            this.m_dtReportLab.TableName = "Lab";
             // 
             // dataColumn24
             // 
@@ -1495,8 +1495,8 @@ namespace G7PlugIn
             this.Name = "G7View";
             this.Size = new System.Drawing.Size(829, 788);
             this.Load += new System.EventHandler(this.G7View_Load);
-            this.ultraTabPageControl1.ResumeLayout(false);
-            this.ultraTabPageControl1.PerformLayout();
+            this.m_tabPageMediaWedge.ResumeLayout(false);
+            this.m_tabPageMediaWedge.PerformLayout();
             this.m_grpResultsG7.ResumeLayout(false);
             this.m_grpResultsG7.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_pbLKHigh)).EndInit();
@@ -1516,7 +1516,7 @@ namespace G7PlugIn
             ((System.ComponentModel.ISupportInitialize)(this.m_pbYellow)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_pbMagenta)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_pbCyan)).EndInit();
-            this.ultraTabPageControl2.ResumeLayout(false);
+            this.m_tabPageDetails.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.m_olvResults)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_mainTabCtrl)).EndInit();
             this.m_mainTabCtrl.ResumeLayout(false);
@@ -1526,7 +1526,7 @@ namespace G7PlugIn
             ((System.ComponentModel.ISupportInitialize)(this.Results)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picIcon)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_dsReportListData)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_dtReportLab)).EndInit();
             this.ResumeLayout(false);
 
         }

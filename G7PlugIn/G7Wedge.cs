@@ -190,17 +190,16 @@ namespace G7PlugIn
             float fltLeft = fltSeitenabstand;
             float fltTop = fltHeightabstand;
 
-            // Despite its name, this variable walks rows and inci walks columns. GetKey takes a
-            // 1-based row first, then a 1-based column.
-            for (int col = 0; col < m_wedgeDefinition.Rows; col++)
+            // GetKey takes a 1-based row first, then a 1-based column.
+            for (int row = 0; row < m_wedgeDefinition.Rows; row++)
             {
                 fltLeft = fltSeitenabstand;
 
-                for (int inci = 0; inci < m_wedgeDefinition.Columns; inci++)
+                for (int col = 0; col < m_wedgeDefinition.Columns; col++)
                 {
                     // draw reference 
 
-                    string key = m_wedgeDefinition.GetKey(col + 1, inci + 1);
+                    string key = m_wedgeDefinition.GetKey(row + 1, col + 1);
 
                     // Patches without a reference entry are left unfilled instead of failing, so a
                     // definition larger than the table still paints.
@@ -314,8 +313,7 @@ namespace G7PlugIn
             this.picWedge.Refresh();
             // The event is raised after the selection is stored and repainted, so handlers see the
             // new Row and Column on the definition.
-            CursorPositionEventArgs e1 = new CursorPositionEventArgs(intRow, intColumn);
-            this.OnCursorPosition(e1);
+            this.OnCursorPosition(new CursorPositionEventArgs(intRow, intColumn));
         }
 
         private void picWedge_MouseMove(object sender, MouseEventArgs e)
@@ -452,7 +450,7 @@ namespace G7PlugIn
             // first non-zero ink, which is the tinted one when no other ink is set.
             if (valsBetween.Count == 1)
             {
-                int idx_measured_color = cmykRef.FindIndex(x => x > 0); ;
+                int idx_measured_color = cmykRef.FindIndex(x => x > 0);
                 switch (idx_measured_color)
                 {
                     case 0:
