@@ -76,7 +76,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.picAverage = new System.Windows.Forms.PictureBox();
             this.picDelta = new System.Windows.Forms.PictureBox();
             this.picReference = new System.Windows.Forms.PictureBox();
-            this.btnbutton1 = new System.Windows.Forms.Button();
+            this.btnLockMenu = new System.Windows.Forms.Button();
             this.picMeasurementModeOn = new System.Windows.Forms.PictureBox();
             this.picSettingsOn = new System.Windows.Forms.PictureBox();
             this.picToolsOn = new System.Windows.Forms.PictureBox();
@@ -155,7 +155,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.ultraTabSharedControlsPage1 = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
             this.openHexFile = new System.Windows.Forms.OpenFileDialog();
             this.picIcon = new System.Windows.Forms.PictureBox();
-            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+            this.saveScreenshotDialog = new System.Windows.Forms.SaveFileDialog();
             this.tmrScreenshot = new System.Windows.Forms.Timer(this.components);
             this.tmrKeyPress = new System.Windows.Forms.Timer(this.components);
             this.tmrCheckScreenshot = new System.Windows.Forms.Timer(this.components);
@@ -801,7 +801,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.ultraTabPageControl7.Controls.Add(this.picAverage);
             this.ultraTabPageControl7.Controls.Add(this.picDelta);
             this.ultraTabPageControl7.Controls.Add(this.picReference);
-            this.ultraTabPageControl7.Controls.Add(this.btnbutton1);
+            this.ultraTabPageControl7.Controls.Add(this.btnLockMenu);
             this.ultraTabPageControl7.Controls.Add(this.picMeasurementModeOn);
             this.ultraTabPageControl7.Controls.Add(this.picSettingsOn);
             this.ultraTabPageControl7.Controls.Add(this.picToolsOn);
@@ -1012,16 +1012,16 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.picReference.TabStop = false;
             this.picReference.Click += new System.EventHandler(this.picReference_Click);
             // 
-            // btnbutton1
+            // btnLockMenu
             // 
-            this.btnbutton1.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.btnbutton1.Location = new System.Drawing.Point(16, 360);
-            this.btnbutton1.Name = "btnbutton1";
-            this.btnbutton1.Size = new System.Drawing.Size(75, 23);
-            this.btnbutton1.TabIndex = 7;
-            this.btnbutton1.Text = "Lock Menu";
-            this.btnbutton1.Visible = false;
-            this.btnbutton1.Click += new System.EventHandler(this.btnbutton1_Click);
+            this.btnLockMenu.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.btnLockMenu.Location = new System.Drawing.Point(16, 360);
+            this.btnLockMenu.Name = "btnLockMenu";
+            this.btnLockMenu.Size = new System.Drawing.Size(75, 23);
+            this.btnLockMenu.TabIndex = 7;
+            this.btnLockMenu.Text = "Lock Menu";
+            this.btnLockMenu.Visible = false;
+            this.btnLockMenu.Click += new System.EventHandler(this.btnLockMenu_Click);
             // 
             // picMeasurementModeOn
             // 
@@ -1833,7 +1833,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.chkAutoScreenShot.Text = "AutoScreenShot";
             this.chkAutoScreenShot.UseVisualStyleBackColor = false;
             this.chkAutoScreenShot.Visible = false;
-            this.chkAutoScreenShot.CheckedChanged += new System.EventHandler(this.chkcheckBox1_CheckedChanged);
+            this.chkAutoScreenShot.CheckedChanged += new System.EventHandler(this.chkAutoScreenShot_CheckedChanged);
             // 
             // btnScreenshot
             // 
@@ -1923,9 +1923,9 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.picIcon.TabStop = false;
             this.picIcon.Visible = false;
             // 
-            // saveFileDialog1
+            // saveScreenshotDialog
             // 
-            this.saveFileDialog1.FileOk += new System.ComponentModel.CancelEventHandler(this.saveFileDialog1_FileOk);
+            this.saveScreenshotDialog.FileOk += new System.ComponentModel.CancelEventHandler(this.saveScreenshotDialog_FileOk);
             // 
             // tmrScreenshot
             // 

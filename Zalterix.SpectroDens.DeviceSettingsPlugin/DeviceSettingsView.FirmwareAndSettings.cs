@@ -732,16 +732,16 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 
         private void btnSaveScreenshot_Click(object sender, EventArgs e)
         {
-            saveFileDialog1.DefaultExt = ".png";
-            saveFileDialog1.Filter = "PNG-Bitmap (*.png)|*.png";
-            saveFileDialog1.ShowDialog();
+            saveScreenshotDialog.DefaultExt = ".png";
+            saveScreenshotDialog.Filter = "PNG-Bitmap (*.png)|*.png";
+            saveScreenshotDialog.ShowDialog();
         }
 
-        private void saveFileDialog1_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
+        private void saveScreenshotDialog_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (picDisplayScreen.Image != null)
             {
-                picDisplayScreen.Image.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Png);
+                picDisplayScreen.Image.Save(saveScreenshotDialog.FileName, System.Drawing.Imaging.ImageFormat.Png);
             }
         } 
         #endregion

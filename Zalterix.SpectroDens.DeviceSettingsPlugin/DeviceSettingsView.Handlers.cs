@@ -328,7 +328,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 		private void picMeasurementMode_Click(object sender, EventArgs e) { chkMeasurementMode.Checked = !chkMeasurementMode.Checked; }
 		private void picMeasurementModeOn_Click(object sender, EventArgs e) { chkMeasurementMode.Checked = !chkMeasurementMode.Checked; }
 
-		private void btnbutton1_Click(object sender, EventArgs e)
+		private void btnLockMenu_Click(object sender, EventArgs e)
 		{
 			SetButtonsEnable();
 		}
@@ -436,7 +436,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 		}
 
 		/// <summary>Automatic screenshots: the timer asks for the display again after each one.</summary>
-		private void chkcheckBox1_CheckedChanged(object sender, EventArgs e)
+		private void chkAutoScreenShot_CheckedChanged(object sender, EventArgs e)
 		{
 			tmrScreenshot.Enabled = chkAutoScreenShot.Checked;
 		}

@@ -42,7 +42,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 		private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl5;
 		private System.Windows.Forms.PictureBox picDisplayScreen;
 		private System.Windows.Forms.Button btnScreenshot;
-		private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+		private System.Windows.Forms.SaveFileDialog saveScreenshotDialog;
 		private System.Windows.Forms.Panel pnlTemp;
 		private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl6;
 		private System.Windows.Forms.Label lblFirmwareDate2;
@@ -65,7 +65,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 		private System.Windows.Forms.CheckBox chkTool;
 		private System.Windows.Forms.CheckBox chkSettings;
 		private System.Windows.Forms.CheckBox chkMeasurementMode;
-		private System.Windows.Forms.Button btnbutton1;
+		private System.Windows.Forms.Button btnLockMenu;
 		private System.Windows.Forms.PictureBox picMenuLock;
 		private System.Windows.Forms.PictureBox picReference;
 		private System.Windows.Forms.PictureBox picDelta;

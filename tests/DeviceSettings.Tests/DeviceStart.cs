@@ -18,7 +18,7 @@ internal sealed class DeviceStart : ViewStart<DeviceSettingsView>
         View.Activate = true;
         // Mono's file dialogs start on the desktop folder, which this machine may not have
         Field<FileDialog>("openHexFile").InitialDirectory = Path.GetTempPath();
-        Field<FileDialog>("saveFileDialog1").InitialDirectory = Path.GetTempPath();
+        Field<FileDialog>("saveScreenshotDialog").InitialDirectory = Path.GetTempPath();
     }
 
     public object Atom(string key) { return WorkData.GetAtomValue(DEV + key); }

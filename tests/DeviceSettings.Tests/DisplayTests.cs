@@ -52,8 +52,8 @@ public class ScreenshotTests
             DisplayTests.ShowDisplayTab(d);
             Assert.Equal(new Size(240, 160), d.Find<PictureBox>("picDisplayScreen").Image.Size);
             // the file the user chose in the save dialog
-            d.Field<SaveFileDialog>("saveFileDialog1").FileName = png;
-            d.Call("saveFileDialog1_FileOk", d.View, new System.ComponentModel.CancelEventArgs());
+            d.Field<SaveFileDialog>("saveScreenshotDialog").FileName = png;
+            d.Call("saveScreenshotDialog_FileOk", d.View, new System.ComponentModel.CancelEventArgs());
             using (Image saved = Image.FromFile(png))
             {
                 Assert.Equal(new Size(240, 160), saved.Size);
