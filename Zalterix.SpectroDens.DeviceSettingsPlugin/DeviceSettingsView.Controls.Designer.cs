@@ -89,28 +89,28 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.pnlDeviceUpdate = new System.Windows.Forms.Panel();
             this.panel2 = new System.Windows.Forms.Panel();
             this.btnDoUpgrade = new Infragistics.Win.Misc.UltraButton();
-            this.label1 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
-            this.label4 = new System.Windows.Forms.Label();
+            this.lblUpgradePicturePremium = new System.Windows.Forms.Label();
+            this.lblUpgradePictureAdvanced = new System.Windows.Forms.Label();
+            this.lblUpgradePictureBasic = new System.Windows.Forms.Label();
+            this.lblUpgradePictureExtension = new System.Windows.Forms.Label();
             this.pictureBox4 = new System.Windows.Forms.PictureBox();
             this.lblDeviceUpgradeHeader = new System.Windows.Forms.Label();
             this.lblDeviceUpgradeComment2 = new System.Windows.Forms.Label();
-            this.label8 = new System.Windows.Forms.Label();
-            this.label9 = new System.Windows.Forms.Label();
+            this.lblDeviceUpgradeStep2 = new System.Windows.Forms.Label();
+            this.lblDeviceUpgradeStep1 = new System.Windows.Forms.Label();
             this.lblDeviceUpgradeComment1 = new System.Windows.Forms.Label();
             this.lblDeviceUpgradeComment = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
             this.pbarUpdate = new Infragistics.Win.UltraWinProgressBar.UltraProgressBar();
             this.lblHexFileName = new System.Windows.Forms.Label();
             this.lblUpdateMessage = new System.Windows.Forms.Label();
-            this.label7 = new System.Windows.Forms.Label();
+            this.lblDeviceUpdateStep2 = new System.Windows.Forms.Label();
             this.lblDeviceUpdateComment2 = new System.Windows.Forms.Label();
             this.btnDoUpdate = new Infragistics.Win.Misc.UltraButton();
-            this.label26 = new System.Windows.Forms.Label();
-            this.label27 = new System.Windows.Forms.Label();
-            this.label28 = new System.Windows.Forms.Label();
-            this.label20 = new System.Windows.Forms.Label();
+            this.lblUpdatePictureSoftware = new System.Windows.Forms.Label();
+            this.lblUpdatePictureDevice = new System.Windows.Forms.Label();
+            this.lblUpdatePictureNew = new System.Windows.Forms.Label();
+            this.lblUpdatePictureExtension = new System.Windows.Forms.Label();
             this.pictureBox3 = new System.Windows.Forms.PictureBox();
             this.lblDeviceUpdateHeader = new System.Windows.Forms.Label();
             this.lblDeviceUpdateHeader1 = new System.Windows.Forms.Label();
@@ -1148,15 +1148,15 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             // panel2
             // 
             this.panel2.Controls.Add(this.btnDoUpgrade);
-            this.panel2.Controls.Add(this.label1);
-            this.panel2.Controls.Add(this.label2);
-            this.panel2.Controls.Add(this.label3);
-            this.panel2.Controls.Add(this.label4);
+            this.panel2.Controls.Add(this.lblUpgradePicturePremium);
+            this.panel2.Controls.Add(this.lblUpgradePictureAdvanced);
+            this.panel2.Controls.Add(this.lblUpgradePictureBasic);
+            this.panel2.Controls.Add(this.lblUpgradePictureExtension);
             this.panel2.Controls.Add(this.pictureBox4);
             this.panel2.Controls.Add(this.lblDeviceUpgradeHeader);
             this.panel2.Controls.Add(this.lblDeviceUpgradeComment2);
-            this.panel2.Controls.Add(this.label8);
-            this.panel2.Controls.Add(this.label9);
+            this.panel2.Controls.Add(this.lblDeviceUpgradeStep2);
+            this.panel2.Controls.Add(this.lblDeviceUpgradeStep1);
             this.panel2.Controls.Add(this.lblDeviceUpgradeComment1);
             this.panel2.Controls.Add(this.lblDeviceUpgradeComment);
             this.panel2.Location = new System.Drawing.Point(272, 184);
@@ -1173,52 +1173,52 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.btnDoUpgrade.Text = "Geräte-Upgrade starten...";
             this.btnDoUpgrade.Click += new System.EventHandler(this.btnDoUpgrade_Click);
             // 
-            // label1
+            // lblUpgradePicturePremium
             // 
-            this.label1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), 0);
-            this.label1.Font = new System.Drawing.Font("Tahoma", 6.75F);
-            this.label1.Location = new System.Drawing.Point(175, 69);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(43, 11);
-            this.label1.TabIndex = 20;
-            this.label1.Text = "Premium";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblUpgradePicturePremium.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), 0);
+            this.lblUpgradePicturePremium.Font = new System.Drawing.Font("Tahoma", 6.75F);
+            this.lblUpgradePicturePremium.Location = new System.Drawing.Point(175, 69);
+            this.lblUpgradePicturePremium.Name = "lblUpgradePicturePremium";
+            this.lblUpgradePicturePremium.Size = new System.Drawing.Size(43, 11);
+            this.lblUpgradePicturePremium.TabIndex = 20;
+            this.lblUpgradePicturePremium.Text = "Premium";
+            this.lblUpgradePicturePremium.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // label2
+            // lblUpgradePictureAdvanced
             // 
-            this.label2.AutoSize = true;
-            this.label2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), 0);
-            this.label2.Font = new System.Drawing.Font("Tahoma", 6.75F);
-            this.label2.Location = new System.Drawing.Point(175, 54);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(47, 11);
-            this.label2.TabIndex = 19;
-            this.label2.Text = "Advanced";
-            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblUpgradePictureAdvanced.AutoSize = true;
+            this.lblUpgradePictureAdvanced.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), 0);
+            this.lblUpgradePictureAdvanced.Font = new System.Drawing.Font("Tahoma", 6.75F);
+            this.lblUpgradePictureAdvanced.Location = new System.Drawing.Point(175, 54);
+            this.lblUpgradePictureAdvanced.Name = "lblUpgradePictureAdvanced";
+            this.lblUpgradePictureAdvanced.Size = new System.Drawing.Size(47, 11);
+            this.lblUpgradePictureAdvanced.TabIndex = 19;
+            this.lblUpgradePictureAdvanced.Text = "Advanced";
+            this.lblUpgradePictureAdvanced.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // label3
+            // lblUpgradePictureBasic
             // 
-            this.label3.AutoSize = true;
-            this.label3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), 0);
-            this.label3.Font = new System.Drawing.Font("Tahoma", 6.75F);
-            this.label3.Location = new System.Drawing.Point(175, 40);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(26, 11);
-            this.label3.TabIndex = 18;
-            this.label3.Text = "Basic";
-            this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblUpgradePictureBasic.AutoSize = true;
+            this.lblUpgradePictureBasic.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), 0);
+            this.lblUpgradePictureBasic.Font = new System.Drawing.Font("Tahoma", 6.75F);
+            this.lblUpgradePictureBasic.Location = new System.Drawing.Point(175, 40);
+            this.lblUpgradePictureBasic.Name = "lblUpgradePictureBasic";
+            this.lblUpgradePictureBasic.Size = new System.Drawing.Size(26, 11);
+            this.lblUpgradePictureBasic.TabIndex = 18;
+            this.lblUpgradePictureBasic.Text = "Basic";
+            this.lblUpgradePictureBasic.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // label4
+            // lblUpgradePictureExtension
             // 
-            this.label4.AutoSize = true;
-            this.label4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(99)))), ((int)(((byte)(99)))), ((int)(((byte)(99)))));
-            this.label4.Font = new System.Drawing.Font("Tahoma", 6.75F);
-            this.label4.ForeColor = System.Drawing.Color.White;
-            this.label4.Location = new System.Drawing.Point(132, 72);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(19, 11);
-            this.label4.TabIndex = 17;
-            this.label4.Text = ".tuf";
+            this.lblUpgradePictureExtension.AutoSize = true;
+            this.lblUpgradePictureExtension.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(99)))), ((int)(((byte)(99)))), ((int)(((byte)(99)))));
+            this.lblUpgradePictureExtension.Font = new System.Drawing.Font("Tahoma", 6.75F);
+            this.lblUpgradePictureExtension.ForeColor = System.Drawing.Color.White;
+            this.lblUpgradePictureExtension.Location = new System.Drawing.Point(132, 72);
+            this.lblUpgradePictureExtension.Name = "lblUpgradePictureExtension";
+            this.lblUpgradePictureExtension.Size = new System.Drawing.Size(19, 11);
+            this.lblUpgradePictureExtension.TabIndex = 17;
+            this.lblUpgradePictureExtension.Text = ".tuf";
             // 
             // pictureBox4
             // 
@@ -1250,25 +1250,25 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.lblDeviceUpgradeComment2.TabIndex = 24;
             this.lblDeviceUpgradeComment2.Text = "Starten Sie bei angeschlossenem SpectroDens das Geräte-Upgrade:";
             // 
-            // label8
+            // lblDeviceUpgradeStep2
             // 
-            this.label8.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.label8.AutoSize = true;
-            this.label8.Location = new System.Drawing.Point(0, 224);
-            this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(17, 13);
-            this.label8.TabIndex = 25;
-            this.label8.Text = "2.";
+            this.lblDeviceUpgradeStep2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblDeviceUpgradeStep2.AutoSize = true;
+            this.lblDeviceUpgradeStep2.Location = new System.Drawing.Point(0, 224);
+            this.lblDeviceUpgradeStep2.Name = "lblDeviceUpgradeStep2";
+            this.lblDeviceUpgradeStep2.Size = new System.Drawing.Size(17, 13);
+            this.lblDeviceUpgradeStep2.TabIndex = 25;
+            this.lblDeviceUpgradeStep2.Text = "2.";
             // 
-            // label9
+            // lblDeviceUpgradeStep1
             // 
-            this.label9.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.label9.AutoSize = true;
-            this.label9.Location = new System.Drawing.Point(0, 152);
-            this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(17, 13);
-            this.label9.TabIndex = 23;
-            this.label9.Text = "1.";
+            this.lblDeviceUpgradeStep1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblDeviceUpgradeStep1.AutoSize = true;
+            this.lblDeviceUpgradeStep1.Location = new System.Drawing.Point(0, 152);
+            this.lblDeviceUpgradeStep1.Name = "lblDeviceUpgradeStep1";
+            this.lblDeviceUpgradeStep1.Size = new System.Drawing.Size(17, 13);
+            this.lblDeviceUpgradeStep1.TabIndex = 23;
+            this.lblDeviceUpgradeStep1.Text = "1.";
             // 
             // lblDeviceUpgradeComment1
             // 
@@ -1296,13 +1296,13 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.panel1.Controls.Add(this.pbarUpdate);
             this.panel1.Controls.Add(this.lblHexFileName);
             this.panel1.Controls.Add(this.lblUpdateMessage);
-            this.panel1.Controls.Add(this.label7);
+            this.panel1.Controls.Add(this.lblDeviceUpdateStep2);
             this.panel1.Controls.Add(this.lblDeviceUpdateComment2);
             this.panel1.Controls.Add(this.btnDoUpdate);
-            this.panel1.Controls.Add(this.label26);
-            this.panel1.Controls.Add(this.label27);
-            this.panel1.Controls.Add(this.label28);
-            this.panel1.Controls.Add(this.label20);
+            this.panel1.Controls.Add(this.lblUpdatePictureSoftware);
+            this.panel1.Controls.Add(this.lblUpdatePictureDevice);
+            this.panel1.Controls.Add(this.lblUpdatePictureNew);
+            this.panel1.Controls.Add(this.lblUpdatePictureExtension);
             this.panel1.Controls.Add(this.pictureBox3);
             this.panel1.Controls.Add(this.lblDeviceUpdateHeader);
             this.panel1.Controls.Add(this.lblDeviceUpdateHeader1);
@@ -1345,15 +1345,15 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.lblUpdateMessage.Visible = false;
             this.lblUpdateMessage.Click += new System.EventHandler(this.lblUpdateMessage_Click);
             // 
-            // label7
+            // lblDeviceUpdateStep2
             // 
-            this.label7.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(0, 224);
-            this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(17, 13);
-            this.label7.TabIndex = 14;
-            this.label7.Text = "2.";
+            this.lblDeviceUpdateStep2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblDeviceUpdateStep2.AutoSize = true;
+            this.lblDeviceUpdateStep2.Location = new System.Drawing.Point(0, 224);
+            this.lblDeviceUpdateStep2.Name = "lblDeviceUpdateStep2";
+            this.lblDeviceUpdateStep2.Size = new System.Drawing.Size(17, 13);
+            this.lblDeviceUpdateStep2.TabIndex = 14;
+            this.lblDeviceUpdateStep2.Text = "2.";
             // 
             // lblDeviceUpdateComment2
             // 
@@ -1374,50 +1374,50 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.btnDoUpdate.Text = "Geräte-Update starten...";
             this.btnDoUpdate.Click += new System.EventHandler(this.btnDoUpdate_Click);
             // 
-            // label26
+            // lblUpdatePictureSoftware
             // 
-            this.label26.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), ((int)(((byte)(0)))));
-            this.label26.Font = new System.Drawing.Font("Tahoma", 6.75F);
-            this.label26.Location = new System.Drawing.Point(168, 72);
-            this.label26.Name = "label26";
-            this.label26.Size = new System.Drawing.Size(43, 11);
-            this.label26.TabIndex = 5;
-            this.label26.Text = "software";
-            this.label26.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblUpdatePictureSoftware.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), ((int)(((byte)(0)))));
+            this.lblUpdatePictureSoftware.Font = new System.Drawing.Font("Tahoma", 6.75F);
+            this.lblUpdatePictureSoftware.Location = new System.Drawing.Point(168, 72);
+            this.lblUpdatePictureSoftware.Name = "lblUpdatePictureSoftware";
+            this.lblUpdatePictureSoftware.Size = new System.Drawing.Size(43, 11);
+            this.lblUpdatePictureSoftware.TabIndex = 5;
+            this.lblUpdatePictureSoftware.Text = "software";
+            this.lblUpdatePictureSoftware.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label27
+            // lblUpdatePictureDevice
             // 
-            this.label27.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), ((int)(((byte)(0)))));
-            this.label27.Font = new System.Drawing.Font("Tahoma", 6.75F);
-            this.label27.Location = new System.Drawing.Point(168, 56);
-            this.label27.Name = "label27";
-            this.label27.Size = new System.Drawing.Size(43, 11);
-            this.label27.TabIndex = 4;
-            this.label27.Text = "device";
-            this.label27.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblUpdatePictureDevice.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), ((int)(((byte)(0)))));
+            this.lblUpdatePictureDevice.Font = new System.Drawing.Font("Tahoma", 6.75F);
+            this.lblUpdatePictureDevice.Location = new System.Drawing.Point(168, 56);
+            this.lblUpdatePictureDevice.Name = "lblUpdatePictureDevice";
+            this.lblUpdatePictureDevice.Size = new System.Drawing.Size(43, 11);
+            this.lblUpdatePictureDevice.TabIndex = 4;
+            this.lblUpdatePictureDevice.Text = "device";
+            this.lblUpdatePictureDevice.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label28
+            // lblUpdatePictureNew
             // 
-            this.label28.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), ((int)(((byte)(0)))));
-            this.label28.Font = new System.Drawing.Font("Tahoma", 6.75F);
-            this.label28.Location = new System.Drawing.Point(168, 40);
-            this.label28.Name = "label28";
-            this.label28.Size = new System.Drawing.Size(43, 11);
-            this.label28.TabIndex = 3;
-            this.label28.Text = "New";
-            this.label28.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblUpdatePictureNew.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), ((int)(((byte)(0)))));
+            this.lblUpdatePictureNew.Font = new System.Drawing.Font("Tahoma", 6.75F);
+            this.lblUpdatePictureNew.Location = new System.Drawing.Point(168, 40);
+            this.lblUpdatePictureNew.Name = "lblUpdatePictureNew";
+            this.lblUpdatePictureNew.Size = new System.Drawing.Size(43, 11);
+            this.lblUpdatePictureNew.TabIndex = 3;
+            this.lblUpdatePictureNew.Text = "New";
+            this.lblUpdatePictureNew.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label20
+            // lblUpdatePictureExtension
             // 
-            this.label20.AutoSize = true;
-            this.label20.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(99)))), ((int)(((byte)(99)))), ((int)(((byte)(99)))));
-            this.label20.Font = new System.Drawing.Font("Tahoma", 6.75F);
-            this.label20.ForeColor = System.Drawing.Color.White;
-            this.label20.Location = new System.Drawing.Point(132, 66);
-            this.label20.Name = "label20";
-            this.label20.Size = new System.Drawing.Size(20, 11);
-            this.label20.TabIndex = 2;
-            this.label20.Text = ".tsd";
+            this.lblUpdatePictureExtension.AutoSize = true;
+            this.lblUpdatePictureExtension.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(99)))), ((int)(((byte)(99)))), ((int)(((byte)(99)))));
+            this.lblUpdatePictureExtension.Font = new System.Drawing.Font("Tahoma", 6.75F);
+            this.lblUpdatePictureExtension.ForeColor = System.Drawing.Color.White;
+            this.lblUpdatePictureExtension.Location = new System.Drawing.Point(132, 66);
+            this.lblUpdatePictureExtension.Name = "lblUpdatePictureExtension";
+            this.lblUpdatePictureExtension.Size = new System.Drawing.Size(20, 11);
+            this.lblUpdatePictureExtension.TabIndex = 2;
+            this.lblUpdatePictureExtension.Text = ".tsd";
             // 
             // pictureBox3
             // 
