@@ -87,7 +87,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.picMenuLock = new System.Windows.Forms.PictureBox();
             this.ultraTabPageControl2 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.pnlDeviceUpdate = new System.Windows.Forms.Panel();
-            this.panel2 = new System.Windows.Forms.Panel();
+            this.pnlUpgrade = new System.Windows.Forms.Panel();
             this.btnDoUpgrade = new Infragistics.Win.Misc.UltraButton();
             this.lblUpgradePicturePremium = new System.Windows.Forms.Label();
             this.lblUpgradePictureAdvanced = new System.Windows.Forms.Label();
@@ -100,7 +100,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.lblDeviceUpgradeStep1 = new System.Windows.Forms.Label();
             this.lblDeviceUpgradeComment1 = new System.Windows.Forms.Label();
             this.lblDeviceUpgradeComment = new System.Windows.Forms.Label();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.pnlUpdate = new System.Windows.Forms.Panel();
             this.pbarUpdate = new Infragistics.Win.UltraWinProgressBar.UltraProgressBar();
             this.lblHexFileName = new System.Windows.Forms.Label();
             this.lblUpdateMessage = new System.Windows.Forms.Label();
@@ -117,8 +117,8 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.lblDeviceUpdateComment1 = new System.Windows.Forms.Label();
             this.lblDeviceUpdateComment = new System.Windows.Forms.Label();
             this.gbSeparator2 = new System.Windows.Forms.GroupBox();
-            this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.gbSeparatorRight = new System.Windows.Forms.GroupBox();
+            this.gbSeparatorMiddle = new System.Windows.Forms.GroupBox();
             this.gbSeparator1 = new System.Windows.Forms.GroupBox();
             this.lblSerialNumber3 = new System.Windows.Forms.Label();
             this.lblHardwareVersion3 = new System.Windows.Forms.Label();
@@ -180,9 +180,9 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             ((System.ComponentModel.ISupportInitialize)(this.picMenuLock)).BeginInit();
             this.ultraTabPageControl2.SuspendLayout();
             this.pnlDeviceUpdate.SuspendLayout();
-            this.panel2.SuspendLayout();
+            this.pnlUpgrade.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).BeginInit();
-            this.panel1.SuspendLayout();
+            this.pnlUpdate.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
@@ -1120,11 +1120,11 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             // pnlDeviceUpdate
             // 
             this.pnlDeviceUpdate.BackColor = System.Drawing.Color.Transparent;
-            this.pnlDeviceUpdate.Controls.Add(this.panel2);
-            this.pnlDeviceUpdate.Controls.Add(this.panel1);
+            this.pnlDeviceUpdate.Controls.Add(this.pnlUpgrade);
+            this.pnlDeviceUpdate.Controls.Add(this.pnlUpdate);
             this.pnlDeviceUpdate.Controls.Add(this.gbSeparator2);
-            this.pnlDeviceUpdate.Controls.Add(this.groupBox2);
-            this.pnlDeviceUpdate.Controls.Add(this.groupBox1);
+            this.pnlDeviceUpdate.Controls.Add(this.gbSeparatorRight);
+            this.pnlDeviceUpdate.Controls.Add(this.gbSeparatorMiddle);
             this.pnlDeviceUpdate.Controls.Add(this.gbSeparator1);
             this.pnlDeviceUpdate.Controls.Add(this.lblSerialNumber3);
             this.pnlDeviceUpdate.Controls.Add(this.lblHardwareVersion3);
@@ -1145,24 +1145,24 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.pnlDeviceUpdate.Size = new System.Drawing.Size(532, 475);
             this.pnlDeviceUpdate.TabIndex = 0;
             // 
-            // panel2
+            // pnlUpgrade
             // 
-            this.panel2.Controls.Add(this.btnDoUpgrade);
-            this.panel2.Controls.Add(this.lblUpgradePicturePremium);
-            this.panel2.Controls.Add(this.lblUpgradePictureAdvanced);
-            this.panel2.Controls.Add(this.lblUpgradePictureBasic);
-            this.panel2.Controls.Add(this.lblUpgradePictureExtension);
-            this.panel2.Controls.Add(this.pictureBox4);
-            this.panel2.Controls.Add(this.lblDeviceUpgradeHeader);
-            this.panel2.Controls.Add(this.lblDeviceUpgradeComment2);
-            this.panel2.Controls.Add(this.lblDeviceUpgradeStep2);
-            this.panel2.Controls.Add(this.lblDeviceUpgradeStep1);
-            this.panel2.Controls.Add(this.lblDeviceUpgradeComment1);
-            this.panel2.Controls.Add(this.lblDeviceUpgradeComment);
-            this.panel2.Location = new System.Drawing.Point(272, 184);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(240, 288);
-            this.panel2.TabIndex = 27;
+            this.pnlUpgrade.Controls.Add(this.btnDoUpgrade);
+            this.pnlUpgrade.Controls.Add(this.lblUpgradePicturePremium);
+            this.pnlUpgrade.Controls.Add(this.lblUpgradePictureAdvanced);
+            this.pnlUpgrade.Controls.Add(this.lblUpgradePictureBasic);
+            this.pnlUpgrade.Controls.Add(this.lblUpgradePictureExtension);
+            this.pnlUpgrade.Controls.Add(this.pictureBox4);
+            this.pnlUpgrade.Controls.Add(this.lblDeviceUpgradeHeader);
+            this.pnlUpgrade.Controls.Add(this.lblDeviceUpgradeComment2);
+            this.pnlUpgrade.Controls.Add(this.lblDeviceUpgradeStep2);
+            this.pnlUpgrade.Controls.Add(this.lblDeviceUpgradeStep1);
+            this.pnlUpgrade.Controls.Add(this.lblDeviceUpgradeComment1);
+            this.pnlUpgrade.Controls.Add(this.lblDeviceUpgradeComment);
+            this.pnlUpgrade.Location = new System.Drawing.Point(272, 184);
+            this.pnlUpgrade.Name = "pnlUpgrade";
+            this.pnlUpgrade.Size = new System.Drawing.Size(240, 288);
+            this.pnlUpgrade.TabIndex = 27;
             // 
             // btnDoUpgrade
             // 
@@ -1291,27 +1291,27 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.lblDeviceUpgradeComment.TabIndex = 21;
             this.lblDeviceUpgradeComment.Text = "Erweitert das Geräte auf eine höhere Ausbaustufe";
             // 
-            // panel1
+            // pnlUpdate
             // 
-            this.panel1.Controls.Add(this.pbarUpdate);
-            this.panel1.Controls.Add(this.lblHexFileName);
-            this.panel1.Controls.Add(this.lblUpdateMessage);
-            this.panel1.Controls.Add(this.lblDeviceUpdateStep2);
-            this.panel1.Controls.Add(this.lblDeviceUpdateComment2);
-            this.panel1.Controls.Add(this.btnDoUpdate);
-            this.panel1.Controls.Add(this.lblUpdatePictureSoftware);
-            this.panel1.Controls.Add(this.lblUpdatePictureDevice);
-            this.panel1.Controls.Add(this.lblUpdatePictureNew);
-            this.panel1.Controls.Add(this.lblUpdatePictureExtension);
-            this.panel1.Controls.Add(this.pictureBox3);
-            this.panel1.Controls.Add(this.lblDeviceUpdateHeader);
-            this.panel1.Controls.Add(this.lblDeviceUpdateHeader1);
-            this.panel1.Controls.Add(this.lblDeviceUpdateComment1);
-            this.panel1.Controls.Add(this.lblDeviceUpdateComment);
-            this.panel1.Location = new System.Drawing.Point(16, 184);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(240, 288);
-            this.panel1.TabIndex = 26;
+            this.pnlUpdate.Controls.Add(this.pbarUpdate);
+            this.pnlUpdate.Controls.Add(this.lblHexFileName);
+            this.pnlUpdate.Controls.Add(this.lblUpdateMessage);
+            this.pnlUpdate.Controls.Add(this.lblDeviceUpdateStep2);
+            this.pnlUpdate.Controls.Add(this.lblDeviceUpdateComment2);
+            this.pnlUpdate.Controls.Add(this.btnDoUpdate);
+            this.pnlUpdate.Controls.Add(this.lblUpdatePictureSoftware);
+            this.pnlUpdate.Controls.Add(this.lblUpdatePictureDevice);
+            this.pnlUpdate.Controls.Add(this.lblUpdatePictureNew);
+            this.pnlUpdate.Controls.Add(this.lblUpdatePictureExtension);
+            this.pnlUpdate.Controls.Add(this.pictureBox3);
+            this.pnlUpdate.Controls.Add(this.lblDeviceUpdateHeader);
+            this.pnlUpdate.Controls.Add(this.lblDeviceUpdateHeader1);
+            this.pnlUpdate.Controls.Add(this.lblDeviceUpdateComment1);
+            this.pnlUpdate.Controls.Add(this.lblDeviceUpdateComment);
+            this.pnlUpdate.Location = new System.Drawing.Point(16, 184);
+            this.pnlUpdate.Name = "pnlUpdate";
+            this.pnlUpdate.Size = new System.Drawing.Size(240, 288);
+            this.pnlUpdate.TabIndex = 26;
             // 
             // pbarUpdate
             // 
@@ -1481,24 +1481,24 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.gbSeparator2.TabStop = false;
             this.gbSeparator2.Visible = false;
             // 
-            // groupBox2
+            // gbSeparatorRight
             // 
-            this.groupBox2.BackColor = System.Drawing.Color.Black;
-            this.groupBox2.Location = new System.Drawing.Point(520, 176);
-            this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(2, 304);
-            this.groupBox2.TabIndex = 24;
-            this.groupBox2.TabStop = false;
-            this.groupBox2.Visible = false;
+            this.gbSeparatorRight.BackColor = System.Drawing.Color.Black;
+            this.gbSeparatorRight.Location = new System.Drawing.Point(520, 176);
+            this.gbSeparatorRight.Name = "gbSeparatorRight";
+            this.gbSeparatorRight.Size = new System.Drawing.Size(2, 304);
+            this.gbSeparatorRight.TabIndex = 24;
+            this.gbSeparatorRight.TabStop = false;
+            this.gbSeparatorRight.Visible = false;
             // 
-            // groupBox1
+            // gbSeparatorMiddle
             // 
-            this.groupBox1.BackColor = System.Drawing.Color.Black;
-            this.groupBox1.Location = new System.Drawing.Point(264, 176);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(2, 304);
-            this.groupBox1.TabIndex = 23;
-            this.groupBox1.TabStop = false;
+            this.gbSeparatorMiddle.BackColor = System.Drawing.Color.Black;
+            this.gbSeparatorMiddle.Location = new System.Drawing.Point(264, 176);
+            this.gbSeparatorMiddle.Name = "gbSeparatorMiddle";
+            this.gbSeparatorMiddle.Size = new System.Drawing.Size(2, 304);
+            this.gbSeparatorMiddle.TabIndex = 23;
+            this.gbSeparatorMiddle.TabStop = false;
             // 
             // gbSeparator1
             // 
@@ -1976,11 +1976,11 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.ultraTabPageControl2.ResumeLayout(false);
             this.pnlDeviceUpdate.ResumeLayout(false);
             this.pnlDeviceUpdate.PerformLayout();
-            this.panel2.ResumeLayout(false);
-            this.panel2.PerformLayout();
+            this.pnlUpgrade.ResumeLayout(false);
+            this.pnlUpgrade.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).EndInit();
-            this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
+            this.pnlUpdate.ResumeLayout(false);
+            this.pnlUpdate.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();

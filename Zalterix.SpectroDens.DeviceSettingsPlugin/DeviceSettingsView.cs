@@ -94,11 +94,11 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 		private System.Windows.Forms.Label lblHardwareVersion3;
 		private System.Windows.Forms.Label lblSerialNumber3;
 		private System.Windows.Forms.GroupBox gbSeparator1;
-		private System.Windows.Forms.GroupBox groupBox1;
-		private System.Windows.Forms.GroupBox groupBox2;
+		private System.Windows.Forms.GroupBox gbSeparatorMiddle;
+		private System.Windows.Forms.GroupBox gbSeparatorRight;
 		private System.Windows.Forms.GroupBox gbSeparator2;
-		private System.Windows.Forms.Panel panel1;
-		private System.Windows.Forms.Panel panel2;
+		private System.Windows.Forms.Panel pnlUpdate;
+		private System.Windows.Forms.Panel pnlUpgrade;
 		private System.Windows.Forms.Label lblDeviceUpdateHeader;
 		private System.Windows.Forms.PictureBox pictureBox3;
 		private System.Windows.Forms.Label lblUpdatePictureExtension;
