@@ -599,16 +599,16 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             UpdateInProgress = true;
             try
             {
-                int mmm = GetMeasurementIndex(cboMeasurementMode.SelectedIndex);
+                int measurementMode = GetMeasurementIndex(cboMeasurementMode.SelectedIndex);
                 String SDVersion = plugInHost_.Kernel.WorkData.GetAtomValue("/WORKDATA/SETTINGS/DEVICE/FIRMWAREVERSION").ToString();
                 float SDVersionNo = this.ReadFirmwareVersion(SDVersion);
                 // A measurement mode needs a minimum firmware version; below it, the user is told
                 // which version is required and the atom is left unchanged.
-                float SDMeasModeMinVersion = GetMeasurementModeVersion(mmm);
+                float SDMeasModeMinVersion = GetMeasurementModeVersion(measurementMode);
                 if (SDVersionNo < SDMeasModeMinVersion)
                 {
                     String msg = plugInHost_.Translator.Translate("/device/measurementmodewithfirmwareversion");
-                    msg = msg.Replace("%1", plugInHost_.Translator.Translate("/main/mm/" + mmm.ToString()));
+                    msg = msg.Replace("%1", plugInHost_.Translator.Translate("/main/mm/" + measurementMode.ToString()));
                     msg = msg.Replace("%2", String.Format("{0:f2}", SDMeasModeMinVersion, new CultureInfo("en-US")).Replace(",", "."));
                     // Translations mark line breaks with "<CR>", which is replaced by the platform
                     // newline.

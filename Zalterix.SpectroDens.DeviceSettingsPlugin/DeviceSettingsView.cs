@@ -505,16 +505,16 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 								// The raw text, including any trailing "G" or "A", is what is
 								// displayed. Only the stripped number is used for the feature checks.
 								// Example: "8.02G" is shown as "8.02G" and compared as 8.02.
-								string minorPart = ((IDataAtomScalar)senderAtom).Value.ToString();
-								string nnVal = minorPart;
-								if(nnVal.EndsWith("G") || nnVal.EndsWith("A"))
-									nnVal = nnVal.Substring(0,nnVal.Length-1);
+								string firmwareVersion = ((IDataAtomScalar)senderAtom).Value.ToString();
+								string versionNumber = firmwareVersion;
+								if(versionNumber.EndsWith("G") || versionNumber.EndsWith("A"))
+									versionNumber = versionNumber.Substring(0,versionNumber.Length-1);
 								// Parsed with en-US so that "." is always the decimal separator. Text
 								// that is not a number after stripping throws FormatException here.
-								float version = float.Parse(nnVal, new System.Globalization.CultureInfo("en-US"));
-								lblFirmwareVersion.Text = minorPart;
-								lblFirmwareVersion2.Text = minorPart;
-								lblFirmwareVersion3.Text = minorPart;
+								float version = float.Parse(versionNumber, new System.Globalization.CultureInfo("en-US"));
+								lblFirmwareVersion.Text = firmwareVersion;
+								lblFirmwareVersion2.Text = firmwareVersion;
+								lblFirmwareVersion3.Text = firmwareVersion;
 								// The threshold is 7.999 rather than 8 so that a version such as
 								// "8.00" still passes if the float comes out slightly below 8.
 								// Example: "7.99A" gives 7.99, which disables these controls, while
