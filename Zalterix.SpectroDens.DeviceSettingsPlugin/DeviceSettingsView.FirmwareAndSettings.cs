@@ -567,8 +567,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 					// falling back to all files keeps the dialog usable.
 					openHexFile.Filter = "All files (*.*)|*.*";
 				}
-				DialogResult res = openHexFile.ShowDialog();
-				if (res == DialogResult.OK)
+				if (openHexFile.ShowDialog() == DialogResult.OK)
 				{
 					fileName = openHexFile.FileName;
 					return 1;
@@ -707,8 +706,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             {
                 version = version.Substring(0, version.Length - 1);
             }
-            float f = float.Parse(version, new CultureInfo("en-US"));
-            return f;
+            return float.Parse(version, new CultureInfo("en-US"));
         }
         #region Status screenshot
         private void picDisplayScreen_Resize(object sender, EventArgs e)

@@ -382,7 +382,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 			try
 			{
 				m_LastObjectValue = val;
-				m_LastUpdateSender = (ISubject)sender;
+				m_LastUpdateSender = sender;
 				// The check goes through the tab control, but every control on this view lives on
 				// the same UI thread.
 				if (this.utabDeviceSettings.InvokeRequired)
@@ -545,7 +545,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 						if(m_LastUpdateSender is IDataAtomScalar)
 							if(((IDataAtomScalar)m_LastUpdateSender).Value != null)
 							{
-								picDisplayScreen.Image = (Image)((Bitmap)((IDataAtomScalar)m_LastUpdateSender).Value);
+								picDisplayScreen.Image = (Bitmap)((IDataAtomScalar)m_LastUpdateSender).Value;
 								// The screenshot timer runs only while automatic screenshots are
 								// checked. Each new screen image restarts this decision.
 								tmrScreenshot.Enabled = chkAutoScreenShot.Checked;
