@@ -638,7 +638,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.cboTrapping.Name = "cboTrapping";
             this.cboTrapping.Size = new System.Drawing.Size(112, 21);
             this.cboTrapping.TabIndex = 15;
-            this.cboTrapping.SelectedIndexChanged += new System.EventHandler(this.cboObserver_SelectedIndexChanged);
+            this.cboTrapping.SelectedIndexChanged += new System.EventHandler(this.cboTrapping_SelectedIndexChanged);
             // 
             // cboDensityFilter
             // 
@@ -706,7 +706,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.cboObserver.Name = "cboObserver";
             this.cboObserver.Size = new System.Drawing.Size(112, 21);
             this.cboObserver.TabIndex = 25;
-            this.cboObserver.SelectedIndexChanged += new System.EventHandler(this.cboObserver_SelectedIndexChanged_1);
+            this.cboObserver.SelectedIndexChanged += new System.EventHandler(this.cboObserver_SelectedIndexChanged);
             // 
             // cboMeasurementMode
             // 

@@ -641,7 +641,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             UpdateInProgress = false;
         }
 
-        private void cboObserver_SelectedIndexChanged(object sender, EventArgs e)
+        private void cboTrapping_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (UpdateInProgress) return;
             UpdateInProgress = true;
@@ -673,7 +673,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             UpdateInProgress = false;
         }
 
-        private void cboObserver_SelectedIndexChanged_1(object sender, EventArgs e)
+        private void cboObserver_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (UpdateInProgress) return;
             UpdateInProgress = true;
