@@ -39,7 +39,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 		#region CONSTRUCTOR/DESTRUCTOR
 		public ScreenShotButtonItem(Rectangle r, string buttonKey)
 		{
-			m_Button = buttonKey;
+			m_ButtonKey = buttonKey;
 			m_Rect = r;
 		}
 		#endregion CONSTRUCTOR/DESTRUCTOR
@@ -54,12 +54,12 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 
 		#region PRIVATE MEMBERS
         private Rectangle m_Rect = new Rectangle();
-		private string m_Button = "";
+		private string m_ButtonKey = "";
 		#endregion PRIVATE MEMBERS
 
 		#region PROPERTIES
 		public Rectangle Boundary { get { return m_Rect; }  set { m_Rect = value; }}
-		public string ButtonKey { get { return m_Button; }  set { m_Button = value; } }
+		public string ButtonKey { get { return m_ButtonKey; }  set { m_ButtonKey = value; } }
 		#endregion PROPERTIES
 	}
 }
