@@ -42,7 +42,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 		private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl5;
 		private System.Windows.Forms.PictureBox picDisplayScreen;
 		private System.Windows.Forms.Button btnScreenshot;
-		private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+		private System.Windows.Forms.SaveFileDialog saveScreenshotDialog;
 		private System.Windows.Forms.Panel pnlTemp;
 		private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl6;
 		private System.Windows.Forms.Label lblFirmwareDate2;
@@ -65,7 +65,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 		private System.Windows.Forms.CheckBox chkTool;
 		private System.Windows.Forms.CheckBox chkSettings;
 		private System.Windows.Forms.CheckBox chkMeasurementMode;
-		private System.Windows.Forms.Button btnbutton1;
+		private System.Windows.Forms.Button btnLockMenu;
 		private System.Windows.Forms.PictureBox picMenuLock;
 		private System.Windows.Forms.PictureBox picReference;
 		private System.Windows.Forms.PictureBox picDelta;
@@ -94,29 +94,29 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 		private System.Windows.Forms.Label lblHardwareVersion3;
 		private System.Windows.Forms.Label lblSerialNumber3;
 		private System.Windows.Forms.GroupBox gbSeparator1;
-		private System.Windows.Forms.GroupBox groupBox1;
-		private System.Windows.Forms.GroupBox groupBox2;
+		private System.Windows.Forms.GroupBox gbSeparatorMiddle;
+		private System.Windows.Forms.GroupBox gbSeparatorRight;
 		private System.Windows.Forms.GroupBox gbSeparator2;
-		private System.Windows.Forms.Panel panel1;
-		private System.Windows.Forms.Panel panel2;
+		private System.Windows.Forms.Panel pnlUpdate;
+		private System.Windows.Forms.Panel pnlUpgrade;
 		private System.Windows.Forms.Label lblDeviceUpdateHeader;
 		private System.Windows.Forms.PictureBox pictureBox3;
-		private System.Windows.Forms.Label label20;
-		private System.Windows.Forms.Label label28;
-		private System.Windows.Forms.Label label27;
-		private System.Windows.Forms.Label label26;
+		private System.Windows.Forms.Label lblUpdatePictureExtension;
+		private System.Windows.Forms.Label lblUpdatePictureNew;
+		private System.Windows.Forms.Label lblUpdatePictureDevice;
+		private System.Windows.Forms.Label lblUpdatePictureSoftware;
 		private System.Windows.Forms.Label lblDeviceUpdateComment;
 		private System.Windows.Forms.Label lblDeviceUpdateComment1;
 		private System.Windows.Forms.Label lblDeviceUpdateHeader1;
 		private System.Windows.Forms.Label lblDeviceUpdateComment2;
-		private System.Windows.Forms.Label label7;
-		private System.Windows.Forms.Label label1;
-		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.Label label3;
-		private System.Windows.Forms.Label label4;
+		private System.Windows.Forms.Label lblDeviceUpdateStep2;
+		private System.Windows.Forms.Label lblUpgradePicturePremium;
+		private System.Windows.Forms.Label lblUpgradePictureAdvanced;
+		private System.Windows.Forms.Label lblUpgradePictureBasic;
+		private System.Windows.Forms.Label lblUpgradePictureExtension;
 		private System.Windows.Forms.PictureBox pictureBox4;
-		private System.Windows.Forms.Label label8;
-		private System.Windows.Forms.Label label9;
+		private System.Windows.Forms.Label lblDeviceUpgradeStep2;
+		private System.Windows.Forms.Label lblDeviceUpgradeStep1;
 		private System.Windows.Forms.Label lblDeviceUpgradeHeader;
 		private System.Windows.Forms.Label lblDeviceUpgradeComment2;
 		private System.Windows.Forms.Label lblDeviceUpgradeComment1;
@@ -382,7 +382,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 			try
 			{
 				m_LastObjectValue = val;
-				m_LastUpdateSender = (ISubject)sender;
+				m_LastUpdateSender = sender;
 				// The check goes through the tab control, but every control on this view lives on
 				// the same UI thread.
 				if (this.utabDeviceSettings.InvokeRequired)
@@ -505,16 +505,16 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 								// The raw text, including any trailing "G" or "A", is what is
 								// displayed. Only the stripped number is used for the feature checks.
 								// Example: "8.02G" is shown as "8.02G" and compared as 8.02.
-								string minorPart = ((IDataAtomScalar)senderAtom).Value.ToString();
-								string nnVal = minorPart;
-								if(nnVal.EndsWith("G") || nnVal.EndsWith("A"))
-									nnVal = nnVal.Substring(0,nnVal.Length-1);
+								string firmwareVersion = ((IDataAtomScalar)senderAtom).Value.ToString();
+								string versionNumber = firmwareVersion;
+								if(versionNumber.EndsWith("G") || versionNumber.EndsWith("A"))
+									versionNumber = versionNumber.Substring(0,versionNumber.Length-1);
 								// Parsed with en-US so that "." is always the decimal separator. Text
 								// that is not a number after stripping throws FormatException here.
-								float version = float.Parse(nnVal, new System.Globalization.CultureInfo("en-US"));
-								lblFirmwareVersion.Text = minorPart;
-								lblFirmwareVersion2.Text = minorPart;
-								lblFirmwareVersion3.Text = minorPart;
+								float version = float.Parse(versionNumber, new System.Globalization.CultureInfo("en-US"));
+								lblFirmwareVersion.Text = firmwareVersion;
+								lblFirmwareVersion2.Text = firmwareVersion;
+								lblFirmwareVersion3.Text = firmwareVersion;
 								// The threshold is 7.999 rather than 8 so that a version such as
 								// "8.00" still passes if the float comes out slightly below 8.
 								// Example: "7.99A" gives 7.99, which disables these controls, while
@@ -545,7 +545,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 						if(m_LastUpdateSender is IDataAtomScalar)
 							if(((IDataAtomScalar)m_LastUpdateSender).Value != null)
 							{
-								picDisplayScreen.Image = (Image)((Bitmap)((IDataAtomScalar)m_LastUpdateSender).Value);
+								picDisplayScreen.Image = (Bitmap)((IDataAtomScalar)m_LastUpdateSender).Value;
 								// The screenshot timer runs only while automatic screenshots are
 								// checked. Each new screen image restarts this decision.
 								tmrScreenshot.Enabled = chkAutoScreenShot.Checked;

@@ -76,7 +76,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.picAverage = new System.Windows.Forms.PictureBox();
             this.picDelta = new System.Windows.Forms.PictureBox();
             this.picReference = new System.Windows.Forms.PictureBox();
-            this.btnbutton1 = new System.Windows.Forms.Button();
+            this.btnLockMenu = new System.Windows.Forms.Button();
             this.picMeasurementModeOn = new System.Windows.Forms.PictureBox();
             this.picSettingsOn = new System.Windows.Forms.PictureBox();
             this.picToolsOn = new System.Windows.Forms.PictureBox();
@@ -87,38 +87,38 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.picMenuLock = new System.Windows.Forms.PictureBox();
             this.ultraTabPageControl2 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.pnlDeviceUpdate = new System.Windows.Forms.Panel();
-            this.panel2 = new System.Windows.Forms.Panel();
+            this.pnlUpgrade = new System.Windows.Forms.Panel();
             this.btnDoUpgrade = new Infragistics.Win.Misc.UltraButton();
-            this.label1 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
-            this.label4 = new System.Windows.Forms.Label();
+            this.lblUpgradePicturePremium = new System.Windows.Forms.Label();
+            this.lblUpgradePictureAdvanced = new System.Windows.Forms.Label();
+            this.lblUpgradePictureBasic = new System.Windows.Forms.Label();
+            this.lblUpgradePictureExtension = new System.Windows.Forms.Label();
             this.pictureBox4 = new System.Windows.Forms.PictureBox();
             this.lblDeviceUpgradeHeader = new System.Windows.Forms.Label();
             this.lblDeviceUpgradeComment2 = new System.Windows.Forms.Label();
-            this.label8 = new System.Windows.Forms.Label();
-            this.label9 = new System.Windows.Forms.Label();
+            this.lblDeviceUpgradeStep2 = new System.Windows.Forms.Label();
+            this.lblDeviceUpgradeStep1 = new System.Windows.Forms.Label();
             this.lblDeviceUpgradeComment1 = new System.Windows.Forms.Label();
             this.lblDeviceUpgradeComment = new System.Windows.Forms.Label();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.pnlUpdate = new System.Windows.Forms.Panel();
             this.pbarUpdate = new Infragistics.Win.UltraWinProgressBar.UltraProgressBar();
             this.lblHexFileName = new System.Windows.Forms.Label();
             this.lblUpdateMessage = new System.Windows.Forms.Label();
-            this.label7 = new System.Windows.Forms.Label();
+            this.lblDeviceUpdateStep2 = new System.Windows.Forms.Label();
             this.lblDeviceUpdateComment2 = new System.Windows.Forms.Label();
             this.btnDoUpdate = new Infragistics.Win.Misc.UltraButton();
-            this.label26 = new System.Windows.Forms.Label();
-            this.label27 = new System.Windows.Forms.Label();
-            this.label28 = new System.Windows.Forms.Label();
-            this.label20 = new System.Windows.Forms.Label();
+            this.lblUpdatePictureSoftware = new System.Windows.Forms.Label();
+            this.lblUpdatePictureDevice = new System.Windows.Forms.Label();
+            this.lblUpdatePictureNew = new System.Windows.Forms.Label();
+            this.lblUpdatePictureExtension = new System.Windows.Forms.Label();
             this.pictureBox3 = new System.Windows.Forms.PictureBox();
             this.lblDeviceUpdateHeader = new System.Windows.Forms.Label();
             this.lblDeviceUpdateHeader1 = new System.Windows.Forms.Label();
             this.lblDeviceUpdateComment1 = new System.Windows.Forms.Label();
             this.lblDeviceUpdateComment = new System.Windows.Forms.Label();
             this.gbSeparator2 = new System.Windows.Forms.GroupBox();
-            this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.gbSeparatorRight = new System.Windows.Forms.GroupBox();
+            this.gbSeparatorMiddle = new System.Windows.Forms.GroupBox();
             this.gbSeparator1 = new System.Windows.Forms.GroupBox();
             this.lblSerialNumber3 = new System.Windows.Forms.Label();
             this.lblHardwareVersion3 = new System.Windows.Forms.Label();
@@ -155,7 +155,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.ultraTabSharedControlsPage1 = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
             this.openHexFile = new System.Windows.Forms.OpenFileDialog();
             this.picIcon = new System.Windows.Forms.PictureBox();
-            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+            this.saveScreenshotDialog = new System.Windows.Forms.SaveFileDialog();
             this.tmrScreenshot = new System.Windows.Forms.Timer(this.components);
             this.tmrKeyPress = new System.Windows.Forms.Timer(this.components);
             this.tmrCheckScreenshot = new System.Windows.Forms.Timer(this.components);
@@ -180,9 +180,9 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             ((System.ComponentModel.ISupportInitialize)(this.picMenuLock)).BeginInit();
             this.ultraTabPageControl2.SuspendLayout();
             this.pnlDeviceUpdate.SuspendLayout();
-            this.panel2.SuspendLayout();
+            this.pnlUpgrade.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).BeginInit();
-            this.panel1.SuspendLayout();
+            this.pnlUpdate.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
@@ -638,7 +638,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.cboTrapping.Name = "cboTrapping";
             this.cboTrapping.Size = new System.Drawing.Size(112, 21);
             this.cboTrapping.TabIndex = 15;
-            this.cboTrapping.SelectedIndexChanged += new System.EventHandler(this.cboObserver_SelectedIndexChanged);
+            this.cboTrapping.SelectedIndexChanged += new System.EventHandler(this.cboTrapping_SelectedIndexChanged);
             // 
             // cboDensityFilter
             // 
@@ -706,7 +706,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.cboObserver.Name = "cboObserver";
             this.cboObserver.Size = new System.Drawing.Size(112, 21);
             this.cboObserver.TabIndex = 25;
-            this.cboObserver.SelectedIndexChanged += new System.EventHandler(this.cboObserver_SelectedIndexChanged_1);
+            this.cboObserver.SelectedIndexChanged += new System.EventHandler(this.cboObserver_SelectedIndexChanged);
             // 
             // cboMeasurementMode
             // 
@@ -801,7 +801,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.ultraTabPageControl7.Controls.Add(this.picAverage);
             this.ultraTabPageControl7.Controls.Add(this.picDelta);
             this.ultraTabPageControl7.Controls.Add(this.picReference);
-            this.ultraTabPageControl7.Controls.Add(this.btnbutton1);
+            this.ultraTabPageControl7.Controls.Add(this.btnLockMenu);
             this.ultraTabPageControl7.Controls.Add(this.picMeasurementModeOn);
             this.ultraTabPageControl7.Controls.Add(this.picSettingsOn);
             this.ultraTabPageControl7.Controls.Add(this.picToolsOn);
@@ -1012,16 +1012,16 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.picReference.TabStop = false;
             this.picReference.Click += new System.EventHandler(this.picReference_Click);
             // 
-            // btnbutton1
+            // btnLockMenu
             // 
-            this.btnbutton1.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.btnbutton1.Location = new System.Drawing.Point(16, 360);
-            this.btnbutton1.Name = "btnbutton1";
-            this.btnbutton1.Size = new System.Drawing.Size(75, 23);
-            this.btnbutton1.TabIndex = 7;
-            this.btnbutton1.Text = "Lock Menu";
-            this.btnbutton1.Visible = false;
-            this.btnbutton1.Click += new System.EventHandler(this.btnbutton1_Click);
+            this.btnLockMenu.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.btnLockMenu.Location = new System.Drawing.Point(16, 360);
+            this.btnLockMenu.Name = "btnLockMenu";
+            this.btnLockMenu.Size = new System.Drawing.Size(75, 23);
+            this.btnLockMenu.TabIndex = 7;
+            this.btnLockMenu.Text = "Lock Menu";
+            this.btnLockMenu.Visible = false;
+            this.btnLockMenu.Click += new System.EventHandler(this.btnLockMenu_Click);
             // 
             // picMeasurementModeOn
             // 
@@ -1120,11 +1120,11 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             // pnlDeviceUpdate
             // 
             this.pnlDeviceUpdate.BackColor = System.Drawing.Color.Transparent;
-            this.pnlDeviceUpdate.Controls.Add(this.panel2);
-            this.pnlDeviceUpdate.Controls.Add(this.panel1);
+            this.pnlDeviceUpdate.Controls.Add(this.pnlUpgrade);
+            this.pnlDeviceUpdate.Controls.Add(this.pnlUpdate);
             this.pnlDeviceUpdate.Controls.Add(this.gbSeparator2);
-            this.pnlDeviceUpdate.Controls.Add(this.groupBox2);
-            this.pnlDeviceUpdate.Controls.Add(this.groupBox1);
+            this.pnlDeviceUpdate.Controls.Add(this.gbSeparatorRight);
+            this.pnlDeviceUpdate.Controls.Add(this.gbSeparatorMiddle);
             this.pnlDeviceUpdate.Controls.Add(this.gbSeparator1);
             this.pnlDeviceUpdate.Controls.Add(this.lblSerialNumber3);
             this.pnlDeviceUpdate.Controls.Add(this.lblHardwareVersion3);
@@ -1145,24 +1145,24 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.pnlDeviceUpdate.Size = new System.Drawing.Size(532, 475);
             this.pnlDeviceUpdate.TabIndex = 0;
             // 
-            // panel2
+            // pnlUpgrade
             // 
-            this.panel2.Controls.Add(this.btnDoUpgrade);
-            this.panel2.Controls.Add(this.label1);
-            this.panel2.Controls.Add(this.label2);
-            this.panel2.Controls.Add(this.label3);
-            this.panel2.Controls.Add(this.label4);
-            this.panel2.Controls.Add(this.pictureBox4);
-            this.panel2.Controls.Add(this.lblDeviceUpgradeHeader);
-            this.panel2.Controls.Add(this.lblDeviceUpgradeComment2);
-            this.panel2.Controls.Add(this.label8);
-            this.panel2.Controls.Add(this.label9);
-            this.panel2.Controls.Add(this.lblDeviceUpgradeComment1);
-            this.panel2.Controls.Add(this.lblDeviceUpgradeComment);
-            this.panel2.Location = new System.Drawing.Point(272, 184);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(240, 288);
-            this.panel2.TabIndex = 27;
+            this.pnlUpgrade.Controls.Add(this.btnDoUpgrade);
+            this.pnlUpgrade.Controls.Add(this.lblUpgradePicturePremium);
+            this.pnlUpgrade.Controls.Add(this.lblUpgradePictureAdvanced);
+            this.pnlUpgrade.Controls.Add(this.lblUpgradePictureBasic);
+            this.pnlUpgrade.Controls.Add(this.lblUpgradePictureExtension);
+            this.pnlUpgrade.Controls.Add(this.pictureBox4);
+            this.pnlUpgrade.Controls.Add(this.lblDeviceUpgradeHeader);
+            this.pnlUpgrade.Controls.Add(this.lblDeviceUpgradeComment2);
+            this.pnlUpgrade.Controls.Add(this.lblDeviceUpgradeStep2);
+            this.pnlUpgrade.Controls.Add(this.lblDeviceUpgradeStep1);
+            this.pnlUpgrade.Controls.Add(this.lblDeviceUpgradeComment1);
+            this.pnlUpgrade.Controls.Add(this.lblDeviceUpgradeComment);
+            this.pnlUpgrade.Location = new System.Drawing.Point(272, 184);
+            this.pnlUpgrade.Name = "pnlUpgrade";
+            this.pnlUpgrade.Size = new System.Drawing.Size(240, 288);
+            this.pnlUpgrade.TabIndex = 27;
             // 
             // btnDoUpgrade
             // 
@@ -1173,52 +1173,52 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.btnDoUpgrade.Text = "Geräte-Upgrade starten...";
             this.btnDoUpgrade.Click += new System.EventHandler(this.btnDoUpgrade_Click);
             // 
-            // label1
+            // lblUpgradePicturePremium
             // 
-            this.label1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), 0);
-            this.label1.Font = new System.Drawing.Font("Tahoma", 6.75F);
-            this.label1.Location = new System.Drawing.Point(175, 69);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(43, 11);
-            this.label1.TabIndex = 20;
-            this.label1.Text = "Premium";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblUpgradePicturePremium.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), 0);
+            this.lblUpgradePicturePremium.Font = new System.Drawing.Font("Tahoma", 6.75F);
+            this.lblUpgradePicturePremium.Location = new System.Drawing.Point(175, 69);
+            this.lblUpgradePicturePremium.Name = "lblUpgradePicturePremium";
+            this.lblUpgradePicturePremium.Size = new System.Drawing.Size(43, 11);
+            this.lblUpgradePicturePremium.TabIndex = 20;
+            this.lblUpgradePicturePremium.Text = "Premium";
+            this.lblUpgradePicturePremium.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // label2
+            // lblUpgradePictureAdvanced
             // 
-            this.label2.AutoSize = true;
-            this.label2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), 0);
-            this.label2.Font = new System.Drawing.Font("Tahoma", 6.75F);
-            this.label2.Location = new System.Drawing.Point(175, 54);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(47, 11);
-            this.label2.TabIndex = 19;
-            this.label2.Text = "Advanced";
-            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblUpgradePictureAdvanced.AutoSize = true;
+            this.lblUpgradePictureAdvanced.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), 0);
+            this.lblUpgradePictureAdvanced.Font = new System.Drawing.Font("Tahoma", 6.75F);
+            this.lblUpgradePictureAdvanced.Location = new System.Drawing.Point(175, 54);
+            this.lblUpgradePictureAdvanced.Name = "lblUpgradePictureAdvanced";
+            this.lblUpgradePictureAdvanced.Size = new System.Drawing.Size(47, 11);
+            this.lblUpgradePictureAdvanced.TabIndex = 19;
+            this.lblUpgradePictureAdvanced.Text = "Advanced";
+            this.lblUpgradePictureAdvanced.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // label3
+            // lblUpgradePictureBasic
             // 
-            this.label3.AutoSize = true;
-            this.label3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), 0);
-            this.label3.Font = new System.Drawing.Font("Tahoma", 6.75F);
-            this.label3.Location = new System.Drawing.Point(175, 40);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(26, 11);
-            this.label3.TabIndex = 18;
-            this.label3.Text = "Basic";
-            this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblUpgradePictureBasic.AutoSize = true;
+            this.lblUpgradePictureBasic.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), 0);
+            this.lblUpgradePictureBasic.Font = new System.Drawing.Font("Tahoma", 6.75F);
+            this.lblUpgradePictureBasic.Location = new System.Drawing.Point(175, 40);
+            this.lblUpgradePictureBasic.Name = "lblUpgradePictureBasic";
+            this.lblUpgradePictureBasic.Size = new System.Drawing.Size(26, 11);
+            this.lblUpgradePictureBasic.TabIndex = 18;
+            this.lblUpgradePictureBasic.Text = "Basic";
+            this.lblUpgradePictureBasic.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // label4
+            // lblUpgradePictureExtension
             // 
-            this.label4.AutoSize = true;
-            this.label4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(99)))), ((int)(((byte)(99)))), ((int)(((byte)(99)))));
-            this.label4.Font = new System.Drawing.Font("Tahoma", 6.75F);
-            this.label4.ForeColor = System.Drawing.Color.White;
-            this.label4.Location = new System.Drawing.Point(132, 72);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(19, 11);
-            this.label4.TabIndex = 17;
-            this.label4.Text = ".tuf";
+            this.lblUpgradePictureExtension.AutoSize = true;
+            this.lblUpgradePictureExtension.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(99)))), ((int)(((byte)(99)))), ((int)(((byte)(99)))));
+            this.lblUpgradePictureExtension.Font = new System.Drawing.Font("Tahoma", 6.75F);
+            this.lblUpgradePictureExtension.ForeColor = System.Drawing.Color.White;
+            this.lblUpgradePictureExtension.Location = new System.Drawing.Point(132, 72);
+            this.lblUpgradePictureExtension.Name = "lblUpgradePictureExtension";
+            this.lblUpgradePictureExtension.Size = new System.Drawing.Size(19, 11);
+            this.lblUpgradePictureExtension.TabIndex = 17;
+            this.lblUpgradePictureExtension.Text = ".tuf";
             // 
             // pictureBox4
             // 
@@ -1250,25 +1250,25 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.lblDeviceUpgradeComment2.TabIndex = 24;
             this.lblDeviceUpgradeComment2.Text = "Starten Sie bei angeschlossenem SpectroDens das Geräte-Upgrade:";
             // 
-            // label8
+            // lblDeviceUpgradeStep2
             // 
-            this.label8.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.label8.AutoSize = true;
-            this.label8.Location = new System.Drawing.Point(0, 224);
-            this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(17, 13);
-            this.label8.TabIndex = 25;
-            this.label8.Text = "2.";
+            this.lblDeviceUpgradeStep2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblDeviceUpgradeStep2.AutoSize = true;
+            this.lblDeviceUpgradeStep2.Location = new System.Drawing.Point(0, 224);
+            this.lblDeviceUpgradeStep2.Name = "lblDeviceUpgradeStep2";
+            this.lblDeviceUpgradeStep2.Size = new System.Drawing.Size(17, 13);
+            this.lblDeviceUpgradeStep2.TabIndex = 25;
+            this.lblDeviceUpgradeStep2.Text = "2.";
             // 
-            // label9
+            // lblDeviceUpgradeStep1
             // 
-            this.label9.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.label9.AutoSize = true;
-            this.label9.Location = new System.Drawing.Point(0, 152);
-            this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(17, 13);
-            this.label9.TabIndex = 23;
-            this.label9.Text = "1.";
+            this.lblDeviceUpgradeStep1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblDeviceUpgradeStep1.AutoSize = true;
+            this.lblDeviceUpgradeStep1.Location = new System.Drawing.Point(0, 152);
+            this.lblDeviceUpgradeStep1.Name = "lblDeviceUpgradeStep1";
+            this.lblDeviceUpgradeStep1.Size = new System.Drawing.Size(17, 13);
+            this.lblDeviceUpgradeStep1.TabIndex = 23;
+            this.lblDeviceUpgradeStep1.Text = "1.";
             // 
             // lblDeviceUpgradeComment1
             // 
@@ -1291,27 +1291,27 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.lblDeviceUpgradeComment.TabIndex = 21;
             this.lblDeviceUpgradeComment.Text = "Erweitert das Geräte auf eine höhere Ausbaustufe";
             // 
-            // panel1
+            // pnlUpdate
             // 
-            this.panel1.Controls.Add(this.pbarUpdate);
-            this.panel1.Controls.Add(this.lblHexFileName);
-            this.panel1.Controls.Add(this.lblUpdateMessage);
-            this.panel1.Controls.Add(this.label7);
-            this.panel1.Controls.Add(this.lblDeviceUpdateComment2);
-            this.panel1.Controls.Add(this.btnDoUpdate);
-            this.panel1.Controls.Add(this.label26);
-            this.panel1.Controls.Add(this.label27);
-            this.panel1.Controls.Add(this.label28);
-            this.panel1.Controls.Add(this.label20);
-            this.panel1.Controls.Add(this.pictureBox3);
-            this.panel1.Controls.Add(this.lblDeviceUpdateHeader);
-            this.panel1.Controls.Add(this.lblDeviceUpdateHeader1);
-            this.panel1.Controls.Add(this.lblDeviceUpdateComment1);
-            this.panel1.Controls.Add(this.lblDeviceUpdateComment);
-            this.panel1.Location = new System.Drawing.Point(16, 184);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(240, 288);
-            this.panel1.TabIndex = 26;
+            this.pnlUpdate.Controls.Add(this.pbarUpdate);
+            this.pnlUpdate.Controls.Add(this.lblHexFileName);
+            this.pnlUpdate.Controls.Add(this.lblUpdateMessage);
+            this.pnlUpdate.Controls.Add(this.lblDeviceUpdateStep2);
+            this.pnlUpdate.Controls.Add(this.lblDeviceUpdateComment2);
+            this.pnlUpdate.Controls.Add(this.btnDoUpdate);
+            this.pnlUpdate.Controls.Add(this.lblUpdatePictureSoftware);
+            this.pnlUpdate.Controls.Add(this.lblUpdatePictureDevice);
+            this.pnlUpdate.Controls.Add(this.lblUpdatePictureNew);
+            this.pnlUpdate.Controls.Add(this.lblUpdatePictureExtension);
+            this.pnlUpdate.Controls.Add(this.pictureBox3);
+            this.pnlUpdate.Controls.Add(this.lblDeviceUpdateHeader);
+            this.pnlUpdate.Controls.Add(this.lblDeviceUpdateHeader1);
+            this.pnlUpdate.Controls.Add(this.lblDeviceUpdateComment1);
+            this.pnlUpdate.Controls.Add(this.lblDeviceUpdateComment);
+            this.pnlUpdate.Location = new System.Drawing.Point(16, 184);
+            this.pnlUpdate.Name = "pnlUpdate";
+            this.pnlUpdate.Size = new System.Drawing.Size(240, 288);
+            this.pnlUpdate.TabIndex = 26;
             // 
             // pbarUpdate
             // 
@@ -1345,15 +1345,15 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.lblUpdateMessage.Visible = false;
             this.lblUpdateMessage.Click += new System.EventHandler(this.lblUpdateMessage_Click);
             // 
-            // label7
+            // lblDeviceUpdateStep2
             // 
-            this.label7.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(0, 224);
-            this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(17, 13);
-            this.label7.TabIndex = 14;
-            this.label7.Text = "2.";
+            this.lblDeviceUpdateStep2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblDeviceUpdateStep2.AutoSize = true;
+            this.lblDeviceUpdateStep2.Location = new System.Drawing.Point(0, 224);
+            this.lblDeviceUpdateStep2.Name = "lblDeviceUpdateStep2";
+            this.lblDeviceUpdateStep2.Size = new System.Drawing.Size(17, 13);
+            this.lblDeviceUpdateStep2.TabIndex = 14;
+            this.lblDeviceUpdateStep2.Text = "2.";
             // 
             // lblDeviceUpdateComment2
             // 
@@ -1374,50 +1374,50 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.btnDoUpdate.Text = "Geräte-Update starten...";
             this.btnDoUpdate.Click += new System.EventHandler(this.btnDoUpdate_Click);
             // 
-            // label26
+            // lblUpdatePictureSoftware
             // 
-            this.label26.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), ((int)(((byte)(0)))));
-            this.label26.Font = new System.Drawing.Font("Tahoma", 6.75F);
-            this.label26.Location = new System.Drawing.Point(168, 72);
-            this.label26.Name = "label26";
-            this.label26.Size = new System.Drawing.Size(43, 11);
-            this.label26.TabIndex = 5;
-            this.label26.Text = "software";
-            this.label26.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblUpdatePictureSoftware.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), ((int)(((byte)(0)))));
+            this.lblUpdatePictureSoftware.Font = new System.Drawing.Font("Tahoma", 6.75F);
+            this.lblUpdatePictureSoftware.Location = new System.Drawing.Point(168, 72);
+            this.lblUpdatePictureSoftware.Name = "lblUpdatePictureSoftware";
+            this.lblUpdatePictureSoftware.Size = new System.Drawing.Size(43, 11);
+            this.lblUpdatePictureSoftware.TabIndex = 5;
+            this.lblUpdatePictureSoftware.Text = "software";
+            this.lblUpdatePictureSoftware.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label27
+            // lblUpdatePictureDevice
             // 
-            this.label27.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), ((int)(((byte)(0)))));
-            this.label27.Font = new System.Drawing.Font("Tahoma", 6.75F);
-            this.label27.Location = new System.Drawing.Point(168, 56);
-            this.label27.Name = "label27";
-            this.label27.Size = new System.Drawing.Size(43, 11);
-            this.label27.TabIndex = 4;
-            this.label27.Text = "device";
-            this.label27.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblUpdatePictureDevice.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), ((int)(((byte)(0)))));
+            this.lblUpdatePictureDevice.Font = new System.Drawing.Font("Tahoma", 6.75F);
+            this.lblUpdatePictureDevice.Location = new System.Drawing.Point(168, 56);
+            this.lblUpdatePictureDevice.Name = "lblUpdatePictureDevice";
+            this.lblUpdatePictureDevice.Size = new System.Drawing.Size(43, 11);
+            this.lblUpdatePictureDevice.TabIndex = 4;
+            this.lblUpdatePictureDevice.Text = "device";
+            this.lblUpdatePictureDevice.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label28
+            // lblUpdatePictureNew
             // 
-            this.label28.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), ((int)(((byte)(0)))));
-            this.label28.Font = new System.Drawing.Font("Tahoma", 6.75F);
-            this.label28.Location = new System.Drawing.Point(168, 40);
-            this.label28.Name = "label28";
-            this.label28.Size = new System.Drawing.Size(43, 11);
-            this.label28.TabIndex = 3;
-            this.label28.Text = "New";
-            this.label28.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblUpdatePictureNew.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(227)))), ((int)(((byte)(0)))));
+            this.lblUpdatePictureNew.Font = new System.Drawing.Font("Tahoma", 6.75F);
+            this.lblUpdatePictureNew.Location = new System.Drawing.Point(168, 40);
+            this.lblUpdatePictureNew.Name = "lblUpdatePictureNew";
+            this.lblUpdatePictureNew.Size = new System.Drawing.Size(43, 11);
+            this.lblUpdatePictureNew.TabIndex = 3;
+            this.lblUpdatePictureNew.Text = "New";
+            this.lblUpdatePictureNew.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label20
+            // lblUpdatePictureExtension
             // 
-            this.label20.AutoSize = true;
-            this.label20.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(99)))), ((int)(((byte)(99)))), ((int)(((byte)(99)))));
-            this.label20.Font = new System.Drawing.Font("Tahoma", 6.75F);
-            this.label20.ForeColor = System.Drawing.Color.White;
-            this.label20.Location = new System.Drawing.Point(132, 66);
-            this.label20.Name = "label20";
-            this.label20.Size = new System.Drawing.Size(20, 11);
-            this.label20.TabIndex = 2;
-            this.label20.Text = ".tsd";
+            this.lblUpdatePictureExtension.AutoSize = true;
+            this.lblUpdatePictureExtension.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(99)))), ((int)(((byte)(99)))), ((int)(((byte)(99)))));
+            this.lblUpdatePictureExtension.Font = new System.Drawing.Font("Tahoma", 6.75F);
+            this.lblUpdatePictureExtension.ForeColor = System.Drawing.Color.White;
+            this.lblUpdatePictureExtension.Location = new System.Drawing.Point(132, 66);
+            this.lblUpdatePictureExtension.Name = "lblUpdatePictureExtension";
+            this.lblUpdatePictureExtension.Size = new System.Drawing.Size(20, 11);
+            this.lblUpdatePictureExtension.TabIndex = 2;
+            this.lblUpdatePictureExtension.Text = ".tsd";
             // 
             // pictureBox3
             // 
@@ -1481,24 +1481,24 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.gbSeparator2.TabStop = false;
             this.gbSeparator2.Visible = false;
             // 
-            // groupBox2
+            // gbSeparatorRight
             // 
-            this.groupBox2.BackColor = System.Drawing.Color.Black;
-            this.groupBox2.Location = new System.Drawing.Point(520, 176);
-            this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(2, 304);
-            this.groupBox2.TabIndex = 24;
-            this.groupBox2.TabStop = false;
-            this.groupBox2.Visible = false;
+            this.gbSeparatorRight.BackColor = System.Drawing.Color.Black;
+            this.gbSeparatorRight.Location = new System.Drawing.Point(520, 176);
+            this.gbSeparatorRight.Name = "gbSeparatorRight";
+            this.gbSeparatorRight.Size = new System.Drawing.Size(2, 304);
+            this.gbSeparatorRight.TabIndex = 24;
+            this.gbSeparatorRight.TabStop = false;
+            this.gbSeparatorRight.Visible = false;
             // 
-            // groupBox1
+            // gbSeparatorMiddle
             // 
-            this.groupBox1.BackColor = System.Drawing.Color.Black;
-            this.groupBox1.Location = new System.Drawing.Point(264, 176);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(2, 304);
-            this.groupBox1.TabIndex = 23;
-            this.groupBox1.TabStop = false;
+            this.gbSeparatorMiddle.BackColor = System.Drawing.Color.Black;
+            this.gbSeparatorMiddle.Location = new System.Drawing.Point(264, 176);
+            this.gbSeparatorMiddle.Name = "gbSeparatorMiddle";
+            this.gbSeparatorMiddle.Size = new System.Drawing.Size(2, 304);
+            this.gbSeparatorMiddle.TabIndex = 23;
+            this.gbSeparatorMiddle.TabStop = false;
             // 
             // gbSeparator1
             // 
@@ -1833,7 +1833,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.chkAutoScreenShot.Text = "AutoScreenShot";
             this.chkAutoScreenShot.UseVisualStyleBackColor = false;
             this.chkAutoScreenShot.Visible = false;
-            this.chkAutoScreenShot.CheckedChanged += new System.EventHandler(this.chkcheckBox1_CheckedChanged);
+            this.chkAutoScreenShot.CheckedChanged += new System.EventHandler(this.chkAutoScreenShot_CheckedChanged);
             // 
             // btnScreenshot
             // 
@@ -1923,9 +1923,9 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.picIcon.TabStop = false;
             this.picIcon.Visible = false;
             // 
-            // saveFileDialog1
+            // saveScreenshotDialog
             // 
-            this.saveFileDialog1.FileOk += new System.ComponentModel.CancelEventHandler(this.saveFileDialog1_FileOk);
+            this.saveScreenshotDialog.FileOk += new System.ComponentModel.CancelEventHandler(this.saveScreenshotDialog_FileOk);
             // 
             // tmrScreenshot
             // 
@@ -1976,11 +1976,11 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             this.ultraTabPageControl2.ResumeLayout(false);
             this.pnlDeviceUpdate.ResumeLayout(false);
             this.pnlDeviceUpdate.PerformLayout();
-            this.panel2.ResumeLayout(false);
-            this.panel2.PerformLayout();
+            this.pnlUpgrade.ResumeLayout(false);
+            this.pnlUpgrade.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).EndInit();
-            this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
+            this.pnlUpdate.ResumeLayout(false);
+            this.pnlUpdate.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();

@@ -567,8 +567,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 					// falling back to all files keeps the dialog usable.
 					openHexFile.Filter = "All files (*.*)|*.*";
 				}
-				DialogResult res = openHexFile.ShowDialog();
-				if (res == DialogResult.OK)
+				if (openHexFile.ShowDialog() == DialogResult.OK)
 				{
 					fileName = openHexFile.FileName;
 					return 1;
@@ -599,16 +598,16 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             UpdateInProgress = true;
             try
             {
-                int mmm = GetMeasurementIndex(cboMeasurementMode.SelectedIndex);
+                int measurementMode = GetMeasurementIndex(cboMeasurementMode.SelectedIndex);
                 String SDVersion = plugInHost_.Kernel.WorkData.GetAtomValue("/WORKDATA/SETTINGS/DEVICE/FIRMWAREVERSION").ToString();
                 float SDVersionNo = this.ReadFirmwareVersion(SDVersion);
                 // A measurement mode needs a minimum firmware version; below it, the user is told
                 // which version is required and the atom is left unchanged.
-                float SDMeasModeMinVersion = GetMeasurementModeVersion(mmm);
+                float SDMeasModeMinVersion = GetMeasurementModeVersion(measurementMode);
                 if (SDVersionNo < SDMeasModeMinVersion)
                 {
                     String msg = plugInHost_.Translator.Translate("/device/measurementmodewithfirmwareversion");
-                    msg = msg.Replace("%1", plugInHost_.Translator.Translate("/main/mm/" + mmm.ToString()));
+                    msg = msg.Replace("%1", plugInHost_.Translator.Translate("/main/mm/" + measurementMode.ToString()));
                     msg = msg.Replace("%2", String.Format("{0:f2}", SDMeasModeMinVersion, new CultureInfo("en-US")).Replace(",", "."));
                     // Translations mark line breaks with "<CR>", which is replaced by the platform
                     // newline.
@@ -642,7 +641,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             UpdateInProgress = false;
         }
 
-        private void cboObserver_SelectedIndexChanged(object sender, EventArgs e)
+        private void cboTrapping_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (UpdateInProgress) return;
             UpdateInProgress = true;
@@ -674,7 +673,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             UpdateInProgress = false;
         }
 
-        private void cboObserver_SelectedIndexChanged_1(object sender, EventArgs e)
+        private void cboObserver_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (UpdateInProgress) return;
             UpdateInProgress = true;
@@ -707,8 +706,7 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
             {
                 version = version.Substring(0, version.Length - 1);
             }
-            float f = float.Parse(version, new CultureInfo("en-US"));
-            return f;
+            return float.Parse(version, new CultureInfo("en-US"));
         }
         #region Status screenshot
         private void picDisplayScreen_Resize(object sender, EventArgs e)
@@ -732,16 +730,16 @@ namespace Zalterix.SpectroDens.DeviceSettingsPlugin
 
         private void btnSaveScreenshot_Click(object sender, EventArgs e)
         {
-            saveFileDialog1.DefaultExt = ".png";
-            saveFileDialog1.Filter = "PNG-Bitmap (*.png)|*.png";
-            saveFileDialog1.ShowDialog();
+            saveScreenshotDialog.DefaultExt = ".png";
+            saveScreenshotDialog.Filter = "PNG-Bitmap (*.png)|*.png";
+            saveScreenshotDialog.ShowDialog();
         }
 
-        private void saveFileDialog1_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
+        private void saveScreenshotDialog_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (picDisplayScreen.Image != null)
             {
-                picDisplayScreen.Image.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Png);
+                picDisplayScreen.Image.Save(saveScreenshotDialog.FileName, System.Drawing.Imaging.ImageFormat.Png);
             }
         } 
         #endregion
