@@ -20,7 +20,7 @@ namespace NewsPrintCheckPlugIn {
         /// Sets up both charts with sample data. Layers find areas, axes and series only by key
         /// string, and bar colours follow the C, M, Y, K, R, G, B point order.
         /// </summary>
-        private void InitializeComponentPart2() {
+        private void InitializeConformityAndGreyBalanceCharts() {
 			// 
             // m_chrtColorConformity
             //   

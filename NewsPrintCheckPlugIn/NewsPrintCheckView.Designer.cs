@@ -15,8 +15,8 @@ using Lab = Zalterix.ColorLibrary.Lab;
 namespace NewsPrintCheckPlugIn {
 	public partial class NewsPrintCheckView : UserControl, IView, IPlugIn, IObserver, ITranslationUser {
 		/// <summary>
-		/// Both chart areas share the same bounds, so the line layers draw over the columns; Part2
-		/// to Part5 then finish the setup.
+		/// Both chart areas share the same bounds, so the line layers draw over the columns; the
+		/// four Initialize... methods called at the end then finish the setup.
 		/// </summary>
 		private void InitializeComponent()
 		{
@@ -528,10 +528,10 @@ namespace NewsPrintCheckPlugIn {
             chartLayerAppearance1,
             chartLayerAppearance2,
             chartLayerAppearance3});
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
+            this.InitializeConformityAndGreyBalanceCharts();
+            this.InitializeGreyBalanceAndDotGainCharts();
+            this.InitializeDotGainDetailsAndScoring();
+            this.InitializeScoringButtonsAndTabs();
         }
 	}
 }

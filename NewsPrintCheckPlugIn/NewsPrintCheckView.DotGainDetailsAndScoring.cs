@@ -25,7 +25,7 @@ namespace NewsPrintCheckPlugIn
         /// Required method for Designer support - do not modify 
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeDotGainDetailsAndScoring()
         {
             Infragistics.UltraChart.Resources.Appearance.NumericSeries numericseries1 = new Infragistics.UltraChart.Resources.Appearance.NumericSeries();
             Infragistics.UltraChart.Resources.Appearance.PaintElement paintelement1 = new Infragistics.UltraChart.Resources.Appearance.PaintElement();

@@ -10,7 +10,7 @@ namespace NewsPrintCheckPlugIn
         /// <summary>
         /// Chart layers find series, axes and areas by key string, so renames must match.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeGreyBalanceAndDotGainCharts()
         {
             Infragistics.UltraChart.Resources.Appearance.NumericSeries numericSeries13 = new Infragistics.UltraChart.Resources.Appearance.NumericSeries();
             Infragistics.UltraChart.Resources.Appearance.PaintElement paintElement130 = new Infragistics.UltraChart.Resources.Appearance.PaintElement();

@@ -16,7 +16,7 @@ namespace NewsPrintCheckPlugIn
         /// Print and save start disabled; EndInit and ResumeLayout stay last so every setting
         /// applies first.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeScoringButtonsAndTabs()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NewsPrintCheckView));
             Infragistics.Win.UltraWinTabControl.UltraTab _tabMain_UltraTab2 = new Infragistics.Win.UltraWinTabControl.UltraTab();
