@@ -169,7 +169,7 @@ namespace NewsPrintCheckPlugIn {
             // 
             // m_chrtColorConformity
             // 
-            this.m_chrtColorConformity.ChartType = Infragistics.UltraChart.Shared.Styles.ChartType.CompositeChart;
+            this.m_chrtColorConformity.ChartType = Infragistics.UltraChart.Shared.Styles.ChartType.Composite;
             this.m_chrtColorConformity.Axis.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(248)))), ((int)(((byte)(220)))));
             paintElement1.ElementType = Infragistics.UltraChart.Shared.Styles.PaintElementType.None;
             paintElement1.Fill = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(248)))), ((int)(((byte)(220)))));

@@ -146,7 +146,7 @@ namespace NewsPrintCheckPlugIn
             this.m_chrtGreyBalance.TitleTop.Text = "Grey Balance";
             this.m_chrtGreyBalance.Tooltips.HighlightFillColor = System.Drawing.Color.DimGray;
             this.m_chrtGreyBalance.Tooltips.HighlightOutlineColor = System.Drawing.Color.DarkGray;
-            this.m_chrtDotGain.ChartType = Infragistics.UltraChart.Shared.Styles.ChartType.CompositeChart;
+            this.m_chrtDotGain.ChartType = Infragistics.UltraChart.Shared.Styles.ChartType.Composite;
             this.m_chrtDotGain.Axis.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(248)))), ((int)(((byte)(220)))));
             paintElement144.ElementType = Infragistics.UltraChart.Shared.Styles.PaintElementType.None;
             paintElement144.Fill = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(248)))), ((int)(((byte)(220)))));
