@@ -84,15 +84,15 @@ namespace NewsPrintCheckPlugIn
 
             // The reference set is chosen by the selected standard, and row iRef shows reference
             // iRef.
-            m_lvColorConformity.Items[iRef].SubItems[1].Text = ((Lab)m_solidsReferences[m_cbCategory.SelectedIndex][iRef]).L.ToString();
-            m_lvColorConformity.Items[iRef].SubItems[2].Text = ((Lab)m_solidsReferences[m_cbCategory.SelectedIndex][iRef]).a.ToString();
-            m_lvColorConformity.Items[iRef].SubItems[3].Text = ((Lab)m_solidsReferences[m_cbCategory.SelectedIndex][iRef]).b.ToString();
+            m_lvColorConformity.Items[iRef].SubItems[1].Text = m_solidsReferences[m_cbCategory.SelectedIndex][iRef].L.ToString();
+            m_lvColorConformity.Items[iRef].SubItems[2].Text = m_solidsReferences[m_cbCategory.SelectedIndex][iRef].a.ToString();
+            m_lvColorConformity.Items[iRef].SubItems[3].Text = m_solidsReferences[m_cbCategory.SelectedIndex][iRef].b.ToString();
 
             // The ΔE between the measurement and the reference is both shown and returned to the
             // caller.
-            double returnValue = ((Lab)m_measurements[iMeas].LabValue).DeltaE((Lab)m_solidsReferences[m_cbCategory.SelectedIndex][iRef]);
+            double returnValue = m_measurements[iMeas].LabValue.DeltaE(m_solidsReferences[m_cbCategory.SelectedIndex][iRef]);
             m_lvColorConformity.Items[iRef].SubItems[4].Text = returnValue.ToString("F2");
-            double tmp = Math.Sqrt(Math.Pow((((Lab)m_solidsReferences[m_cbCategory.SelectedIndex][iRef]).a - m_measurements[iMeas].LabValue.a), 2) + Math.Pow((m_solidsReferences[m_cbCategory.SelectedIndex][iRef].b - m_measurements[iMeas].LabValue.b), 2));
+            double tmp = Math.Sqrt(Math.Pow((m_solidsReferences[m_cbCategory.SelectedIndex][iRef].a - m_measurements[iMeas].LabValue.a), 2) + Math.Pow((m_solidsReferences[m_cbCategory.SelectedIndex][iRef].b - m_measurements[iMeas].LabValue.b), 2));
             m_lvColorConformity.Items[iRef].SubItems[5].Text = tmp.ToString("F2");
 
             m_lvColorConformity.Items[iRef].SubItems[6].Text = m_measurements[iMeas].LabValue.DeltaH(m_solidsReferences[m_cbCategory.SelectedIndex][iRef]).ToString("F2");

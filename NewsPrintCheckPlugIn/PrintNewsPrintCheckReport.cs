@@ -171,10 +171,10 @@ namespace NewsPrintCheckPlugIn
                 {
                 // Right-aligned, 10 units high, with its width taken from the image's aspect
                 // ratio.
-                g.DrawImage( m_logo2, new RectangleF( (float)(margins.Left + margins.Width - ToInch(10) * m_logo2.Width / m_logo2.Height),
-                                                     (float)(margins.Top - ToInch( 10 )),
-                                                     (float)(ToInch(10) * m_logo2.Width / m_logo2.Height),
-                                                     (float)ToInch( 10 )) );
+                g.DrawImage( m_logo2, new RectangleF( margins.Left + margins.Width - ToInch(10) * m_logo2.Width / m_logo2.Height,
+                                                     margins.Top - ToInch( 10 ),
+                                                     ToInch(10) * m_logo2.Width / m_logo2.Height,
+                                                     ToInch( 10 )) );
                 }
 
             Font Header = new Font( "Arial", 16, FontStyle.Bold );
@@ -184,13 +184,13 @@ namespace NewsPrintCheckPlugIn
             sf.Alignment = StringAlignment.Center;
             // The title is cut with an ellipsis to half the margin width less 10, so it does not
             // run into the logos.
-            g.DrawString( GetFittingString( g, Translate( "/newsprintcheck/newsprintreport" ), margins.Width / 2 - 10, Header ), Header, Brushes.Black, (float)(margins.Left + margins.Width / 2), margins.Top - ToInch( 5 ), sf );
+            g.DrawString( GetFittingString( g, Translate( "/newsprintcheck/newsprintreport" ), margins.Width / 2 - 10, Header ), Header, Brushes.Black, margins.Left + margins.Width / 2, margins.Top - ToInch( 5 ), sf );
 
             // print further information
             Font has = new Font( "Arial", 12, FontStyle.Regular );
             sf.Alignment = StringAlignment.Near;
             // category
-            g.DrawString( Translate("/newsprintcheck/category") + ":      " + Category, has, Brushes.Black, (float)(margins.Left), (float)(margins.Top + ToInch( 12 )), sf );
+            g.DrawString( Translate("/newsprintcheck/category") + ":      " + Category, has, Brushes.Black, margins.Left, margins.Top + ToInch( 12 ), sf );
             Header.Dispose();
             has.Dispose();
 
