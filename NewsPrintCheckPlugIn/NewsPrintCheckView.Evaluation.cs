@@ -259,37 +259,37 @@ namespace NewsPrintCheckPlugIn {
             #endregion
 
             setGrayBalanceEntry(7, 0, true);
-            double val1 = setGrayBalanceEntry(3, 1);
-            double val2 = setGrayBalanceEntry(4, 2);
-            double val3 = setGrayBalanceEntry(14, 3);
+            double lightGreyDE = setGrayBalanceEntry(3, 1);
+            double midGreyDE = setGrayBalanceEntry(4, 2);
+            double darkGreyDE = setGrayBalanceEntry(14, 3);
             setGrayBalanceEntry(20, 4);
             // Missing patches come back as NaN. Setting them to 0 keeps NaN out of the chart
             // points and out of the Math.Max used for the axis.
-            if (Double.IsNaN(val1))
-                val1 = 0.0;
-            if (Double.IsNaN(val2))
-                val2 = 0.0;
-            if (Double.IsNaN(val3))
-                val3 = 0.0;
+            if (Double.IsNaN(lightGreyDE))
+                lightGreyDE = 0.0;
+            if (Double.IsNaN(midGreyDE))
+                midGreyDE = 0.0;
+            if (Double.IsNaN(darkGreyDE))
+                darkGreyDE = 0.0;
 
-            var aSeries = m_chrtGreyBalance.CompositeChart.Series.FromKey("ChartData").GetPoints();
-            aSeries[0] = new NumericDataPoint(val1, "LG", false);
-            aSeries[1] = new NumericDataPoint(val2, "MG", false);
-            aSeries[2] = new NumericDataPoint(val3, "DG", false);
+            var dataSeries = m_chrtGreyBalance.CompositeChart.Series.FromKey("ChartData").GetPoints();
+            dataSeries[0] = new NumericDataPoint(lightGreyDE, "LG", false);
+            dataSeries[1] = new NumericDataPoint(midGreyDE, "MG", false);
+            dataSeries[2] = new NumericDataPoint(darkGreyDE, "DG", false);
 
-            var bSeries = m_chrtGreyBalance.CompositeChart.Series.FromKey("LineData").GetPoints();
-            bSeries[0] = new NumericDataPoint(1.5, "LG", false);
-            bSeries[1] = new NumericDataPoint(1.5, "MG", false);
-            bSeries[2] = new NumericDataPoint(1.5, "DG", false);
+            var lineSeries = m_chrtGreyBalance.CompositeChart.Series.FromKey("LineData").GetPoints();
+            lineSeries[0] = new NumericDataPoint(1.5, "LG", false);
+            lineSeries[1] = new NumericDataPoint(1.5, "MG", false);
+            lineSeries[2] = new NumericDataPoint(1.5, "DG", false);
 
-            var cSeries = m_chrtGreyBalance.CompositeChart.Series.FromKey("LineDataTop").GetPoints();
-            cSeries[0] = new NumericDataPoint(3.0, "LG", false);
-            cSeries[1] = new NumericDataPoint(3.0, "MG", false);
-            cSeries[2] = new NumericDataPoint(3.0, "DG", false);
+            var topLineSeries = m_chrtGreyBalance.CompositeChart.Series.FromKey("LineDataTop").GetPoints();
+            topLineSeries[0] = new NumericDataPoint(3.0, "LG", false);
+            topLineSeries[1] = new NumericDataPoint(3.0, "MG", false);
+            topLineSeries[2] = new NumericDataPoint(3.0, "DG", false);
 
             // The axis gets at least one unit of headroom above the worst value. For example, a
             // maximum of 2.3 gives Ceiling(3.3) = 4.
-            var chartmax = Math.Ceiling(Math.Max(val1, Math.Max(val2, val3)) + 1.0);
+            var chartmax = Math.Ceiling(Math.Max(lightGreyDE, Math.Max(midGreyDE, darkGreyDE)) + 1.0);
             m_chrtGreyBalance.CompositeChart.ChartAreas[0].Axes[1].RangeMin = 0.0;
             m_chrtGreyBalance.CompositeChart.ChartAreas[0].Axes[1].RangeMax = chartmax;
             m_chrtGreyBalance.CompositeChart.ChartAreas[1].Axes[1].RangeMin = 0.0;
@@ -334,35 +334,35 @@ namespace NewsPrintCheckPlugIn {
             m_labCircle.HexagonValues = fillHex;
 
             // Determine max a and b-Values
-            double tmp = 0.0;
+            double abMax = 0.0;
             
             // One shared limit is used for both axes so the a/b plane stays square and the hexagon
             // is not distorted. Null slots are ignored.
             foreach (var value in m_labCircle.HexagonTargetValues) {
-                if (Math.Abs(value.a) > tmp)
-                    tmp = Math.Abs(value.a);
-                if (Math.Abs(value.b) > tmp)
-                    tmp = Math.Abs(value.b);
+                if (Math.Abs(value.a) > abMax)
+                    abMax = Math.Abs(value.a);
+                if (Math.Abs(value.b) > abMax)
+                    abMax = Math.Abs(value.b);
             }
             foreach (var value in m_labCircle.HexagonValues) {
                 if (value == null)
                     continue;
-                if (Math.Abs(value.a) > tmp)
-                    tmp = Math.Abs(value.a);
-                if (Math.Abs(value.b) > tmp)
-                    tmp = Math.Abs(value.b);
+                if (Math.Abs(value.a) > abMax)
+                    abMax = Math.Abs(value.a);
+                if (Math.Abs(value.b) > abMax)
+                    abMax = Math.Abs(value.b);
             }
 
-            m_labCircle.a_Max = (float)tmp;
-            m_labCircle.a_Min = -(float)tmp;
-            m_labCircle.b_Max = (float)tmp;
-            m_labCircle.b_Min = -(float)tmp;
+            m_labCircle.a_Max = (float)abMax;
+            m_labCircle.a_Min = -(float)abMax;
+            m_labCircle.b_Max = (float)abMax;
+            m_labCircle.b_Min = -(float)abMax;
 
             calcScoring();
         }
 
         private void calcScoring() {
-            double toRet = 0.0;
+            double overallScore = 0.0;
             double sectionScore = 0.0;
 
             // Dictionary.Add throws on a key that is already present, so the results must be
@@ -407,7 +407,7 @@ namespace NewsPrintCheckPlugIn {
                 m_lblScorePaperVal.Text = "---";
             // A section that cannot be scored adds 0, and sectionScore is reset before the next
             // section.
-            toRet += sectionScore;
+            overallScore += sectionScore;
             sectionScore = 0;
             #endregion
 
@@ -445,7 +445,7 @@ namespace NewsPrintCheckPlugIn {
                 m_scoringResults.Add(m_lblSpreadScore.Text, sectionScore);
             } else
                 m_lblScoreSpread.Text = "---";
-            toRet += sectionScore;
+            overallScore += sectionScore;
             sectionScore = 0;
             #endregion
 
@@ -467,7 +467,7 @@ namespace NewsPrintCheckPlugIn {
                 m_scoringResults.Add(m_lblTVI40Score.Text, sectionScore);
             } else
                 m_lblScoreTVI40Val.Text = "---";
-            toRet += sectionScore;
+            overallScore += sectionScore;
             sectionScore = 0;
             #endregion
 
@@ -485,7 +485,7 @@ namespace NewsPrintCheckPlugIn {
                 m_scoringResults.Add(m_lblTVI70Score.Text, sectionScore);
             } else
                 m_lblScoreTVI70Val.Text = "---";
-            toRet += sectionScore;
+            overallScore += sectionScore;
             sectionScore = 0;
 
             #endregion
@@ -548,15 +548,15 @@ namespace NewsPrintCheckPlugIn {
                 m_lblScoreGreyBalanceVal.Text = sectionScore.ToString("F1");
                 // Unlike the other sections, the grey balance score is added to the total only
                 // inside this branch.
-                toRet += sectionScore;
+                overallScore += sectionScore;
                 m_scoringResults.Add(m_lblGreyBalanceScore.Text, sectionScore);
             }
             else
                 m_lblScoreGreyBalanceVal.Text = "---";
             #endregion
 
-            m_lblScoreOverallVal.Text = toRet.ToString("F1");
-            m_scoringResults.Add(m_lblOverall.Text, toRet);
+            m_lblScoreOverallVal.Text = overallScore.ToString("F1");
+            m_scoringResults.Add(m_lblOverall.Text, overallScore);
 
             // Printing is allowed only when every patch in the bar has a measurement.
             m_btnPrint.Enabled = (m_measurements.Count == m_colorbarCtrl.PatchCount);
