@@ -51,9 +51,9 @@ namespace NewsPrintCheckPlugIn
             {
                 // This uses the same scheme with the nominal 70, so an effective 0.86 gives 86 -
                 // 70 = 16.
-                double tmp = DataHelpers.CalcDotgainValue(m_measurements[iSolid], whitePointValue, m_measurements[iScreen70], inkName) * 100 - 70;
-                m_tv70[inkName] = tmp;
-                m_lvDotGainSpread.Items[iList].SubItems[3].Text = tmp.ToString("F2");
+                double tv70 = DataHelpers.CalcDotgainValue(m_measurements[iSolid], whitePointValue, m_measurements[iScreen70], inkName) * 100 - 70;
+                m_tv70[inkName] = tv70;
+                m_lvDotGainSpread.Items[iList].SubItems[3].Text = tv70.ToString("F2");
                 
             }
             // The spread is written only once the first three rows have text in the 40 % column.
@@ -92,8 +92,8 @@ namespace NewsPrintCheckPlugIn
             // caller.
             double returnValue = m_measurements[iMeas].LabValue.DeltaE(m_solidsReferences[m_cbCategory.SelectedIndex][iRef]);
             m_lvColorConformity.Items[iRef].SubItems[4].Text = returnValue.ToString("F2");
-            double tmp = Math.Sqrt(Math.Pow((m_solidsReferences[m_cbCategory.SelectedIndex][iRef].a - m_measurements[iMeas].LabValue.a), 2) + Math.Pow((m_solidsReferences[m_cbCategory.SelectedIndex][iRef].b - m_measurements[iMeas].LabValue.b), 2));
-            m_lvColorConformity.Items[iRef].SubItems[5].Text = tmp.ToString("F2");
+            double deltaAB = Math.Sqrt(Math.Pow((m_solidsReferences[m_cbCategory.SelectedIndex][iRef].a - m_measurements[iMeas].LabValue.a), 2) + Math.Pow((m_solidsReferences[m_cbCategory.SelectedIndex][iRef].b - m_measurements[iMeas].LabValue.b), 2));
+            m_lvColorConformity.Items[iRef].SubItems[5].Text = deltaAB.ToString("F2");
 
             m_lvColorConformity.Items[iRef].SubItems[6].Text = m_measurements[iMeas].LabValue.DeltaH(m_solidsReferences[m_cbCategory.SelectedIndex][iRef]).ToString("F2");
             return returnValue;
@@ -109,7 +109,7 @@ namespace NewsPrintCheckPlugIn
                 // While not connected, or while a sync is running, the settings are reported as
                 // correct so that no change is offered.
                 if (m_connected == false || m_syncActive == true) return true;
-                int? prop = readAtomValue("/WORKDATA/SPECTRODENS/SETTINGS/DEVICE/MEASUREMENT/MEASUREMENTCONDITION");
+                int? cond = readAtomValue("/WORKDATA/SPECTRODENS/SETTINGS/DEVICE/MEASUREMENT/MEASUREMENTCONDITION");
                 int? illum = readAtomValue("/WORKDATA/SPECTRODENS/SETTINGS/DEVICE/MEASUREMENT/ILLUMINANT");
                 int? obs = readAtomValue("/WORKDATA/SPECTRODENS/SETTINGS/DEVICE/MEASUREMENT/OBSERVER");
                 int? modeValue = readAtomValue("/WORKDATA/SPECTRODENS/SETTINGS/DEVICE/MEASUREMENT/MEASUREMENTMODE");
@@ -117,7 +117,7 @@ namespace NewsPrintCheckPlugIn
                 Zalterix.SpectroDens.ColorLibrary.MeasurementModeType mode = (Zalterix.SpectroDens.ColorLibrary.MeasurementModeType)modeValue;
                 IlluminantType illuminant = (IlluminantType)illum;
                 ObserverType observer = (ObserverType)obs;
-                MeasurementConditionType condition = (MeasurementConditionType)prop;
+                MeasurementConditionType condition = (MeasurementConditionType)cond;
 
                 // Only M0, D50 and the 2° observer are accepted, together with either of the two
                 // advanced measurement modes.
@@ -347,25 +347,25 @@ namespace NewsPrintCheckPlugIn
                 xmlTextReader.XmlResolver = null;
                 try
                 {
-                    NewsPrintMeasurement si = (NewsPrintMeasurement)deserializer.Deserialize(xmlTextReader);
+                    NewsPrintMeasurement loaded = (NewsPrintMeasurement)deserializer.Deserialize(xmlTextReader);
                     // The old measurements are replaced only after the file has been deserialized
                     // without error.
                     m_measurements.Clear();
                     int cmykIdx = 0;
-                    foreach(Lab meas in si.LabVals)
+                    foreach(Lab meas in loaded.LabVals)
                     {
                         Zalterix.SpectroDens.ColorLibrary.Measurement tmpMeas = new Zalterix.SpectroDens.ColorLibrary.Measurement();
                         tmpMeas.LabValue = meas;
                         // CMYK values are paired with Lab values by position. If the CMYK list is
                         // shorter than the Lab list, an exception is thrown, reported below, and
                         // the measurements read up to that point remain.
-                        tmpMeas.CMYKValue = si.CMYKVals[cmykIdx++];
+                        tmpMeas.CMYKValue = loaded.CMYKVals[cmykIdx++];
                         m_measurements.Add(tmpMeas);
                     }
                     // If setting the category changes the selection, SelectedIndexChanged already
                     // redraws the view. displayData is still called so that the view refreshes
                     // when the category stays the same.
-                    m_cbCategory.SelectedItem = si.Category;
+                    m_cbCategory.SelectedItem = loaded.Category;
                     displayData();
                 }
                 catch (Exception ex)

@@ -187,12 +187,12 @@ namespace NewsPrintCheckPlugIn
             g.DrawString( GetFittingString( g, Translate( "/newsprintcheck/newsprintreport" ), margins.Width / 2 - 10, Header ), Header, Brushes.Black, margins.Left + margins.Width / 2, margins.Top - ToInch( 5 ), sf );
 
             // print further information
-            Font has = new Font( "Arial", 12, FontStyle.Regular );
+            Font infoFont = new Font( "Arial", 12, FontStyle.Regular );
             sf.Alignment = StringAlignment.Near;
             // category
-            g.DrawString( Translate("/newsprintcheck/category") + ":      " + Category, has, Brushes.Black, margins.Left, margins.Top + ToInch( 12 ), sf );
+            g.DrawString( Translate("/newsprintcheck/category") + ":      " + Category, infoFont, Brushes.Black, margins.Left, margins.Top + ToInch( 12 ), sf );
             Header.Dispose();
-            has.Dispose();
+            infoFont.Dispose();
 
             // The returned value is the header rule's y position; callers add 80 to get the body
             // start.
