@@ -640,18 +640,18 @@ namespace NewsPrintCheckPlugIn
             this.m_tlpScoring.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 70F));
             this.m_tlpScoring.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 15F));
             this.m_tlpScoring.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 15F));
-            this.m_tlpScoring.Controls.Add(this.label10, 1, 6);
+            this.m_tlpScoring.Controls.Add(this.m_lblOverallMaxScore, 1, 6);
             this.m_tlpScoring.Controls.Add(this.m_lblScoreOverallVal, 2, 6);
             this.m_tlpScoring.Controls.Add(this.m_lblOverall, 0, 6);
             this.m_tlpScoring.Controls.Add(this.m_lblScoreGreyBalanceVal, 2, 5);
-            this.m_tlpScoring.Controls.Add(this.label2, 1, 5);
+            this.m_tlpScoring.Controls.Add(this.m_lblGreyBalanceMaxScore, 1, 5);
             this.m_tlpScoring.Controls.Add(this.m_lblGreyBalanceScore, 0, 5);
             this.m_tlpScoring.Controls.Add(this.m_lblScoreTVI70Val, 2, 4);
-            this.m_tlpScoring.Controls.Add(this.label1, 1, 4);
+            this.m_tlpScoring.Controls.Add(this.m_lblTVI70MaxScore, 1, 4);
             this.m_tlpScoring.Controls.Add(this.m_lblTVI70Score, 0, 4);
-            this.m_tlpScoring.Controls.Add(this.label7, 1, 3);
-            this.m_tlpScoring.Controls.Add(this.label6, 1, 2);
-            this.m_tlpScoring.Controls.Add(this.label5, 1, 1);
+            this.m_tlpScoring.Controls.Add(this.m_lblTVI40MaxScore, 1, 3);
+            this.m_tlpScoring.Controls.Add(this.m_lblSpreadMaxScore, 1, 2);
+            this.m_tlpScoring.Controls.Add(this.m_lblPaperMaxScore, 1, 1);
             this.m_tlpScoring.Controls.Add(this.m_lblScore, 2, 0);
             this.m_tlpScoring.Controls.Add(this.m_lblMaxScore, 1, 0);
             this.m_tlpScoring.Controls.Add(this.m_lblScoringCategory, 0, 0);
@@ -675,17 +675,17 @@ namespace NewsPrintCheckPlugIn
             this.m_tlpScoring.Size = new System.Drawing.Size(674, 443);
             this.m_tlpScoring.TabIndex = 1;
             // 
-            // label10
+            // m_lblOverallMaxScore
             // 
-            this.label10.AutoSize = true;
-            this.label10.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.label10.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label10.Location = new System.Drawing.Point(474, 379);
-            this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(94, 63);
-            this.label10.TabIndex = 24;
-            this.label10.Text = "90";
-            this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.m_lblOverallMaxScore.AutoSize = true;
+            this.m_lblOverallMaxScore.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_lblOverallMaxScore.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_lblOverallMaxScore.Location = new System.Drawing.Point(474, 379);
+            this.m_lblOverallMaxScore.Name = "m_lblOverallMaxScore";
+            this.m_lblOverallMaxScore.Size = new System.Drawing.Size(94, 63);
+            this.m_lblOverallMaxScore.TabIndex = 24;
+            this.m_lblOverallMaxScore.Text = "90";
+            this.m_lblOverallMaxScore.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // m_lblScoreOverallVal
             // 
@@ -723,17 +723,17 @@ namespace NewsPrintCheckPlugIn
             this.m_lblScoreGreyBalanceVal.Text = "---";
             this.m_lblScoreGreyBalanceVal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label2
+            // m_lblGreyBalanceMaxScore
             // 
-            this.label2.AutoSize = true;
-            this.label2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.Location = new System.Drawing.Point(474, 316);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(94, 62);
-            this.label2.TabIndex = 18;
-            this.label2.Text = "30";
-            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.m_lblGreyBalanceMaxScore.AutoSize = true;
+            this.m_lblGreyBalanceMaxScore.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_lblGreyBalanceMaxScore.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_lblGreyBalanceMaxScore.Location = new System.Drawing.Point(474, 316);
+            this.m_lblGreyBalanceMaxScore.Name = "m_lblGreyBalanceMaxScore";
+            this.m_lblGreyBalanceMaxScore.Size = new System.Drawing.Size(94, 62);
+            this.m_lblGreyBalanceMaxScore.TabIndex = 18;
+            this.m_lblGreyBalanceMaxScore.Text = "30";
+            this.m_lblGreyBalanceMaxScore.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // m_lblGreyBalanceScore
             // 
@@ -759,17 +759,17 @@ namespace NewsPrintCheckPlugIn
             this.m_lblScoreTVI70Val.Text = "---";
             this.m_lblScoreTVI70Val.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label1
+            // m_lblTVI70MaxScore
             // 
-            this.label1.AutoSize = true;
-            this.label1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(474, 253);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(94, 62);
-            this.label1.TabIndex = 14;
-            this.label1.Text = "10";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.m_lblTVI70MaxScore.AutoSize = true;
+            this.m_lblTVI70MaxScore.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_lblTVI70MaxScore.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_lblTVI70MaxScore.Location = new System.Drawing.Point(474, 253);
+            this.m_lblTVI70MaxScore.Name = "m_lblTVI70MaxScore";
+            this.m_lblTVI70MaxScore.Size = new System.Drawing.Size(94, 62);
+            this.m_lblTVI70MaxScore.TabIndex = 14;
+            this.m_lblTVI70MaxScore.Text = "10";
+            this.m_lblTVI70MaxScore.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // m_lblTVI70Score
             // 
@@ -783,41 +783,41 @@ namespace NewsPrintCheckPlugIn
             this.m_lblTVI70Score.Text = "Tonwertzunahme 70%";
             this.m_lblTVI70Score.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // label7
+            // m_lblTVI40MaxScore
             // 
-            this.label7.AutoSize = true;
-            this.label7.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.label7.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label7.Location = new System.Drawing.Point(474, 190);
-            this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(94, 62);
-            this.label7.TabIndex = 12;
-            this.label7.Text = "10";
-            this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.m_lblTVI40MaxScore.AutoSize = true;
+            this.m_lblTVI40MaxScore.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_lblTVI40MaxScore.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_lblTVI40MaxScore.Location = new System.Drawing.Point(474, 190);
+            this.m_lblTVI40MaxScore.Name = "m_lblTVI40MaxScore";
+            this.m_lblTVI40MaxScore.Size = new System.Drawing.Size(94, 62);
+            this.m_lblTVI40MaxScore.TabIndex = 12;
+            this.m_lblTVI40MaxScore.Text = "10";
+            this.m_lblTVI40MaxScore.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label6
+            // m_lblSpreadMaxScore
             // 
-            this.label6.AutoSize = true;
-            this.label6.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.label6.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label6.Location = new System.Drawing.Point(474, 127);
-            this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(94, 62);
-            this.label6.TabIndex = 11;
-            this.label6.Text = "10";
-            this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.m_lblSpreadMaxScore.AutoSize = true;
+            this.m_lblSpreadMaxScore.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_lblSpreadMaxScore.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_lblSpreadMaxScore.Location = new System.Drawing.Point(474, 127);
+            this.m_lblSpreadMaxScore.Name = "m_lblSpreadMaxScore";
+            this.m_lblSpreadMaxScore.Size = new System.Drawing.Size(94, 62);
+            this.m_lblSpreadMaxScore.TabIndex = 11;
+            this.m_lblSpreadMaxScore.Text = "10";
+            this.m_lblSpreadMaxScore.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label5
+            // m_lblPaperMaxScore
             // 
-            this.label5.AutoSize = true;
-            this.label5.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.label5.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label5.Location = new System.Drawing.Point(474, 64);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(94, 62);
-            this.label5.TabIndex = 10;
-            this.label5.Text = "30";
-            this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.m_lblPaperMaxScore.AutoSize = true;
+            this.m_lblPaperMaxScore.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_lblPaperMaxScore.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_lblPaperMaxScore.Location = new System.Drawing.Point(474, 64);
+            this.m_lblPaperMaxScore.Name = "m_lblPaperMaxScore";
+            this.m_lblPaperMaxScore.Size = new System.Drawing.Size(94, 62);
+            this.m_lblPaperMaxScore.TabIndex = 10;
+            this.m_lblPaperMaxScore.Text = "30";
+            this.m_lblPaperMaxScore.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // m_lblScore
             // 
