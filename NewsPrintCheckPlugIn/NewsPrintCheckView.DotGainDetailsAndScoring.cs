@@ -453,13 +453,13 @@ namespace NewsPrintCheckPlugIn
             // m_lvColorConformity
             // 
             this.m_lvColorConformity.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.columnHeader1,
-            this.columnHeader2,
-            this.columnHeader3,
-            this.columnHeader4,
-            this.columnHeader5,
-            this.columnHeader6,
-            this.columnHeader7});
+            this.colConformityInk,
+            this.colConformityL,
+            this.colConformitya,
+            this.colConformityb,
+            this.colConformityDE,
+            this.colConformityDC,
+            this.colConformityDH});
             this.m_lvColorConformity.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.m_lvColorConformity.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
             this.m_lvColorConformity.HideSelection = false;
@@ -486,49 +486,49 @@ namespace NewsPrintCheckPlugIn
             this.m_lvColorConformity.View = System.Windows.Forms.View.Details;
             this.m_lvColorConformity.ColumnWidthChanging += new System.Windows.Forms.ColumnWidthChangingEventHandler(this.listView_ColumnWidthChanging);
             // 
-            // columnHeader1
+            // colConformityInk
             // 
-            this.columnHeader1.Text = "";
-            this.columnHeader1.Width = 46;
+            this.colConformityInk.Text = "";
+            this.colConformityInk.Width = 46;
             // 
-            // columnHeader2
+            // colConformityL
             // 
-            this.columnHeader2.Text = "L";
-            this.columnHeader2.Width = 50;
+            this.colConformityL.Text = "L";
+            this.colConformityL.Width = 50;
             // 
-            // columnHeader3
+            // colConformitya
             // 
-            this.columnHeader3.Text = "a";
-            this.columnHeader3.Width = 50;
+            this.colConformitya.Text = "a";
+            this.colConformitya.Width = 50;
             // 
-            // columnHeader4
+            // colConformityb
             // 
-            this.columnHeader4.Text = "b";
-            this.columnHeader4.Width = 50;
+            this.colConformityb.Text = "b";
+            this.colConformityb.Width = 50;
             // 
-            // columnHeader5
+            // colConformityDE
             // 
-            this.columnHeader5.Text = "ΔE";
-            this.columnHeader5.Width = 50;
+            this.colConformityDE.Text = "ΔE";
+            this.colConformityDE.Width = 50;
             // 
-            // columnHeader6
+            // colConformityDC
             // 
-            this.columnHeader6.Text = "ΔC";
-            this.columnHeader6.Width = 50;
+            this.colConformityDC.Text = "ΔC";
+            this.colConformityDC.Width = 50;
             // 
-            // columnHeader7
+            // colConformityDH
             // 
-            this.columnHeader7.Text = "ΔH";
-            this.columnHeader7.Width = 50;
+            this.colConformityDH.Text = "ΔH";
+            this.colConformityDH.Width = 50;
             // 
             // m_lvDotGainSpread
             // 
             this.m_lvDotGainSpread.AutoArrange = false;
             this.m_lvDotGainSpread.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.columnHeader8,
-            this.columnHeader9,
-            this.columnHeader10,
-            this.columnHeader11});
+            this.colSpreadInk,
+            this.colSpreadMidtone,
+            this.colSpreadDotGain40,
+            this.colSpreadDotGain70});
             this.m_lvDotGainSpread.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.m_lvDotGainSpread.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
             this.m_lvDotGainSpread.HideSelection = false;
@@ -550,35 +550,35 @@ namespace NewsPrintCheckPlugIn
             this.m_lvDotGainSpread.View = System.Windows.Forms.View.Details;
             this.m_lvDotGainSpread.ColumnWidthChanging += new System.Windows.Forms.ColumnWidthChangingEventHandler(this.listView_ColumnWidthChanging);
             // 
-            // columnHeader8
+            // colSpreadInk
             // 
-            this.columnHeader8.Text = "";
-            this.columnHeader8.Width = 46;
+            this.colSpreadInk.Text = "";
+            this.colSpreadInk.Width = 46;
             // 
-            // columnHeader9
+            // colSpreadMidtone
             // 
-            this.columnHeader9.Text = "Midtone Spread";
-            this.columnHeader9.Width = 96;
+            this.colSpreadMidtone.Text = "Midtone Spread";
+            this.colSpreadMidtone.Width = 96;
             // 
-            // columnHeader10
+            // colSpreadDotGain40
             // 
-            this.columnHeader10.Text = "Dotgain 40%";
-            this.columnHeader10.Width = 73;
+            this.colSpreadDotGain40.Text = "Dotgain 40%";
+            this.colSpreadDotGain40.Width = 73;
             // 
-            // columnHeader11
+            // colSpreadDotGain70
             // 
-            this.columnHeader11.Text = "Dotgain 70%";
-            this.columnHeader11.Width = 72;
+            this.colSpreadDotGain70.Text = "Dotgain 70%";
+            this.colSpreadDotGain70.Width = 72;
             // 
             // m_lvGrayBalance
             // 
             this.m_lvGrayBalance.AutoArrange = false;
             this.m_lvGrayBalance.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.columnHeader12,
-            this.columnHeader13,
-            this.columnHeader14,
-            this.columnHeader15,
-            this.columnHeader16});
+            this.colGrayPatch,
+            this.colGrayL,
+            this.colGraya,
+            this.colGrayb,
+            this.colGrayDE});
             this.m_lvGrayBalance.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.m_lvGrayBalance.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
             this.m_lvGrayBalance.HideSelection = false;
@@ -600,30 +600,30 @@ namespace NewsPrintCheckPlugIn
             this.m_lvGrayBalance.View = System.Windows.Forms.View.Details;
             this.m_lvGrayBalance.ColumnWidthChanging += new System.Windows.Forms.ColumnWidthChangingEventHandler(this.listView_ColumnWidthChanging);
             // 
-            // columnHeader12
+            // colGrayPatch
             // 
-            this.columnHeader12.Text = "";
-            this.columnHeader12.Width = 66;
+            this.colGrayPatch.Text = "";
+            this.colGrayPatch.Width = 66;
             // 
-            // columnHeader13
+            // colGrayL
             // 
-            this.columnHeader13.Text = "L";
-            this.columnHeader13.Width = 50;
+            this.colGrayL.Text = "L";
+            this.colGrayL.Width = 50;
             // 
-            // columnHeader14
+            // colGraya
             // 
-            this.columnHeader14.Text = "a";
-            this.columnHeader14.Width = 50;
+            this.colGraya.Text = "a";
+            this.colGraya.Width = 50;
             // 
-            // columnHeader15
+            // colGrayb
             // 
-            this.columnHeader15.Text = "b";
-            this.columnHeader15.Width = 50;
+            this.colGrayb.Text = "b";
+            this.colGrayb.Width = 50;
             // 
-            // columnHeader16
+            // colGrayDE
             // 
-            this.columnHeader16.Text = "";
-            this.columnHeader16.Width = 72;
+            this.colGrayDE.Text = "";
+            this.colGrayDE.Width = 72;
             // 
             // m_tabReport
             // 
