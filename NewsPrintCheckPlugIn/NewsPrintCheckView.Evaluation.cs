@@ -428,8 +428,7 @@ namespace NewsPrintCheckPlugIn {
                 if (ok) {
                     sectionScore += 2.0;
                     // Now determine the spread between the highest and lowest value
-                    Dictionary<String, Double> highTvi = new Dictionary<String, Double>(m_tv40);
-                    List<double> highList = new List<double>(highTvi.Values);
+                    List<double> highList = new List<double>(m_tv40.Values);
                     highList.Sort();
                     double difference = Math.Abs(highList[highList.Count - 1] - highList[0]);
                     if (difference <= 3.0)

@@ -782,8 +782,7 @@ namespace NewsPrintCheckPlugIn
                     IList spotMeasurements = m_deviceManager.SpectroJet.SpotMeasurements;
                     // Only ItemAdded is handled, and the newest reading is taken from the end of
                     // the list.
-                    Measurement mmt = (Measurement)spotMeasurements[spotMeasurements.Count - 1]; // new measurement is at the end of list
-                    addMeasurement(mmt);
+                    addMeasurement((Measurement)spotMeasurements[spotMeasurements.Count - 1]); // new measurement is at the end of list
                     displayData();
                 }
             }
