@@ -56,11 +56,11 @@ namespace NewsPrintCheckPlugIn
         private UltraTabPageControl m_tabGraphics;
         private Label m_lblPatches;
         private ListView m_lvGrayBalance;
-        private ColumnHeader columnHeader12;
-        private ColumnHeader columnHeader13;
-        private ColumnHeader columnHeader14;
-        private ColumnHeader columnHeader15;
-        private ColumnHeader columnHeader16;
+        private ColumnHeader colGrayPatch;
+        private ColumnHeader colGrayL;
+        private ColumnHeader colGraya;
+        private ColumnHeader colGrayb;
+        private ColumnHeader colGrayDE;
         private ListView m_lvPatches;
         private ColumnHeader colInk;
         private ColumnHeader colValLSolid;
@@ -72,20 +72,20 @@ namespace NewsPrintCheckPlugIn
         private ColumnHeader colK;
         private Label m_lblGreyBalance;
         private ListView m_lvColorConformity;
-        private ColumnHeader columnHeader1;
-        private ColumnHeader columnHeader2;
-        private ColumnHeader columnHeader3;
-        private ColumnHeader columnHeader4;
-        private ColumnHeader columnHeader5;
-        private ColumnHeader columnHeader6;
-        private ColumnHeader columnHeader7;
+        private ColumnHeader colConformityInk;
+        private ColumnHeader colConformityL;
+        private ColumnHeader colConformitya;
+        private ColumnHeader colConformityb;
+        private ColumnHeader colConformityDE;
+        private ColumnHeader colConformityDC;
+        private ColumnHeader colConformityDH;
         private Label m_lblSpread;
         private Label m_lblColorConformity;
         private ListView m_lvDotGainSpread;
-        private ColumnHeader columnHeader8;
-        private ColumnHeader columnHeader9;
-        private ColumnHeader columnHeader10;
-        private ColumnHeader columnHeader11;
+        private ColumnHeader colSpreadInk;
+        private ColumnHeader colSpreadMidtone;
+        private ColumnHeader colSpreadDotGain40;
+        private ColumnHeader colSpreadDotGain70;
         private UltraChart m_chrtDotGain;
         private UltraChart m_chrtGreyBalance;
         private UltraChart m_chrtColorConformity;
@@ -100,20 +100,20 @@ namespace NewsPrintCheckPlugIn
         private Label m_lblPaperScore;
         private Label m_lblScore;
         private Label m_lblScorePaperVal;
-        private Label label7;
-        private Label label5;
+        private Label m_lblTVI40MaxScore;
+        private Label m_lblPaperMaxScore;
         private Label m_lblScoreTVI70Val;
-        private Label label1;
+        private Label m_lblTVI70MaxScore;
         private Label m_lblTVI70Score;
-        private Label label2;
+        private Label m_lblGreyBalanceMaxScore;
         private Label m_lblGreyBalanceScore;
-        private Label label10;
+        private Label m_lblOverallMaxScore;
         private Label m_lblScoreOverallVal;
         private Label m_lblOverall;
         private Label m_lblScoreGreyBalanceVal;
         private PrintDocument m_PrintReportDocument;
         private PictureBox m_picLogo;
-        private Label label6;
+        private Label m_lblSpreadMaxScore;
         private Label m_lblScoreSpread;
         private Label m_lblSpreadScore;
         private SaveFileDialog m_saveFileDialog;
@@ -782,8 +782,7 @@ namespace NewsPrintCheckPlugIn
                     IList spotMeasurements = m_deviceManager.SpectroJet.SpotMeasurements;
                     // Only ItemAdded is handled, and the newest reading is taken from the end of
                     // the list.
-                    Measurement mmt = (Measurement)spotMeasurements[spotMeasurements.Count - 1]; // new measurement is at the end of list
-                    addMeasurement(mmt);
+                    addMeasurement((Measurement)spotMeasurements[spotMeasurements.Count - 1]); // new measurement is at the end of list
                     displayData();
                 }
             }

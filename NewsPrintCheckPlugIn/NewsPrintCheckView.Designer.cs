@@ -15,8 +15,8 @@ using Lab = Zalterix.ColorLibrary.Lab;
 namespace NewsPrintCheckPlugIn {
 	public partial class NewsPrintCheckView : UserControl, IView, IPlugIn, IObserver, ITranslationUser {
 		/// <summary>
-		/// Both chart areas share the same bounds, so the line layers draw over the columns; Part2
-		/// to Part5 then finish the setup.
+		/// Both chart areas share the same bounds, so the line layers draw over the columns; the
+		/// four Initialize... methods called at the end then finish the setup.
 		/// </summary>
 		private void InitializeComponent()
 		{
@@ -50,11 +50,11 @@ namespace NewsPrintCheckPlugIn {
             this.m_tabDetails = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.m_lblPatches = new System.Windows.Forms.Label();
             this.m_lvGrayBalance = new System.Windows.Forms.ListView();
-            this.columnHeader12 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader13 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader14 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader15 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader16 = new System.Windows.Forms.ColumnHeader();
+            this.colGrayPatch = new System.Windows.Forms.ColumnHeader();
+            this.colGrayL = new System.Windows.Forms.ColumnHeader();
+            this.colGraya = new System.Windows.Forms.ColumnHeader();
+            this.colGrayb = new System.Windows.Forms.ColumnHeader();
+            this.colGrayDE = new System.Windows.Forms.ColumnHeader();
             this.m_lvPatches = new System.Windows.Forms.ListView();
             this.colInk = new System.Windows.Forms.ColumnHeader();
             this.colValLSolid = new System.Windows.Forms.ColumnHeader();
@@ -66,34 +66,34 @@ namespace NewsPrintCheckPlugIn {
             this.colK = new System.Windows.Forms.ColumnHeader();
             this.m_lblGreyBalance = new System.Windows.Forms.Label();
             this.m_lvColorConformity = new System.Windows.Forms.ListView();
-            this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader5 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader6 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader7 = new System.Windows.Forms.ColumnHeader();
+            this.colConformityInk = new System.Windows.Forms.ColumnHeader();
+            this.colConformityL = new System.Windows.Forms.ColumnHeader();
+            this.colConformitya = new System.Windows.Forms.ColumnHeader();
+            this.colConformityb = new System.Windows.Forms.ColumnHeader();
+            this.colConformityDE = new System.Windows.Forms.ColumnHeader();
+            this.colConformityDC = new System.Windows.Forms.ColumnHeader();
+            this.colConformityDH = new System.Windows.Forms.ColumnHeader();
             this.m_lblSpread = new System.Windows.Forms.Label();
             this.m_lblColorConformity = new System.Windows.Forms.Label();
             this.m_lvDotGainSpread = new System.Windows.Forms.ListView();
-            this.columnHeader8 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader9 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader10 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader11 = new System.Windows.Forms.ColumnHeader();
+            this.colSpreadInk = new System.Windows.Forms.ColumnHeader();
+            this.colSpreadMidtone = new System.Windows.Forms.ColumnHeader();
+            this.colSpreadDotGain40 = new System.Windows.Forms.ColumnHeader();
+            this.colSpreadDotGain70 = new System.Windows.Forms.ColumnHeader();
             this.m_tabReport = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.m_tlpScoring = new System.Windows.Forms.TableLayoutPanel();
-            this.label10 = new System.Windows.Forms.Label();
+            this.m_lblOverallMaxScore = new System.Windows.Forms.Label();
             this.m_lblScoreOverallVal = new System.Windows.Forms.Label();
             this.m_lblOverall = new System.Windows.Forms.Label();
             this.m_lblScoreGreyBalanceVal = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
+            this.m_lblGreyBalanceMaxScore = new System.Windows.Forms.Label();
             this.m_lblGreyBalanceScore = new System.Windows.Forms.Label();
             this.m_lblScoreTVI70Val = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.m_lblTVI70MaxScore = new System.Windows.Forms.Label();
             this.m_lblTVI70Score = new System.Windows.Forms.Label();
-            this.label7 = new System.Windows.Forms.Label();
-            this.label6 = new System.Windows.Forms.Label();
-            this.label5 = new System.Windows.Forms.Label();
+            this.m_lblTVI40MaxScore = new System.Windows.Forms.Label();
+            this.m_lblSpreadMaxScore = new System.Windows.Forms.Label();
+            this.m_lblPaperMaxScore = new System.Windows.Forms.Label();
             this.m_lblScore = new System.Windows.Forms.Label();
             this.m_lblMaxScore = new System.Windows.Forms.Label();
             this.m_lblScoringCategory = new System.Windows.Forms.Label();
@@ -169,7 +169,7 @@ namespace NewsPrintCheckPlugIn {
             // 
             // m_chrtColorConformity
             // 
-            this.m_chrtColorConformity.ChartType = Infragistics.UltraChart.Shared.Styles.ChartType.CompositeChart;
+            this.m_chrtColorConformity.ChartType = Infragistics.UltraChart.Shared.Styles.ChartType.Composite;
             this.m_chrtColorConformity.Axis.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(248)))), ((int)(((byte)(220)))));
             paintElement1.ElementType = Infragistics.UltraChart.Shared.Styles.PaintElementType.None;
             paintElement1.Fill = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(248)))), ((int)(((byte)(220)))));
@@ -528,10 +528,10 @@ namespace NewsPrintCheckPlugIn {
             chartLayerAppearance1,
             chartLayerAppearance2,
             chartLayerAppearance3});
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
+            this.InitializeConformityAndGreyBalanceCharts();
+            this.InitializeGreyBalanceAndDotGainCharts();
+            this.InitializeDotGainDetailsAndScoring();
+            this.InitializeScoringButtonsAndTabs();
         }
 	}
 }
